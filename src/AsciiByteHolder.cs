@@ -8,7 +8,7 @@ internal sealed partial class AsciiByteHolder
   static AsciiByteHolder()
   {
     AsciiByteHolder.bytes = new byte[16];
-    byte[] array = System.Text.Encoding.ASCII.GetBytes(ResourceStrings.akr(2827600));
+    byte[] array = System.Text.Encoding.ASCII.GetBytes(ResourceStrings.Get(2827600));
     // Throws if the text exceeds 16 bytes; shorter text leaves trailing zeros.
     array.CopyTo(AsciiByteHolder.bytes, 0);
   }

@@ -101,7 +101,7 @@ public sealed class ProductOptionsControl : UserControl
 
   public void SelectOption(FunctionOption option)
   {
-    if (!this.GetSelectedProduct().gzd())
+    if (!this.GetSelectedProduct().HasFunctionOptions())
       return;
     int index = this.optionComboBox.FindString(option.Description);
     if (-1 == index)
@@ -132,21 +132,21 @@ public sealed class ProductOptionsControl : UserControl
 
   private void ProductOptionsControl_Load(object sender, EventArgs e)
   {
-    this.productLabel.Text = ResourceText.gqt(4609);
-    this.configurationLabel.Text = ResourceText.gqt(4610);
-    this.protocolLabel.Text = ResourceText.gqt(4612) + "：";
+    this.productLabel.Text = ResourceText.GetText(4609);
+    this.configurationLabel.Text = ResourceText.GetText(4610);
+    this.protocolLabel.Text = ResourceText.GetText(4612) + "：";
     this.productComboBox.DisplayMember = "ProductName";
     this.productComboBox.DataSource = (object) ProfileRegistry.GetSortedActiveProfiles();
-    this.seriesTypeComboBox.ValueMember = "DataTypeRecord";
-    this.seriesTypeComboBox.DisplayMember = "Description";
+    this.seriesTypeComboBox.ValueMember = "Key";
+    this.seriesTypeComboBox.DisplayMember = "Value";
     this.seriesTypeComboBox.DataSource = (object) ChoiceLabels.Labels;
     this.seriesTypeLabel.Visible = this.seriesTypeComboBox.Visible = false;
     this.seriesTypeComboBox.SelectedIndex = 0;
-    this.gpsCheckBox.Text = ResourceText.gqt(4614);
-    this.recordCheckBox.Text = ResourceText.gqt(4615);
-    this.workAloneCheckBox.Text = ResourceText.gqt(4617);
-    this.roamCheckBox.Text = ResourceText.gqt(1328);
-    this.broadcastCheckBox.Text = ResourceText.gqt(4623);
+    this.gpsCheckBox.Text = ResourceText.GetText(4614);
+    this.recordCheckBox.Text = ResourceText.GetText(4615);
+    this.workAloneCheckBox.Text = ResourceText.GetText(4617);
+    this.roamCheckBox.Text = ResourceText.GetText(1328);
+    this.broadcastCheckBox.Text = ResourceText.GetText(4623);
     this.SetAutoCheck(false);
   }
 
@@ -162,15 +162,15 @@ public sealed class ProductOptionsControl : UserControl
     this.descriptionComboBox.DataSource = (object) product.gzc();
     if (this.descriptionComboBox.SelectedItem == null)
       this.descriptionComboBox.SelectedIndex = 0;
-    if (product.gzd())
+    if (product.HasFunctionOptions())
     {
       this.protocolLabel.Visible = this.optionComboBox.Visible = product.gzf();
       this.gpsCheckBox.Visible = this.recordCheckBox.Visible = this.upendCheckBox.Visible = this.workAloneCheckBox.Visible = this.broadcastCheckBox.Visible = product.gzf();
       this.roamCheckBox.Visible = !product.bvj();
       if (product.bvi())
-        this.upendCheckBox.Text = ResourceText.gqt(4623);
+        this.upendCheckBox.Text = ResourceText.GetText(4623);
       else
-        this.upendCheckBox.Text = ResourceText.gqt(4616);
+        this.upendCheckBox.Text = ResourceText.GetText(4616);
       List<FunctionOption> options = new List<FunctionOption>();
       if (product.RecordOrBT)
       {
@@ -192,9 +192,9 @@ public sealed class ProductOptionsControl : UserControl
       this.optionComboBox.ValueMember = "Code";
       this.optionComboBox.DataSource = (object) options;
       this.optionComboBox.SelectedIndex = this.optionComboBox.Items.Count - 2;
-      if (product.gzd() && !product.gzf())
+      if (product.HasFunctionOptions() && !product.gzf())
       {
-        FunctionOption option = ProfileRegistry.ResolveVariant(product.bvg());
+        FunctionOption option = ProfileRegistry.ResolveVariant(product.GetModelCode());
         if (option.Name == OptionLists.eml.Name)
         {
           this.optionComboBox.SelectedIndex = this.optionComboBox.Items.Count - 1;
@@ -218,7 +218,7 @@ public sealed class ProductOptionsControl : UserControl
     }
     if (this.selectionChanged == null)
       return;
-    this.selectionChanged(product.bvg(), this.descriptionComboBox.SelectedItem as ProductDescription);
+    this.selectionChanged(product.GetModelCode(), this.descriptionComboBox.SelectedItem as ProductDescription);
   }
 
   private void OptionComboBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -292,10 +292,10 @@ public sealed class ProductOptionsControl : UserControl
     ProductDescription description = this.descriptionComboBox.SelectedItem as ProductDescription;
     if (description == null)
       return (string) null;
-    if (!product.gzd())
-      return product.bvg();
+    if (!product.HasFunctionOptions())
+      return product.GetModelCode();
     byte[] bytes = this.BuildFunctionBytes();
-    string str = product.bvg().Substring(0, product.bvg().Length - AppConstants.ctb) + Encoding.ASCII.GetString(bytes);
+    string str = product.GetModelCode().Substring(0, product.GetModelCode().Length - AppConstants.OptionCodeLength) + Encoding.ASCII.GetString(bytes);
     product.IsSelRecord = this.terminalRadioButton.Checked;
     return str;
   }
@@ -328,7 +328,7 @@ public sealed class ProductOptionsControl : UserControl
       ProductDescription description = this.descriptionComboBox.SelectedItem as ProductDescription;
       if (description == null)
         return;
-      this.selectionChanged(product.bvg(), description);
+      this.selectionChanged(product.GetModelCode(), description);
     }
   }
 

@@ -1124,7 +1124,7 @@ public static class ProfileRegistry
         {
             // A model with variant codes is matched on its base code alone, so any option suffix
             // maps to it. A model without variant codes has to match the whole code exactly.
-            if (item.HasVariantCode())
+            if (item.HasFunctionOptions())
             {
                 string itemBaseCode = item.GetModelCode().Substring(0, item.GetModelCode().Length - AppConstants.OptionCodeLength);
                 if (baseCode == itemBaseCode)
@@ -1358,38 +1358,38 @@ public static class ProfileRegistry
         FunctionOption option = ProfileRegistry.ResolveVariant(code);
         if (option.Code == OptionLists.Option01.Code)
         {
-            result = ResourceText.Get(4613);
+            result = ResourceText.GetText(4613);
         }
         else if (option.Code == OptionLists.Option02.Code)
         {
-            result = ResourceText.Get(4614);
+            result = ResourceText.GetText(4614);
         }
         else if (option.Code == OptionLists.Option03.Code)
         {
-            result = ResourceText.Get(4615);
+            result = ResourceText.GetText(4615);
         }
         else if (option.Code == OptionLists.Option04.Code)
         {
-            result = ResourceText.Get(4619);
+            result = ResourceText.GetText(4619);
         }
         else if (option.Code == OptionLists.Option06.Code)
         {
             // Option06 uses text 1328, which lies outside the 46xx range used by the other
             // options.
-            result = ResourceText.Get(1328);
+            result = ResourceText.GetText(1328);
         }
         else if (option.Code == OptionLists.Option07.Code)
         {
-            result = ResourceText.Get(4623);
+            result = ResourceText.GetText(4623);
         }
         else if (option.Code == OptionLists.Option08.Code)
         {
             // Option08 and Option09 share text 4618.
-            result = ResourceText.Get(4618);
+            result = ResourceText.GetText(4618);
         }
         else if (option.Code == OptionLists.Option09.Code)
         {
-            result = ResourceText.Get(4618);
+            result = ResourceText.GetText(4618);
         }
         return result;
     }

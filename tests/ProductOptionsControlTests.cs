@@ -1,0 +1,70 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+public class ProductOptionsControlTests
+{
+    private static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    [Fact]
+    public void CustomOptionBuildsFunctionBytesAndSelectionText()
+    {
+        using (Form form = new Form())
+        {
+            ProductOptionsControl control = new ProductOptionsControl();
+            List<string> changes = new List<string>();
+            control.AddSelectionChanged((code, description) => changes.Add(code));
+            form.Controls.Add(control);
+            form.Show();
+            ComboBox products = Field<ComboBox>(control, "productComboBox");
+            Assert.Equal(ProfileRegistry.GetSortedActiveProfiles().Length, products.Items.Count);
+
+            Product model = ProfileRegistry.GetSecondaryProfile();
+            products.SelectedItem = model;
+            Assert.Same(model, control.GetSelectedProduct());
+            Assert.Contains(model.GetModelCode(), changes);
+            ComboBox options = Field<ComboBox>(control, "optionComboBox");
+            Assert.Same(OptionLists.Option10, options.SelectedItem);
+
+            options.SelectedIndex = options.Items.Count - 1;
+            CheckBox gps = Field<CheckBox>(control, "gpsCheckBox");
+            CheckBox roam = Field<CheckBox>(control, "roamCheckBox");
+            Assert.True(gps.AutoCheck);
+            gps.Checked = true;
+            roam.Checked = true;
+            Assert.Equal("11", System.Text.Encoding.ASCII.GetString(control.GetFunctionBytes()));
+            string text = control.GetSelectionText();
+            Assert.Equal(model.GetModelCode().Substring(0, 6) + "11", text);
+
+            // Choosing a listed option again locks the check boxes to that option.
+            options.SelectedIndex = 0;
+            Assert.False(gps.AutoCheck);
+            Assert.Equal("0?", System.Text.Encoding.ASCII.GetString(control.GetFunctionBytes()));
+        }
+    }
+
+    [Fact]
+    public void RadioButtonsSwapTheOptionLists()
+    {
+        using (Form form = new Form())
+        {
+            ProductOptionsControl control = new ProductOptionsControl();
+            form.Controls.Add(control);
+            form.Show();
+            Field<ComboBox>(control, "productComboBox").SelectedItem = ProfileRegistry.GetCameraProfile();
+            ComboBox options = Field<ComboBox>(control, "optionComboBox");
+            Field<RadioButton>(control, "recorderRadioButton").Checked = true;
+            List<FunctionOption> recorder = (List<FunctionOption>)options.DataSource;
+            Assert.Equal(OptionLists.emp.Length + 1, recorder.Count);
+            Assert.Same(OptionLists.eml, recorder[recorder.Count - 1]);
+            Assert.Equal(recorder.Count - 2, options.SelectedIndex);
+            Field<RadioButton>(control, "terminalRadioButton").Checked = true;
+            List<FunctionOption> terminal = (List<FunctionOption>)options.DataSource;
+            Assert.Same(OptionLists.emo[0], terminal[0]);
+        }
+    }
+}
