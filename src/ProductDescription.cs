@@ -65,7 +65,7 @@ public class CheckResult
     public int Message { get; private set; }
 }
 
-public static class AppConstants
+public static partial class AppConstants
 {
     /// <summary>
     /// An option code is two ASCII bytes at the end of a model code.
