@@ -4,11 +4,12 @@
 set -u
 cd "$(dirname "$0")"
 dotnet build Tests.csproj -c Release -nologo -v q || exit 1
+out=$(mktemp)
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 if [ -z "${DISPLAY:-}" ]; then wrap="xvfb-run -a"; else wrap=""; fi
-$wrap mono "$runner" bin/Release/net48/Tests.dll -noshadow -parallel none | tee /tmp/xunit-out.txt
+$wrap mono "$runner" bin/Release/net48/Tests.dll -noshadow -parallel none | tee "$out"
 rc=${PIPESTATUS[0]}
-summary=$(grep -E 'Total: [0-9]+' /tmp/xunit-out.txt | tail -1)
+summary=$(grep -E 'Total: [0-9]+' "$out" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<< "$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<< "$summary")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<< "$summary")
