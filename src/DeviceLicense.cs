@@ -151,7 +151,7 @@ public sealed class Profile : System.IComparable
         ID = 0;
         SetWeight(0);
         SetLevel(0);
-        SetGroup(SignalSetting.gzt());
+        SetGroup(SignalSetting.NoneId());
         SetRetryLimit(15);
         SetMinRetries(5);
         SetTimeout(10);

@@ -14,13 +14,13 @@ public sealed class SortableRecord : IComparable {
     private Segment[] segments;
 
     /// <summary>
-    /// Every record starts with metadata and exactly three segments; only the first gets bdv(1).
+    /// Every record starts with metadata and exactly three segments; only the first gets state 1.
     /// </summary>
     public SortableRecord() {
         this.SetMetadata(new Metadata());
         this.SetSegments(new Segment[3]);
         this.GetSegments()[0] = new Segment();
-        this.GetSegments()[0].bdv(1);
+        this.GetSegments()[0].SetState(1);
         this.GetSegments()[1] = new Segment();
         this.GetSegments()[2] = new Segment();
     }

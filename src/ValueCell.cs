@@ -24,12 +24,9 @@ internal sealed class ValueCell : Snapshot
         }
     }
 
-    public override ValueKind Kind
+    public override ValueKind Kind()
     {
-        get
-        {
-            return ValueKind.Object;
-        }
+        return ValueKind.Object;
     }
 
     public override Snapshot CopyFrom(Snapshot source)

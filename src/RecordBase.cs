@@ -1,0 +1,12 @@
+internal abstract class RecordBase
+{
+    public abstract StateKind GetStateKind();
+}
+
+internal enum StateKind
+{
+}
+
+internal class DeviceSlot
+{
+}
