@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-internal sealed partial class DeviceConfigurator : HandlerFactory
+internal partial class DeviceConfigurator : HandlerFactory
 {
     private CallOptions options;
     private DeviceLimits limits;
@@ -411,7 +411,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
             public override bool AllowsZeroPrice() { return true; }
             public override bool AllowsOverlappingRanges() { return true; }
             public override bool AllowsOpenEndedRange() { return true; }
-            public override bool AllowsEmptyName() { return true; }
+            public override bool AllowsEmptyRanges() { return true; }
         }
 
         protected sealed class ContactFlags : ContactOptions
@@ -800,7 +800,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
             {
                 // One group call definition. The default signal setting below refers to id 0 for
                 // its call definition, group and IO entry.
-                this.logEntry.Add(this.logEntry.Create(JALBETIX.DP015P2.BaseClass.Datas.CallTypes.Group, false));
+                this.logEntry.Add(this.logEntry.Create(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, false));
             }
             if (GetIoEntries() != null)
             {
@@ -1056,7 +1056,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
             // makes from the application language setting.
             if (page.GetLanguage() < 0 || page.GetLanguage() > 1)
             {
-                page.SetLanguage(JALBETIX.DP015P2.Properties.Settings.Default.Language == ResourceStrings.Get(2836214) ? 0 : 1);
+                page.SetLanguage(BFDX.DP015P2.Properties.Settings.Default.Language == ResourceStrings.Get(2836214) ? 0 : 1);
             }
             // An out-of-range offset falls to -20, the lowest allowed, not to the constructor
             // default of 6.
@@ -1175,7 +1175,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 }
                 // A mode outside CallModes replaces the whole entry with a default OneTouchCall.
                 // The checks below then run on that default.
-                if (!Enum.IsDefined(typeof(JALBETIX.DP015P2.BaseClass.Datas.CallModes), calls[i].GetMode()))
+                if (!Enum.IsDefined(typeof(BFDX.DP015P2.BaseClass.Datas.CallModes), calls[i].GetMode()))
                 {
                     calls[i] = new OneTouchCall();
                 }
@@ -1184,7 +1184,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 // Any failure resets the entry.
                 if ((int)calls[i].GetMode() == 0)
                 {
-                    if (!Enum.IsDefined(typeof(JALBETIX.DP015P2.BaseClass.Datas.OneTouchCallTypes), calls[i].GetCallType()))
+                    if (!Enum.IsDefined(typeof(BFDX.DP015P2.BaseClass.Datas.OneTouchCallTypes), calls[i].GetCallType()))
                     {
                         calls[i] = new OneTouchCall();
                     }
@@ -1194,7 +1194,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                     {
                         calls[i] = new OneTouchCall();
                     }
-                    else if (calls[i].GetCallType() == JALBETIX.DP015P2.BaseClass.Datas.OneTouchCallTypes.ShortMessage)
+                    else if (calls[i].GetCallType() == BFDX.DP015P2.BaseClass.Datas.OneTouchCallTypes.ShortMessage)
                     {
                         TextMessage message = GetMessages().FindById(calls[i].GetMessageId());
                         if (message == null || message.GetLength() == 0)
@@ -1203,14 +1203,14 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                         }
                     }
                 }
-                else if (calls[i].GetMode() == JALBETIX.DP015P2.BaseClass.Datas.CallModes.Analog)
+                else if (calls[i].GetMode() == BFDX.DP015P2.BaseClass.Datas.CallModes.Analog)
                 {
                     // Analog targets are limited to 0 to 5. An out-of-range target keeps the entry
                     // but sets its mode to 255. If 255 is not a defined CallModes value, the next
                     // Validate resets the entry at the check above.
                     if (calls[i].GetTargetId() < 0 || calls[i].GetTargetId() > 5)
                     {
-                        calls[i].SetMode((JALBETIX.DP015P2.BaseClass.Datas.CallModes)255);
+                        calls[i].SetMode((BFDX.DP015P2.BaseClass.Datas.CallModes)255);
                     }
                 }
             }
@@ -1468,7 +1468,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
             int minimum = 1;
             int maximum = 1;
             List<CallDefinition> definitions = GetCallDefinitions().GetAll();
-            List<JALBETIX.DP015P2.BaseClass.Datas.CallTypes> supportedTypes = GetFactory().GetCallOptions().GetContactOptions().GetSupportedCallTypes();
+            List<BFDX.DP015P2.BaseClass.Datas.CallTypes> supportedTypes = GetFactory().GetCallOptions().GetContactOptions().GetSupportedCallTypes();
             foreach (CallDefinition definition in definitions)
             {
                 if (!supportedTypes.Contains(definition.GetCallType()))
@@ -1479,7 +1479,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 {
                     // An "All" call has the single fixed id 16777215. Every other type uses 1 to
                     // 16776415, the same range as the radio id.
-                    if (definition.GetCallType() == JALBETIX.DP015P2.BaseClass.Datas.CallTypes.All)
+                    if (definition.GetCallType() == BFDX.DP015P2.BaseClass.Datas.CallTypes.All)
                     {
                         minimum = 16777215;
                         maximum = 16777215;
@@ -2349,7 +2349,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 SetTotTime(120);
                 // Language index 0 when the application language equals that resource string,
                 // otherwise 1.
-                SetLanguage(JALBETIX.DP015P2.Properties.Settings.Default.Language == ResourceStrings.Get(2836214) ? 0 : 1);
+                SetLanguage(BFDX.DP015P2.Properties.Settings.Default.Language == ResourceStrings.Get(2836214) ? 0 : 1);
                 SetVoice(true);
                 SetBrightnessLevel(2);
                 SetScanMode(0);

@@ -5,6 +5,16 @@ public abstract class HandlerFactory {
 
     public abstract void Execute(Command command);
 
+    public abstract OptionsBase GetCallOptions();
+
+    public abstract LimitsBase GetDeviceLimits();
+
+    public abstract Command GetCommand();
+
+    public abstract void SetCommand(Command command);
+
+    public abstract TransferSettings GetTransferSettings();
+
     /// <summary>
     /// Returns null when product or description is null, or when no branch below matches the
     /// product.
@@ -47,9 +57,9 @@ public abstract class HandlerFactory {
                 handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.ArchiveWriter(), new StandardChannel.BasicWriter()));
             } else if (product == ProfileRegistry.GetVideoProfile()) {
                 handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.FramedSink(), new StandardChannel.DefaultSink()));
-            } else if (product == ProfileRegistry.GetCardReaderProfile() || product.bvg().Equals(ProfileRegistry.GetCardReaderProfile().bvg())) {
+            } else if (product == ProfileRegistry.GetCardReaderProfile() || product.GetModelCode().Equals(ProfileRegistry.GetCardReaderProfile().GetModelCode())) {
                 handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.SpecialTableSet(), new DeviceConfigurator.ByteLimits(), null));
-            } else if (product == ProfileRegistry.GetKeyboardProfile() || product.bvg().Equals(ProfileRegistry.GetKeyboardProfile().bvg())) {
+            } else if (product == ProfileRegistry.GetKeyboardProfile() || product.GetModelCode().Equals(ProfileRegistry.GetKeyboardProfile().GetModelCode())) {
                 handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableHostE(), new DeviceConfigurator.ByteLimits(), null));
             } else if (product == ProfileRegistry.GetBridgeProfile()) {
                 handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableSetHost(), new DeviceConfigurator.StreamWriter(), null));
