@@ -47,10 +47,10 @@ public sealed partial class RangeEditorControl : UserControl
         else if (base.IsHandleCreated)
         {
             base.SuspendLayout();
-            this.columnFrom.HeaderText = ResourceText.gqt(0xd02);
-            this.columnTo.HeaderText = ResourceText.gqt(0xd03);
-            this.buttonAdd.Text = ResourceText.gqt(0x50f);
-            this.buttonRemove.Text = ResourceText.gqt(0x518);
+            this.columnFrom.HeaderText = ResourceText.GetText(0xd02);
+            this.columnTo.HeaderText = ResourceText.GetText(0xd03);
+            this.buttonAdd.Text = ResourceText.GetText(0x50f);
+            this.buttonRemove.Text = ResourceText.GetText(0x518);
             base.ResumeLayout(false);
             base.PerformLayout();
         }
@@ -65,7 +65,7 @@ public sealed partial class RangeEditorControl : UserControl
         }
         else if (base.IsHandleCreated)
         {
-            this.labelTitle.Text = this.ranges.gzy();
+            this.labelTitle.Text = this.ranges.GetName();
             this.FillGrid();
         }
     }
@@ -87,6 +87,14 @@ public sealed partial class RangeEditorControl : UserControl
             index++;
         }
         this.dataGridViewRanges.AutoResizeRowHeadersWidth(DataGridViewRowHeadersWidthSizeMode.AutoSizeToAllHeaders);
+        // Under Mono, adding the first row enters its From cell and starts editing it before its
+        // text is written: the editor and the remembered text are given that text now, or leaving
+        // the cell would write the empty text back.
+        this.dataGridViewRanges.RefreshEdit();
+        if (this.dataGridViewRanges.CurrentCell != null)
+        {
+            this.previousCellValue = Convert.ToString(this.dataGridViewRanges.CurrentCell.Value);
+        }
         // Removal is allowed only while more than one range exists, so the list can never be
         // emptied from this control.
         if (this.ranges.ccr() > 1)
@@ -109,8 +117,8 @@ public sealed partial class RangeEditorControl : UserControl
                 // Cells are parsed back by index, with column 0 as From and column 1 as To, and
                 // the row index is used as the list index, so grid rows and list entries must stay
                 // in the same order.
-                this.ranges[row.Index].bdy(decimal.Parse(row.Cells[0].Value.ToString()));
-                this.ranges[row.Index].bdz(decimal.Parse(row.Cells[1].Value.ToString()));
+                this.ranges[row.Index].bdy(ReadAmount(row.Cells[0].Value));
+                this.ranges[row.Index].bdz(ReadAmount(row.Cells[1].Value));
             }
         }
     }
@@ -119,7 +127,7 @@ public sealed partial class RangeEditorControl : UserControl
     {
         decimal minimum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt();
         // A new range always starts at the lower limit and spans 10.
-        this.ranges.ccp(new PriceRange(minimum, minimum + 10.0M));
+        this.ranges.AddRange(new PriceRange(minimum, minimum + 10.0M));
         this.FillGrid();
     }
 
@@ -144,7 +152,7 @@ public sealed partial class RangeEditorControl : UserControl
         if (this.dataGridViewRanges.IsCurrentCellInEditMode)
         {
             string columnName = this.dataGridViewRanges.Columns[this.dataGridViewRanges.CurrentCell.ColumnIndex].Name;
-            if (columnName == ResourceStrings.akr(2832103) || columnName == ResourceStrings.akr(2832138))
+            if (columnName == ResourceStrings.Get(2832103) || columnName == ResourceStrings.Get(2832138))
             {
                 // While editing a From or To cell, only digits and the period keys reach the
                 // editor; every other key except Enter is swallowed by returning true.
@@ -194,7 +202,7 @@ public sealed partial class RangeEditorControl : UserControl
         {
             return;
         }
-        if (columnName != ResourceStrings.akr(2832103) && columnName != ResourceStrings.akr(2832138))
+        if (columnName != ResourceStrings.Get(2832103) && columnName != ResourceStrings.Get(2832138))
         {
             return;
         }
@@ -217,7 +225,7 @@ public sealed partial class RangeEditorControl : UserControl
             }
         }
         decimal amount;
-        if (decimal.TryParse(text, out amount))
+        if (decimal.TryParse(text, NumberStyles.Currency, CultureInfo.CurrentCulture, out amount))
         {
             decimal minimum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt();
             decimal maximum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().gjy();
@@ -233,7 +241,7 @@ public sealed partial class RangeEditorControl : UserControl
             }
             // The value captured on CellEnter is compared after clamping, so input that clamps
             // back to the old amount restores the old text unchanged.
-            decimal previousAmount = Convert.ToDecimal(this.previousCellValue);
+            decimal previousAmount = ReadAmount(this.previousCellValue);
             if (amount == previousAmount)
             {
                 this.dataGridViewRanges.CurrentRow.Cells[e.ColumnIndex].Value = this.previousCellValue;
@@ -242,14 +250,33 @@ public sealed partial class RangeEditorControl : UserControl
             this.dataGridViewRanges.CurrentRow.Cells[e.ColumnIndex].Value = amount.ToString("C2");
             // The candidate range is built from both cells of the current row, one of them just
             // rewritten, and checked against the list before the row is kept.
-            PriceRange range = new PriceRange(Convert.ToDecimal(this.dataGridViewRanges.CurrentRow.Cells[0].Value), Convert.ToDecimal(this.dataGridViewRanges.CurrentRow.Cells[1].Value));
+            PriceRange range = new PriceRange(ReadAmount(this.dataGridViewRanges.CurrentRow.Cells[0].Value), ReadAmount(this.dataGridViewRanges.CurrentRow.Cells[1].Value));
             if (this.ranges.haf(range))
             {
-                MessageBox.Show(ResourceText.gqt(4136));
+                MessageBox.Show(ResourceText.GetText(4136));
                 // On rejection only the edited cell is reverted; the list itself is not changed
                 // here.
                 this.dataGridViewRanges.CurrentRow.Cells[e.ColumnIndex].Value = this.previousCellValue;
             }
+            else
+            {
+                // The list's check reads the other rows from the list, so a kept row is written
+                // back at once rather than only when the control is left.
+                this.SaveRows();
+            }
         }
+    }
+
+    /// <summary>
+    /// Reads back the currency text ("C2") the cells hold; null reads as 0, as with
+    /// Convert.ToDecimal.
+    /// </summary>
+    private static decimal ReadAmount(object value)
+    {
+        if (value == null)
+        {
+            return 0m;
+        }
+        return decimal.Parse(value.ToString(), NumberStyles.Currency);
     }
 }

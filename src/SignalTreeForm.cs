@@ -30,7 +30,7 @@ public sealed partial class SignalTreeForm : Form
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.gqt(5651));
+			nr.dtd(this, ResourceText.GetText(5651));
 			return;
 		}
 		if (this.adc.SelectedNode.Equals(this.abg))
@@ -47,7 +47,7 @@ public sealed partial class SignalTreeForm : Form
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.gqt(5651));
+			nr.dtd(this, ResourceText.GetText(5651));
 			return;
 		}
 		if (this.adc.SelectedNode.Equals(this.abk))
@@ -64,7 +64,7 @@ public sealed partial class SignalTreeForm : Form
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.gqt(5651));
+			nr.dtd(this, ResourceText.GetText(5651));
 			return;
 		}
 		// Unlike the other sections, this branch first asks the model whether another signal may
@@ -105,7 +105,7 @@ public sealed partial class SignalTreeForm : Form
 						return;
 					}
 				}
-				nr.dtd(this, ResourceText.gqt(5651));
+				nr.dtd(this, ResourceText.GetText(5651));
 			}
 		}
 		else
@@ -121,7 +121,7 @@ public sealed partial class SignalTreeForm : Form
 					this.adc.SelectedNode = groupNode;
 					return;
 				}
-				nr.dtd(this, ResourceText.gqt(5651));
+				nr.dtd(this, ResourceText.GetText(5651));
 				return;
 			}
 			// A direct child of the signals section is a single signal, so Add on it creates a new
@@ -165,8 +165,8 @@ public sealed partial class SignalTreeForm : Form
 					// string.
 					if (!this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n507bfd1da9e549a935e3201d().CustomizeEnable)
 					{
-						setting.__ndca0f8b447f2ab0142695f30(ResourceStrings.akr(2836194));
-						setting.__n7b0a76a813f274ab5f20838b(ResourceStrings.akr(2836194));
+						setting.__ndca0f8b447f2ab0142695f30(ResourceStrings.Get(2836194));
+						setting.__n7b0a76a813f274ab5f20838b(ResourceStrings.Get(2836194));
 					}
 					if (setting != null && signal.hea().dtj(setting))
 					{
@@ -178,10 +178,10 @@ public sealed partial class SignalTreeForm : Form
 					}
 					// Message 5652 is for a setting refused by its signal; 5651 is for a failure
 					// at the signal or section level.
-					nr.dtd(this, ResourceText.gqt(5652));
+					nr.dtd(this, ResourceText.GetText(5652));
 					return;
 				}
-				nr.dtd(this, ResourceText.gqt(5651));
+				nr.dtd(this, ResourceText.GetText(5651));
 				return;
 			}
 			else
@@ -197,7 +197,7 @@ public sealed partial class SignalTreeForm : Form
 						this.adc.SelectedNode = alarmNode;
 						return;
 					}
-					nr.dtd(this, ResourceText.gqt(5651));
+					nr.dtd(this, ResourceText.GetText(5651));
 					return;
 				}
 				else
@@ -213,7 +213,7 @@ public sealed partial class SignalTreeForm : Form
 							this.adc.SelectedNode = limitNode;
 							return;
 						}
-						nr.dtd(this, ResourceText.gqt(5651));
+						nr.dtd(this, ResourceText.GetText(5651));
 						return;
 					}
 					else
@@ -229,7 +229,7 @@ public sealed partial class SignalTreeForm : Form
 								this.adc.SelectedNode = scaleNode;
 								return;
 							}
-							nr.dtd(this, ResourceText.gqt(5651));
+							nr.dtd(this, ResourceText.GetText(5651));
 							return;
 						}
 						else
@@ -245,7 +245,7 @@ public sealed partial class SignalTreeForm : Form
 									this.adc.SelectedNode = unitNode;
 									return;
 								}
-								nr.dtd(this, ResourceText.gqt(5651));
+								nr.dtd(this, ResourceText.GetText(5651));
 								return;
 							}
 							else
@@ -261,7 +261,7 @@ public sealed partial class SignalTreeForm : Form
 										this.adc.SelectedNode = triggerNode;
 										return;
 									}
-									nr.dtd(this, ResourceText.gqt(5651));
+									nr.dtd(this, ResourceText.GetText(5651));
 									return;
 								}
 								else
@@ -277,7 +277,7 @@ public sealed partial class SignalTreeForm : Form
 											this.adc.SelectedNode = filterNode;
 											return;
 										}
-										nr.dtd(this, ResourceText.gqt(5651));
+										nr.dtd(this, ResourceText.GetText(5651));
 										return;
 									}
 									else
@@ -293,7 +293,7 @@ public sealed partial class SignalTreeForm : Form
 												this.adc.SelectedNode = recordNode;
 												return;
 											}
-											nr.dtd(this, ResourceText.gqt(5651));
+											nr.dtd(this, ResourceText.GetText(5651));
 											return;
 										}
 										else
@@ -309,7 +309,7 @@ public sealed partial class SignalTreeForm : Form
 													this.adc.SelectedNode = counterNode;
 													return;
 												}
-												nr.dtd(this, ResourceText.gqt(5651));
+												nr.dtd(this, ResourceText.GetText(5651));
 												return;
 											}
 											else
@@ -325,7 +325,7 @@ public sealed partial class SignalTreeForm : Form
 														this.adc.SelectedNode = valueNode;
 														return;
 													}
-													nr.dtd(this, ResourceText.gqt(5651));
+													nr.dtd(this, ResourceText.GetText(5651));
 													return;
 												}
 												else
@@ -341,7 +341,7 @@ public sealed partial class SignalTreeForm : Form
 															this.adc.SelectedNode = portNode;
 															return;
 														}
-														nr.dtd(this, ResourceText.gqt(5651));
+														nr.dtd(this, ResourceText.GetText(5651));
 														return;
 													}
 													else
@@ -357,7 +357,7 @@ public sealed partial class SignalTreeForm : Form
 																this.adc.SelectedNode = sensorNode;
 																return;
 															}
-															nr.dtd(this, ResourceText.gqt(5651));
+															nr.dtd(this, ResourceText.GetText(5651));
 															return;
 														}
 														else
@@ -373,7 +373,7 @@ public sealed partial class SignalTreeForm : Form
 																	this.adc.SelectedNode = relayNode;
 																	return;
 																}
-																nr.dtd(this, ResourceText.gqt(5651));
+																nr.dtd(this, ResourceText.GetText(5651));
 																return;
 															}
 															else
@@ -389,7 +389,7 @@ public sealed partial class SignalTreeForm : Form
 																		this.adc.SelectedNode = pulseNode;
 																		return;
 																	}
-																	nr.dtd(this, ResourceText.gqt(5651));
+																	nr.dtd(this, ResourceText.GetText(5651));
 																	return;
 																}
 																else
@@ -405,7 +405,7 @@ public sealed partial class SignalTreeForm : Form
 																			this.adc.SelectedNode = channelNode;
 																			return;
 																		}
-																		nr.dtd(this, ResourceText.gqt(5651));
+																		nr.dtd(this, ResourceText.GetText(5651));
 																		return;
 																	}
 																	else
@@ -421,7 +421,7 @@ public sealed partial class SignalTreeForm : Form
 																				this.adc.SelectedNode = gateNode;
 																				return;
 																			}
-																			nr.dtd(this, ResourceText.gqt(5651));
+																			nr.dtd(this, ResourceText.GetText(5651));
 																			return;
 																		}
 																		else
@@ -437,7 +437,7 @@ public sealed partial class SignalTreeForm : Form
 																					this.adc.SelectedNode = pointNode;
 																					return;
 																				}
-																				nr.dtd(this, ResourceText.gqt(5651));
+																				nr.dtd(this, ResourceText.GetText(5651));
 																				return;
 																			}
 																			else
@@ -453,7 +453,7 @@ public sealed partial class SignalTreeForm : Form
 																						this.adc.SelectedNode = profileEntryNode;
 																						return;
 																					}
-																					nr.dtd(this, ResourceText.gqt(5651));
+																					nr.dtd(this, ResourceText.GetText(5651));
 																					return;
 																				}
 																				else
@@ -469,7 +469,7 @@ public sealed partial class SignalTreeForm : Form
 																							this.adc.SelectedNode = recipeNode;
 																							return;
 																						}
-																						nr.dtd(this, ResourceText.gqt(5651));
+																						nr.dtd(this, ResourceText.GetText(5651));
 																						return;
 																					}
 																					else
@@ -488,7 +488,7 @@ public sealed partial class SignalTreeForm : Form
 																								this.adc.SelectedNode = priceRangeNode;
 																								return;
 																							}
-																							nr.dtd(this, ResourceText.gqt(5651));
+																							nr.dtd(this, ResourceText.GetText(5651));
 																						}
 																					}
 																				}
@@ -611,7 +611,7 @@ public sealed partial class SignalTreeForm : Form
 				this.adc.SelectedNode = callNode;
 				return;
 			}
-			nr.dtd(this, ResourceText.gqt(5651));
+			nr.dtd(this, ResourceText.GetText(5651));
 		}
 	}
 
@@ -685,10 +685,10 @@ public sealed partial class SignalTreeForm : Form
 					this.adc.SelectedNode = settingNode;
 					return;
 				}
-				nr.dtd(this, ResourceText.gqt(5652));
+				nr.dtd(this, ResourceText.GetText(5652));
 				return;
 			}
-			nr.dtd(this, ResourceText.gqt(5651));
+			nr.dtd(this, ResourceText.GetText(5651));
 		}
 	}
 
