@@ -1190,7 +1190,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                     }
                     // This lookup runs even when the call type check just above reset the entry,
                     // so it then tests the default entry's target.
-                    if (!GetCallDefinitions().ContainsId(calls[i].GetTargetId()))
+                    if (!GetCallDefinitions().Contains(calls[i].GetTargetId()))
                     {
                         calls[i] = new OneTouchCall();
                     }
@@ -1513,7 +1513,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 }
                 for (int member = 0; member < entry.GetCount() && member < GetFactory().GetDeviceLimits().GetIoEntryMemberCount(); member++)
                 {
-                    if (!GetCallDefinitions().ContainsId(entry[member]))
+                    if (!GetCallDefinitions().Contains(entry[member]))
                     {
                         entry.Remove(entry[member]);
                         // Stepping back after a removal checks again the member that moved into
@@ -1558,7 +1558,7 @@ internal sealed partial class DeviceConfigurator : HandlerFactory
                 {
                     setting.SetIoEntryId(IoEntry.NoneId());
                 }
-                if (!GetCallDefinitions().ContainsId(setting.GetCallDefinitionId()))
+                if (!GetCallDefinitions().Contains(setting.GetCallDefinitionId()))
                 {
                     setting.SetCallDefinitionId(CallDefinition.NoneId());
                 }

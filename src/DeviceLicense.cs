@@ -132,7 +132,7 @@ internal sealed class FieldBinding : EntityBase
         return _FieldBinding;
     }
 }
-public sealed class Profile : System.IComparable
+public sealed class Profile : ITableEntry, System.IComparable
 {
     private int m_ID;
     private string m_Name;
@@ -151,7 +151,7 @@ public sealed class Profile : System.IComparable
         ID = 0;
         SetWeight(0);
         SetLevel(0);
-        SetGroup(SignalSetting.gzt());
+        SetGroup(SignalSetting.NoneId());
         SetRetryLimit(15);
         SetMinRetries(5);
         SetTimeout(10);
