@@ -230,7 +230,7 @@ public class SlotRef
 }
 
 /// <summary>
-/// The mode, input and output of a sensor, profile or pulse entry.
+/// The mode, input and output of a sensor or profile entry; output 255 is none.
 /// </summary>
 public class IoConfig
 {
@@ -347,9 +347,9 @@ public class RelayEntry : TableEntry
 
 public class PulseEntry : TableEntry
 {
-    private readonly IoConfig settings = new IoConfig();
+    private readonly Metadata settings = new Metadata();
 
-    public IoConfig GetSettings() => this.settings;
+    public Metadata GetSettings() => this.settings;
 }
 
 /// <summary>
