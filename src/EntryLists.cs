@@ -133,7 +133,7 @@ public class SortableRecordList : EntryTable<SortableRecord>
     /// <summary>
     /// A record is titled by the list's title and its place in the list, counted from 1.
     /// </summary>
-    protected override void Name(SortableRecord item)
+    protected override void Assign(SortableRecord item)
     {
         item.SetTitle(this.GetTitle() + (this.GetCount() + 1));
     }

@@ -83,15 +83,15 @@ public class EntryTable<T> where T : class
         {
             return false;
         }
-        this.Name(item);
+        this.Assign(item);
         this.items.Add(item);
         return true;
     }
 
     /// <summary>
-    /// Gives an entry being added its place in the table.
+    /// Gives an entry being added its id and name.
     /// </summary>
-    protected virtual void Name(T item)
+    protected virtual void Assign(T item)
     {
     }
 
@@ -139,7 +139,7 @@ public class EntryList<T> : EntryTable<T> where T : class, ITableEntry
 
     public bool Contains(int id) => this.FindById(id) != null;
 
-    protected override void Name(T item)
+    protected override void Assign(T item)
     {
         item.ID = this.NextId();
         item.Name = this.GetTitle() + (item.ID + 1);

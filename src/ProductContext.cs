@@ -28,6 +28,9 @@ public class ProductContext
 
     public Region GetRegion() => this.region;
 
+    /// <summary>
+    /// No model names a band of its own; every configuration is held to 400 to 470 MHz.
+    /// </summary>
     public Band GetBand() => this.band;
 }
 

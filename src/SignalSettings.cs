@@ -43,7 +43,7 @@ public class SignalSettingList
         this.descriptors.Add(descriptor);
         descriptor.GetHolder().SetList(this);
         settings.ForEach(setting => setting.ID = -1);
-        settings.ForEach(this.Name);
+        settings.ForEach(this.Assign);
         return true;
     }
 
@@ -64,7 +64,7 @@ public class SignalSettingList
     /// Gives a setting the lowest id no setting holds and a name made of the settings' title and
     /// that id plus one.
     /// </summary>
-    internal void Name(SignalSetting setting)
+    internal void Assign(SignalSetting setting)
     {
         int id = 0;
         while (this.Contains(id))
@@ -112,7 +112,7 @@ public class SignalHolder
         {
             return false;
         }
-        this.list.Name(setting);
+        this.list.Assign(setting);
         this.settings.Add(setting);
         return true;
     }
