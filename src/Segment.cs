@@ -1,5 +1,15 @@
+/// <summary>
+/// The mode and output of a sortable record or a pulse entry; output 255 is none.
+/// </summary>
 public class Metadata
 {
+    private int mode;
+    private int output = 255;
+
+    public int GetMode() => this.mode;
+    public void SetMode(int value) => this.mode = value;
+    public int GetOutput() => this.output;
+    public void SetOutput(int value) => this.output = value;
 }
 
 /// <summary>
