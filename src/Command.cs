@@ -2,7 +2,7 @@
 /// A configuration of a model: the handler it belongs to, the model it is for, and its tables.
 /// Each table is held by reference, so a command that takes another's tables shares them.
 /// </summary>
-public abstract class Command
+public abstract partial class Command
 {
     private HandlerFactory factory;
     private ProductContext productContext;

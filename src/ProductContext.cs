@@ -2,7 +2,7 @@
 /// The model a configuration is for: the product, its hardware description and function option,
 /// the region in effect and the frequency band.
 /// </summary>
-public class ProductContext
+public partial class ProductContext
 {
     private readonly Product product;
     private ProductDescription description;

@@ -125,7 +125,7 @@ public sealed partial class RangeEditorControl : UserControl
 
     private void buttonAdd_Click(object sender, EventArgs e)
     {
-        decimal minimum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt();
+        decimal minimum = (decimal)this.handlerFactory.GetCommand().GetProductContext().GetBand().GetMin();
         // A new range always starts at the lower limit and spans 10.
         this.ranges.AddRange(new PriceRange(minimum, minimum + 10.0M));
         this.FillGrid();
@@ -227,8 +227,8 @@ public sealed partial class RangeEditorControl : UserControl
         decimal amount;
         if (decimal.TryParse(text, NumberStyles.Currency, CultureInfo.CurrentCulture, out amount))
         {
-            decimal minimum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt();
-            decimal maximum = (decimal)this.handlerFactory.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().gjy();
+            decimal minimum = (decimal)this.handlerFactory.GetCommand().GetProductContext().GetBand().GetMin();
+            decimal maximum = (decimal)this.handlerFactory.GetCommand().GetProductContext().GetBand().GetMax();
             // The parsed amount is held between the two limits from the handler factory rather
             // than rejected.
             if (amount < minimum)

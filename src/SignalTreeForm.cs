@@ -19,7 +19,7 @@ public sealed partial class SignalTreeForm : Form
 			DeviceEntry device = new DeviceEntry();
 			if (device != null)
 			{
-				if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().ake(device))
+				if (this.zg.GetCommand().GetProfileTable().Add(device))
 				{
 					TreeNode deviceNode = new TreeNode(device.Name);
 					this.adc.SelectedNode.Nodes.Add(deviceNode);
@@ -38,7 +38,7 @@ public sealed partial class SignalTreeForm : Form
 			Profile profile = new Profile();
 			if (profile != null)
 			{
-				if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().ake(profile))
+				if (this.zg.GetCommand().GetProfileTable().Add(profile))
 				{
 					TreeNode profileNode = new TreeNode(profile.Name);
 					this.adc.SelectedNode.Nodes.Add(profileNode);
@@ -55,7 +55,7 @@ public sealed partial class SignalTreeForm : Form
 			IoEntry ioEntry = new IoEntry();
 			if (ioEntry != null)
 			{
-				if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().enq(ioEntry))
+				if (this.zg.GetCommand().GetIoEntries().Add(ioEntry))
 				{
 					TreeNode ioNode = new TreeNode(ioEntry.Name);
 					this.adc.SelectedNode.Nodes.Add(ioNode);
@@ -71,28 +71,28 @@ public sealed partial class SignalTreeForm : Form
 		// be added; when that check fails, the click does nothing and shows no message.
 		if (this.adc.SelectedNode.Equals(this.abl))
 		{
-			if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hji())
+			if (this.zg.GetCommand().GetSignalSettings().HasRoom(1))
 			{
-				SignalDescriptor signal = this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hjj();
+				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings().CreateDescriptor();
 				if (signal != null)
 				{
-					if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().fba(signal))
+					if (this.zg.GetCommand().GetSignalSettings().Add(signal))
 					{
 						// Signal nodes use image 9 for both states, the same icon Paste_Click
 						// gives pasted signals, so both paths produce matching nodes.
-						TreeNode signalNode = new TreeNode(signal.hdz());
+						TreeNode signalNode = new TreeNode(signal.Name);
 						signalNode.ImageIndex = 9;
 						signalNode.SelectedImageIndex = 9;
-						SignalSetting setting = signal.hea().__n5f4c3f8d74ba3541a6ae2fba();
+						SignalSetting setting = signal.GetHolder().GetSetting();
 						// The setting is used here before the null check below, so that check
 						// cannot prevent a failure if the factory returns null.
-						setting.__ndd8ef06ac27e717106f26e2f(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
+						setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
 						if (setting != null)
 						{
 							// The signal itself is already stored at this point; if its first
 							// setting is refused, the signal node is still added, just without a
 							// child.
-							if (signal.hea().dtj(setting))
+							if (signal.GetHolder().SetSetting(setting))
 							{
 								TreeNode settingNode = this.aed(setting);
 								signalNode.Nodes.Add(settingNode);
@@ -113,7 +113,7 @@ public sealed partial class SignalTreeForm : Form
 			if (this.adc.SelectedNode.Equals(this.abm))
 			{
 				GroupEntry group = new GroupEntry();
-				if (group != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().bbm(group))
+				if (group != null && this.zg.GetCommand().GetGroups().Add(group))
 				{
 					TreeNode groupNode = new TreeNode(group.Name);
 					this.adc.SelectedNode.Nodes.Add(groupNode);
@@ -131,44 +131,44 @@ public sealed partial class SignalTreeForm : Form
 				TreeNode signalNode = this.adc.SelectedNode;
 				// The signal is looked up by the node's text, so the node text has to stay equal
 				// to the key the model uses for that signal.
-				SignalDescriptor signal = this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7()[signalNode.Text];
+				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
 				if (signal != null)
 				{
-					SignalSetting setting = signal.hea().__n5f4c3f8d74ba3541a6ae2fba();
-					setting.__ndd8ef06ac27e717106f26e2f(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
+					SignalSetting setting = signal.GetHolder().GetSetting();
+					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
 					// The new setting points at the first IO entry and the first call definition;
 					// First throws if either list is empty, so both lists must hold an entry
 					// before this runs.
-					setting.__n34f7aaed070ee17c97749d28(this.aed().__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hhp().First<IoEntry>().ID);
-					setting.__n206d947088b759de3e7618a4(this.aed().__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hbw().First<CallDefinition>().ID);
+					setting.SetIoEntryId(this.aed().GetCommand().GetIoEntries().GetAll().First<IoEntry>().ID);
+					setting.SetCallDefinitionId(this.aed().GetCommand().GetCallDefinitions().GetAll().First<CallDefinition>().ID);
 					// Checked in order, so the first capability that holds wins: 4 beats 3, and 3
 					// beats 2. When none holds, the factory's value stays.
-					if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n458b52ad317147e4e1157085())
+					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
-						setting.__nacd3581c7e710a6fc4e10d77(4);
+						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__nf4df5d050c23a417ea55e2b5())
+						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
-							setting.__nacd3581c7e710a6fc4e10d77(3);
+							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n193357397cd968fe62d371ec())
+							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
-								setting.__nacd3581c7e710a6fc4e10d77(2);
+								setting.SetPowerLevel(2);
 							}
 						}
 					}
 					// Without the customize option, both text fields are set to the same resource
 					// string.
-					if (!this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n507bfd1da9e549a935e3201d().CustomizeEnable)
+					if (!this.aed().GetCommand().GetProductContext().GetFunctionOption().CustomizeEnable)
 					{
 						setting.__ndca0f8b447f2ab0142695f30(ResourceStrings.Get(2836194));
 						setting.__n7b0a76a813f274ab5f20838b(ResourceStrings.Get(2836194));
 					}
-					if (setting != null && signal.hea().dtj(setting))
+					if (setting != null && signal.GetHolder().SetSetting(setting))
 					{
 						TreeNode settingNode = this.aed(setting);
 						signalNode.Nodes.Add(settingNode);
@@ -189,7 +189,7 @@ public sealed partial class SignalTreeForm : Form
 				if (this.adc.SelectedNode.Equals(this.abo))
 				{
 					AlarmEntry alarm = new AlarmEntry();
-					if (alarm != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().bal(alarm))
+					if (alarm != null && this.zg.GetCommand().GetAlarmEntries().Add(alarm))
 					{
 						TreeNode alarmNode = new TreeNode(alarm.Name);
 						this.adc.SelectedNode.Nodes.Add(alarmNode);
@@ -205,9 +205,9 @@ public sealed partial class SignalTreeForm : Form
 					if (this.adc.SelectedNode.Equals(this.abq))
 					{
 						LimitEntry limit = new LimitEntry();
-						if (limit != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().fth(limit))
+						if (limit != null && this.zg.GetCommand().GetLimitEntries().Add(limit))
 						{
-							TreeNode limitNode = new TreeNode(limit.hin());
+							TreeNode limitNode = new TreeNode(limit.Name);
 							this.adc.SelectedNode.Nodes.Add(limitNode);
 							this.adc.SelectedNode.Expand();
 							this.adc.SelectedNode = limitNode;
@@ -221,9 +221,9 @@ public sealed partial class SignalTreeForm : Form
 						if (this.adc.SelectedNode.Equals(this.abr))
 						{
 							ScaleEntry scale = new ScaleEntry();
-							if (scale != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().bmq(scale))
+							if (scale != null && this.zg.GetCommand().GetScaleEntries().Add(scale))
 							{
-								TreeNode scaleNode = new TreeNode(scale.gvh());
+								TreeNode scaleNode = new TreeNode(scale.Name);
 								this.adc.SelectedNode.Nodes.Add(scaleNode);
 								this.adc.SelectedNode.Expand();
 								this.adc.SelectedNode = scaleNode;
@@ -237,9 +237,9 @@ public sealed partial class SignalTreeForm : Form
 							if (this.adc.SelectedNode.Equals(this.abs))
 							{
 								UnitEntry unit = new UnitEntry();
-								if (unit != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().djb(unit))
+								if (unit != null && this.zg.GetCommand().GetUnitEntries().Add(unit))
 								{
-									TreeNode unitNode = new TreeNode(unit.hge());
+									TreeNode unitNode = new TreeNode(unit.Name);
 									this.adc.SelectedNode.Nodes.Add(unitNode);
 									this.adc.SelectedNode.Expand();
 									this.adc.SelectedNode = unitNode;
@@ -253,9 +253,9 @@ public sealed partial class SignalTreeForm : Form
 								if (this.adc.SelectedNode.Equals(this.abw))
 								{
 									TriggerEntry trigger = new TriggerEntry();
-									if (trigger != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().bsk(trigger))
+									if (trigger != null && this.zg.GetCommand().GetTriggerEntries().Add(trigger))
 									{
-										TreeNode triggerNode = new TreeNode(trigger.gvw());
+										TreeNode triggerNode = new TreeNode(trigger.Name);
 										this.adc.SelectedNode.Nodes.Add(triggerNode);
 										this.adc.SelectedNode.Expand();
 										this.adc.SelectedNode = triggerNode;
@@ -269,9 +269,9 @@ public sealed partial class SignalTreeForm : Form
 									if (this.adc.SelectedNode.Equals(this.abx))
 									{
 										FilterEntry filter = new FilterEntry();
-										if (filter != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().dmm(filter))
+										if (filter != null && this.zg.GetCommand().GetFilterEntries().Add(filter))
 										{
-											TreeNode filterNode = new TreeNode(filter.hgx());
+											TreeNode filterNode = new TreeNode(filter.Name);
 											this.adc.SelectedNode.Nodes.Add(filterNode);
 											this.adc.SelectedNode.Expand();
 											this.adc.SelectedNode = filterNode;
@@ -285,7 +285,7 @@ public sealed partial class SignalTreeForm : Form
 										if (this.adc.SelectedNode.Equals(this.abz))
 										{
 											SortableRecord record = new SortableRecord();
-											if (record != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().ckh(record))
+											if (record != null && this.zg.GetCommand().GetSortableRecords().Add(record))
 											{
 												TreeNode recordNode = new TreeNode(record.GetTitle());
 												this.adc.SelectedNode.Nodes.Add(recordNode);
@@ -301,9 +301,9 @@ public sealed partial class SignalTreeForm : Form
 											if (this.adc.SelectedNode.Equals(this.aca))
 											{
 												CounterEntry counter = new CounterEntry();
-												if (counter != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().faw(counter))
+												if (counter != null && this.zg.GetCommand().GetCounterEntries().Add(counter))
 												{
-													TreeNode counterNode = new TreeNode(counter.hdv());
+													TreeNode counterNode = new TreeNode(counter.Name);
 													this.adc.SelectedNode.Nodes.Add(counterNode);
 													this.adc.SelectedNode.Expand();
 													this.adc.SelectedNode = counterNode;
@@ -317,9 +317,9 @@ public sealed partial class SignalTreeForm : Form
 												if (this.adc.SelectedNode.Equals(this.acb))
 												{
 													ValueEntry value = new ValueEntry();
-													if (value != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().fdq(value))
+													if (value != null && this.zg.GetCommand().GetValueEntries().Add(value))
 													{
-														TreeNode valueNode = new TreeNode(value.hek());
+														TreeNode valueNode = new TreeNode(value.Name);
 														this.adc.SelectedNode.Nodes.Add(valueNode);
 														this.adc.SelectedNode.Expand();
 														this.adc.SelectedNode = valueNode;
@@ -333,9 +333,9 @@ public sealed partial class SignalTreeForm : Form
 													if (this.adc.SelectedNode.Equals(this.acc))
 													{
 														PortEntry port = new PortEntry();
-														if (port != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().aof(port))
+														if (port != null && this.zg.GetCommand().GetPortEntries().Add(port))
 														{
-															TreeNode portNode = new TreeNode(port.fuj());
+															TreeNode portNode = new TreeNode(port.Name);
 															this.adc.SelectedNode.Nodes.Add(portNode);
 															this.adc.SelectedNode.Expand();
 															this.adc.SelectedNode = portNode;
@@ -349,9 +349,9 @@ public sealed partial class SignalTreeForm : Form
 														if (this.adc.SelectedNode.Equals(this.acd))
 														{
 															SensorEntry sensor = new SensorEntry();
-															if (sensor != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().giz(sensor))
+															if (sensor != null && this.zg.GetCommand().GetSensorEntries().Add(sensor))
 															{
-																TreeNode sensorNode = new TreeNode(sensor.fcn());
+																TreeNode sensorNode = new TreeNode(sensor.Name);
 																this.adc.SelectedNode.Nodes.Add(sensorNode);
 																this.adc.SelectedNode.Expand();
 																this.adc.SelectedNode = sensorNode;
@@ -365,9 +365,9 @@ public sealed partial class SignalTreeForm : Form
 															if (this.adc.SelectedNode.Equals(this.ach))
 															{
 																RelayEntry relay = new RelayEntry();
-																if (relay != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().fsu(relay))
+																if (relay != null && this.zg.GetCommand().GetRelayEntries().Add(relay))
 																{
-																	TreeNode relayNode = new TreeNode(relay.hih());
+																	TreeNode relayNode = new TreeNode(relay.Name);
 																	this.adc.SelectedNode.Nodes.Add(relayNode);
 																	this.adc.SelectedNode.Expand();
 																	this.adc.SelectedNode = relayNode;
@@ -381,9 +381,9 @@ public sealed partial class SignalTreeForm : Form
 																if (this.adc.SelectedNode.Equals(this.acj))
 																{
 																	PulseEntry pulse = new PulseEntry();
-																	if (pulse != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().dit(pulse))
+																	if (pulse != null && this.zg.GetCommand().GetPulseEntries().Add(pulse))
 																	{
-																		TreeNode pulseNode = new TreeNode(pulse.hga());
+																		TreeNode pulseNode = new TreeNode(pulse.Name);
 																		this.adc.SelectedNode.Nodes.Add(pulseNode);
 																		this.adc.SelectedNode.Expand();
 																		this.adc.SelectedNode = pulseNode;
@@ -397,9 +397,9 @@ public sealed partial class SignalTreeForm : Form
 																	if (this.adc.SelectedNode.Equals(this.ack))
 																	{
 																		ChannelEntry channel = new ChannelEntry();
-																		if (channel != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().alf(channel))
+																		if (channel != null && this.zg.GetCommand().GetChannelEntries().Add(channel))
 																		{
-																			TreeNode channelNode = new TreeNode(channel.fsn());
+																			TreeNode channelNode = new TreeNode(channel.Name);
 																			this.adc.SelectedNode.Nodes.Add(channelNode);
 																			this.adc.SelectedNode.Expand();
 																			this.adc.SelectedNode = channelNode;
@@ -413,9 +413,9 @@ public sealed partial class SignalTreeForm : Form
 																		if (this.adc.SelectedNode.Equals(this.acl))
 																		{
 																			GateEntry gate = new GateEntry();
-																			if (gate != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().diy(gate))
+																			if (gate != null && this.zg.GetCommand().GetGateEntries().Add(gate))
 																			{
-																				TreeNode gateNode = new TreeNode(gate.hgd());
+																				TreeNode gateNode = new TreeNode(gate.Name);
 																				this.adc.SelectedNode.Nodes.Add(gateNode);
 																				this.adc.SelectedNode.Expand();
 																				this.adc.SelectedNode = gateNode;
@@ -429,9 +429,9 @@ public sealed partial class SignalTreeForm : Form
 																			if (this.adc.SelectedNode.Equals(this.acm))
 																			{
 																				PointEntry point = new PointEntry();
-																				if (point != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().chc(point))
+																				if (point != null && this.zg.GetCommand().GetPointEntries().Add(point))
 																				{
-																					TreeNode pointNode = new TreeNode(point.__n9949077a5c1b0e389045f4bc());
+																					TreeNode pointNode = new TreeNode(point.Name);
 																					this.adc.SelectedNode.Nodes.Add(pointNode);
 																					this.adc.SelectedNode.Expand();
 																					this.adc.SelectedNode = pointNode;
@@ -445,9 +445,9 @@ public sealed partial class SignalTreeForm : Form
 																				if (this.adc.SelectedNode.Equals(this.acn))
 																				{
 																					ProfileEntry profileEntry = new ProfileEntry();
-																					if (profileEntry != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().bmn(profileEntry))
+																					if (profileEntry != null && this.zg.GetCommand().GetProfileEntries().Add(profileEntry))
 																					{
-																						TreeNode profileEntryNode = new TreeNode(profileEntry.gve());
+																						TreeNode profileEntryNode = new TreeNode(profileEntry.Name);
 																						this.adc.SelectedNode.Nodes.Add(profileEntryNode);
 																						this.adc.SelectedNode.Expand();
 																						this.adc.SelectedNode = profileEntryNode;
@@ -479,7 +479,7 @@ public sealed partial class SignalTreeForm : Form
 																							// The new range starts at the model's current value
 																							// and spans 10 above it; a value of 25 gives a range
 																							// from 25 to 35.
-																							PriceRangeList priceRange = new PriceRangeList((decimal)this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt(), (decimal)this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hfn().hnt() + 10.0m);
+																							PriceRangeList priceRange = new PriceRangeList((decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin(), (decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin() + 10.0m);
 																							if (priceRange != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().Add(priceRange))
 																							{
 																								TreeNode priceRangeNode = this.aed(priceRange);
@@ -587,7 +587,7 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void AddCall(BFDX.DP015P2.BaseClass.Datas.CallTypes callType)
 	{
-		if (this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().hbu())
+		if (this.zg.GetCommand().GetCallDefinitions().HasRoom())
 		{
 			CallDefinition call = null;
 			// Only the listed call types reach the factory. Any other value leaves the call null,
@@ -600,10 +600,10 @@ public sealed partial class SignalTreeForm : Form
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.Dispatch:
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.Repeater:
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.PC:
-				call = this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().__ndbc9cbbdc6d2e4f9a9194c6f(callType, false);
+				call = this.zg.GetCommand().GetCallDefinitions().Create(callType, false);
 				break;
 			}
-			if (call != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().__ndbc9cbbdc6d2e4f9a9194c6f(call))
+			if (call != null && this.zg.GetCommand().GetCallDefinitions().Add(call))
 			{
 				TreeNode callNode = this.aed(call);
 				this.adc.SelectedNode.Nodes.Add(callNode);
@@ -627,57 +627,57 @@ public sealed partial class SignalTreeForm : Form
 		if (item != null && this.adc.SelectedNode.Parent != null && this.adc.SelectedNode.Parent.Equals(this.abl))
 		{
 			TreeNode signalNode = this.adc.SelectedNode;
-			SignalDescriptor signal = this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7()[signalNode.Text];
+			SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
 			if (signal != null)
 			{
-				SignalSetting setting = signal.hea().__n5f4c3f8d74ba3541a6ae2fba();
+				SignalSetting setting = signal.GetHolder().GetSetting();
 				if (item.Equals(this.adz))
 				{
-					setting.__ndd8ef06ac27e717106f26e2f(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog);
+					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog);
 					// Uses the same precedence as the digital branch below: 4, then 3, then 2, and
 					// no change when none holds.
-					if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n458b52ad317147e4e1157085())
+					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
-						setting.__nacd3581c7e710a6fc4e10d77(4);
+						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__nf4df5d050c23a417ea55e2b5())
+						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
-							setting.__nacd3581c7e710a6fc4e10d77(3);
+							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n193357397cd968fe62d371ec())
+							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
-								setting.__nacd3581c7e710a6fc4e10d77(2);
+								setting.SetPowerLevel(2);
 							}
 						}
 					}
 				}
 				else
 				{
-					setting.__ndd8ef06ac27e717106f26e2f(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
-					if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n458b52ad317147e4e1157085())
+					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
+					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
-						setting.__nacd3581c7e710a6fc4e10d77(4);
+						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__nf4df5d050c23a417ea55e2b5())
+						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
-							setting.__nacd3581c7e710a6fc4e10d77(3);
+							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().__nb095ceee58f3faf1f7535f1e().__n8fec41e0cac4e4b7bba0a9da().__n193357397cd968fe62d371ec())
+							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
-								setting.__nacd3581c7e710a6fc4e10d77(2);
+								setting.SetPowerLevel(2);
 							}
 						}
 					}
 				}
-				if (setting != null && signal.hea().dtj(setting))
+				if (setting != null && signal.GetHolder().SetSetting(setting))
 				{
 					TreeNode settingNode = this.aed(setting);
 					signalNode.Nodes.Add(settingNode);
@@ -703,9 +703,9 @@ public sealed partial class SignalTreeForm : Form
 			SignalDescriptor signal = (AppConstants.ctd().hhm() as SignalDescriptor).Clone() as SignalDescriptor;
 			// The signal is added to the model first, and its tree node is built only after the
 			// model accepts it, keeping tree and model in step.
-			if (AppConstants.ctd().elq() == ClipboardOperation.Copy && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().fba(signal))
+			if (AppConstants.ctd().elq() == ClipboardOperation.Copy && this.zg.GetCommand().GetSignalSettings().Add(signal))
 			{
-				TreeNode signalNode = new TreeNode(signal.hdz());
+				TreeNode signalNode = new TreeNode(signal.Name);
 				signalNode.ImageIndex = 9;
 				signalNode.SelectedImageIndex = 9;
 				this.abl.Nodes.Add(signalNode);
@@ -724,7 +724,7 @@ public sealed partial class SignalTreeForm : Form
 				// A pasted setting goes to the signal named by the selected node's text; if that
 				// text matches no signal, the paste is ignored.
 				TreeNode signalNode = this.adc.SelectedNode;
-				SignalDescriptor signal = this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7()[signalNode.Text];
+				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
 				if (signal != null)
 				{
 					SignalSetting setting = AppConstants.ctd().hhm() as SignalSetting;
@@ -734,7 +734,7 @@ public sealed partial class SignalTreeForm : Form
 						// passed on without a further check.
 						setting = (setting.Clone() as SignalSetting);
 					}
-					if (AppConstants.ctd().elq() == ClipboardOperation.Copy && signal.hea().dtj(setting))
+					if (AppConstants.ctd().elq() == ClipboardOperation.Copy && signal.GetHolder().SetSetting(setting))
 					{
 						TreeNode settingNode = this.aed(setting);
 						signalNode.Nodes.Add(settingNode);
@@ -759,12 +759,12 @@ public sealed partial class SignalTreeForm : Form
 			{
 				// A clone is stored, so editing the source after copying does not change what is
 				// pasted. An indexer that returns null for an unknown text would throw here.
-				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7()[this.adc.SelectedNode.Text].Clone());
+				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.GetCommand().GetSignalSettings()[this.adc.SelectedNode.Text].Clone());
 				return;
 			}
 			if (this.adc.SelectedNode.Parent.Parent != null && this.adc.SelectedNode.Parent.Parent.Equals(this.abl))
 			{
-				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7()[this.adc.SelectedNode.Parent.Text].hea().dtj(this.adc.SelectedNode.Text).Clone());
+				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.GetCommand().GetSignalSettings()[this.adc.SelectedNode.Parent.Text].GetHolder().dtj(this.adc.SelectedNode.Text).Clone());
 				return;
 			}
 		}

@@ -1,0 +1,88 @@
+using System.Collections.Generic;
+
+// Members of the configuration's classes that the signal tree editor and the range editor call.
+
+public partial class EntryTable<T>
+{
+    /// <summary>
+    /// True while another entry fits.
+    /// </summary>
+    public bool HasRoom()
+    {
+        return this.GetCount() < this.capacity;
+    }
+}
+
+public partial class ProductContext
+{
+    public FunctionOption GetFunctionOption()
+    {
+        return this.functionOption;
+    }
+}
+
+public partial class SignalSettingList
+{
+    /// <summary>
+    /// The descriptor of the name, or null.
+    /// </summary>
+    public SignalDescriptor this[string name]
+    {
+        get { return this.descriptors.Find(descriptor => descriptor.Name == name); }
+    }
+
+    public List<SignalDescriptor> GetDescriptors()
+    {
+        return new List<SignalDescriptor>(this.descriptors);
+    }
+}
+
+public partial class SignalDescriptor
+{
+    /// <summary>
+    /// A copy with copies of its settings, held by no list.
+    /// </summary>
+    public object Clone()
+    {
+        SignalDescriptor copy = new SignalDescriptor();
+        copy.ID = this.ID;
+        copy.Name = this.Name;
+        foreach (SignalSetting setting in this.holder.GetSettings())
+        {
+            copy.holder.GetSettings().Add((SignalSetting)setting.Clone());
+        }
+        return copy;
+    }
+}
+
+public partial class SignalHolder
+{
+    /// <summary>
+    /// The setting of the name, or null.
+    /// </summary>
+    public SignalSetting dtj(string name)
+    {
+        return this.settings.Find(setting => setting.Name == name);
+    }
+}
+
+public partial class SignalSetting
+{
+    private string firstText;
+    private string secondText;
+
+    public void __ndca0f8b447f2ab0142695f30(string value)
+    {
+        this.firstText = value;
+    }
+
+    public void __n7b0a76a813f274ab5f20838b(string value)
+    {
+        this.secondText = value;
+    }
+
+    public object Clone()
+    {
+        return this.MemberwiseClone();
+    }
+}
