@@ -28,9 +28,9 @@ internal static class ByteReader
     /// <summary>
     /// An unsigned number of length bytes, for example a three-byte call number.
     /// </summary>
-    public static uint ReadUInt(byte[] data, int offset, int length)
+    public static int ReadUInt(byte[] data, int offset, int length)
     {
-        return (uint)ReadUnsigned(data, offset, length);
+        return (int)ReadUnsigned(data, offset, length);
     }
 
     /// <summary>

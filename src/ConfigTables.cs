@@ -96,14 +96,14 @@ public class AlarmEntryList : EntryList<AlarmEntry>
     }
 }
 
-public class AlarmEntry : TableEntry
+public partial class AlarmEntry : MemberEntry
 {
 }
 
 /// <summary>
 /// The device entries and the profiles, each list with its own capacity.
 /// </summary>
-public class ProfileTable
+public partial class ProfileTable
 {
     private readonly EntryList<DeviceEntry> devices;
     private readonly EntryList<Profile> profiles;
@@ -125,7 +125,7 @@ public class ProfileTable
 /// <summary>
 /// Starts like a Profile, at the values that validate unchanged.
 /// </summary>
-public class DeviceEntry : TableEntry
+public partial class DeviceEntry : TableEntry
 {
     private int weight;
     private int level;
@@ -171,9 +171,9 @@ public class CallDefinitionList : EntryList<CallDefinition>
     }
 }
 
-public class CallDefinition : TableEntry
+public partial class CallDefinition : TableEntry
 {
-    private readonly CallTypes callType;
+    private CallTypes callType;
     private readonly CallId callId = new CallId();
 
     public CallDefinition(CallTypes callType)
@@ -199,11 +199,12 @@ public class CallId
     public static explicit operator int(CallId id) => id.value;
 }
 
-public class IoEntryList : EntryList<IoEntry>
+public partial class IoEntryList : EntryList<IoEntry>
 {
     public IoEntryList(string title, int count, int memberCount)
         : base(title, count)
     {
+        this.maxMembers = memberCount;
     }
 }
 
@@ -235,7 +236,7 @@ public class GroupEntryList : EntryList<GroupEntry>
 /// Its members are signal setting ids, the first always SignalSetting.SelectedId; the primary and
 /// secondary ids name members or none.
 /// </summary>
-public class GroupEntry : MemberEntry
+public partial class GroupEntry : MemberEntry
 {
     private int primaryId = SignalSetting.NoneId();
     private int secondaryId = SignalSetting.NoneId();
@@ -285,7 +286,7 @@ public class AccessorySettings
 /// <summary>
 /// Starts at the values ValidateNetworkSettings resets to.
 /// </summary>
-public class NetworkSettings
+public partial class NetworkSettings
 {
     private int txRetries = 5;
     private int rxRetries = 5;

@@ -123,7 +123,7 @@ public class ProfileEntryList : EntryList<ProfileEntry>
     }
 }
 
-public class SortableRecordList : EntryTable<SortableRecord>
+public partial class SortableRecordList : EntryTable<SortableRecord>
 {
     public SortableRecordList(string title, int capacity)
         : base(title, capacity)
@@ -139,7 +139,7 @@ public class SortableRecordList : EntryTable<SortableRecord>
     }
 }
 
-public class LimitEntry : TableEntry
+public partial class LimitEntry : TableEntry
 {
     private decimal lowThreshold = 0.5m;
     private decimal warnThreshold = 1.0m;
@@ -180,7 +180,7 @@ public class LimitEntry : TableEntry
     public LimitAction[] GetActions() => this.actions;
 }
 
-public class LimitAction
+public partial class LimitAction
 {
     private int output = 255;
     private int action;
@@ -191,7 +191,7 @@ public class LimitAction
     public void SetAction(int value) => this.action = value;
 }
 
-public class ScaleEntry : TableEntry
+public partial class ScaleEntry : TableEntry
 {
     private int kind = 255;
     private decimal low = 1000.0m;
@@ -232,7 +232,7 @@ public class SlotRef
 /// <summary>
 /// The mode, input and output of a sensor or profile entry; output 255 is none.
 /// </summary>
-public class IoConfig
+public partial class IoConfig
 {
     private int mode;
     private int input;
@@ -264,7 +264,7 @@ public class TriggerEntry : TableEntry
     public void SetOffDelay(int value) => this.offDelay = value;
 }
 
-public class FilterEntry : TableEntry
+public partial class FilterEntry : TableEntry
 {
     private int mode;
     private int input;
@@ -287,7 +287,7 @@ public class FilterEntry : TableEntry
     public void SetPolarity(int value) => this.polarity = value;
 }
 
-public class CounterEntry : TableEntry
+public partial class CounterEntry : TableEntry
 {
     private int input;
     private int limit;
@@ -298,7 +298,7 @@ public class CounterEntry : TableEntry
     public void SetLimit(int value) => this.limit = value;
 }
 
-public class ValueEntry : TableEntry
+public partial class ValueEntry : TableEntry
 {
     private int channel;
     private int level = 40;
@@ -312,11 +312,11 @@ public class ValueEntry : TableEntry
     public void SetOffset(int value) => this.offset = value;
 }
 
-public class PortEntry : TableEntry
+public partial class PortEntry : TableEntry
 {
 }
 
-public class SensorEntry : TableEntry
+public partial class SensorEntry : TableEntry
 {
     private readonly IoConfig config = new IoConfig();
     private readonly SlotRef[] slots = SlotRef.Create(1);
@@ -325,7 +325,7 @@ public class SensorEntry : TableEntry
     public SlotRef[] GetSlots() => this.slots;
 }
 
-public class RelayEntry : TableEntry
+public partial class RelayEntry : TableEntry
 {
     private int mode;
     private int offDelay;
@@ -345,7 +345,7 @@ public class RelayEntry : TableEntry
     public void SetPolarity(int value) => this.polarity = value;
 }
 
-public class PulseEntry : TableEntry
+public partial class PulseEntry : TableEntry
 {
     private readonly Metadata settings = new Metadata();
 
@@ -355,7 +355,7 @@ public class PulseEntry : TableEntry
 /// <summary>
 /// Source 254 stands apart from the inputs 0 to 31; 255 is none.
 /// </summary>
-public class ChannelEntry : TableEntry
+public partial class ChannelEntry : TableEntry
 {
     private int source = 255;
     private int delay;
@@ -366,7 +366,7 @@ public class ChannelEntry : TableEntry
     public void SetDelay(int value) => this.delay = value;
 }
 
-public class GateEntry : TableEntry
+public partial class GateEntry : TableEntry
 {
     private int width = 6;
     private int openDelay;
@@ -383,11 +383,11 @@ public class GateEntry : TableEntry
     public void SetCloseDelay(int value) => this.closeDelay = value;
 }
 
-public class PointEntry : TableEntry
+public partial class PointEntry : TableEntry
 {
 }
 
-public class ProfileEntry : TableEntry
+public partial class ProfileEntry : TableEntry
 {
     private readonly IoConfig config = new IoConfig();
     private readonly SlotRef[] slots = SlotRef.Create(2);

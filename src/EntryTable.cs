@@ -50,7 +50,7 @@ public class MemberEntry : TableEntry
 /// <summary>
 /// A table of a configuration: a title, a capacity, and its entries in the order they were added.
 /// </summary>
-public class EntryTable<T> where T : class
+public partial class EntryTable<T> where T : class
 {
     private readonly List<T> items = new List<T>();
     private string title;

@@ -475,7 +475,7 @@ public class OptionPair
     }
 }
 
-public class RequestContext
+public partial class RequestContext
 {
 }
 

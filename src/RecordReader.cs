@@ -82,7 +82,7 @@ internal static class RecordReader
     /// Each dispatcher picks the decoder by record format version; any version without a case
     /// returns false instead of throwing, and versions 1 and 3 have no decoder here.
     /// </summary>
-    public static bool DispatchSettingsCommand(byte version, byte[] data, DeviceSettings target)
+    public static bool DispatchSettingsCommand(byte version, byte[] data, PageSettingsBase target)
     {
         switch (version)
         {
@@ -96,7 +96,7 @@ internal static class RecordReader
     /// <summary>
     /// Version 4 has no call table decoder and falls through to false.
     /// </summary>
-    public static bool DispatchCallCommand(byte version, byte[] data, CallTable target)
+    public static bool DispatchCallCommand(byte version, byte[] data, StatusSettingsBase target)
     {
         switch (version)
         {
@@ -133,7 +133,7 @@ internal static class RecordReader
     /// Each later setup version decodes a superset of the earlier layout, so the same target can be
     /// filled by any of them.
     /// </summary>
-    public static bool DispatchTimerCommand(byte version, byte[] data, DeviceSetup target)
+    public static bool DispatchTimerCommand(byte version, byte[] data, ProfileTable target)
     {
         switch (version)
         {
@@ -144,12 +144,12 @@ internal static class RecordReader
         }
     }
 
-    public static bool DispatchTimerAltCommand(byte version, byte[] data, DeviceSetup target)
+    public static bool DispatchTimerAltCommand(byte version, byte[] data, ProfileTable target)
     {
         return version == 0 && ReadPointRecord(data, target);
     }
 
-    public static bool DispatchTimerBetaCommand(byte version, byte[] data, DeviceSetup target)
+    public static bool DispatchTimerBetaCommand(byte version, byte[] data, ProfileTable target)
     {
         switch (version)
         {
@@ -182,7 +182,7 @@ internal static class RecordReader
     /// The slot-table versions differ in member count (16, 128 or 64), in id width and in where the
     /// visibility byte sits.
     /// </summary>
-    public static bool DispatchSignalListCommand(byte version, byte[] data, SignalDescriptorList target)
+    public static bool DispatchSignalListCommand(byte version, byte[] data, SignalSettingList target)
     {
         switch (version)
         {
@@ -198,7 +198,7 @@ internal static class RecordReader
     /// <summary>
     /// Version 3 has no channel decoder and returns false after the version has been logged.
     /// </summary>
-    public static bool DispatchSignalListAltCommand(byte version, byte[] data, SignalDescriptorList target)
+    public static bool DispatchSignalListAltCommand(byte version, byte[] data, SignalSettingList target)
     {
         DebugLog.Write(string.Format(ResourceStrings.Get(2841310), version));
         switch (version)
@@ -405,7 +405,7 @@ internal static class RecordReader
         return version == 0 && ReadLogRecord(data, target);
     }
 
-    public static bool DispatchStatusCommand(byte version, byte[] data, StatusSettings target)
+    public static bool DispatchStatusCommand(byte version, byte[] data, StatusSettingsBase target)
     {
         return version == 0 && ReadStatusRecord(data, target);
     }
@@ -433,18 +433,18 @@ internal static class RecordReader
     /// Version 0 layout: the common block at 0-56, then two flag bytes at 57-58, the hang time at
     /// 59 and a six-byte startup text at 60-65.
     /// </summary>
-    public static bool ReadDeviceRecord(byte[] data, DeviceSettings settings)
+    public static bool ReadDeviceRecord(byte[] data, PageSettingsBase settings)
     {
         ReadCommonSettings(data, settings);
         // Bit 7 of byte 57 is not read in this layout, which is why the language lock starts at
         // bit 8.
         BitArray bits = ByteReader.ToBitArray(data, 57, 2);
         settings.SetSaveMode(ByteReader.GetBits(bits, 0, 1));
-        settings.SetKeyTone(bits[1]);
+        settings.SetKeyTone(bits[1] ? 1 : 0);
         settings.SetStartupPicture(bits[2]);
         settings.SetLedEnabled(bits[3]);
-        settings.SetPowerSaveEnabled(bits[4]);
-        settings.SetVoxEnabled(bits[5]);
+        settings.SetBatterySave(bits[4]);
+        settings.SetVox(bits[5]);
         settings.SetVoxDetect(bits[6]);
         settings.SetLanguageLock(bits[8]);
         settings.SetChannelLock(bits[9]);
@@ -452,11 +452,11 @@ internal static class RecordReader
         settings.SetScanMode(ByteReader.GetBits(bits, 11, 3));
         // The stored byte is in units of 5, so a raw 12 becomes 60.
         settings.SetGroupCallHangTime(data[59] * 5);
-        settings.SetStartupLine1(ReadOptionalText(data, 60));
+        settings.SetBootLine1(ReadOptionalText(data, 60));
         return true;
     }
 
-    public static bool ReadDeviceRecordRev2(byte[] data, DeviceSettings settings)
+    public static bool ReadDeviceRecordRev2(byte[] data, PageSettingsBase settings)
     {
         ReadExtendedSettings(data, settings);
         return true;
@@ -466,7 +466,7 @@ internal static class RecordReader
     /// Version 4 is version 2 plus microphone gain, receive gain and a two-byte transmit interval
     /// at bytes 93-96, so the record must be at least 97 bytes.
     /// </summary>
-    public static bool ReadDeviceRecordRev4(byte[] data, DeviceSettings settings)
+    public static bool ReadDeviceRecordRev4(byte[] data, PageSettingsBase settings)
     {
         ReadExtendedSettings(data, settings);
         settings.SetMicGain((int)data[93]);
@@ -479,10 +479,10 @@ internal static class RecordReader
     /// Shared fixed layout for every settings version: 32-byte name, 4-byte radio id at 32, 4-byte
     /// serial at 36, then single-byte fields from 40 to 56.
     /// </summary>
-    private static void ReadCommonSettings(byte[] data, DeviceSettings settings)
+    private static void ReadCommonSettings(byte[] data, PageSettingsBase settings)
     {
-        settings.SetDeviceName(ByteReader.ReadString(data, 0, 32));
-        settings.GetRadioId().SetValue(ByteReader.ReadUInt32(data, 32));
+        settings.SetRadioAlias(ByteReader.ReadString(data, 0, 32));
+        settings.SetRadioId((int)ByteReader.ReadUInt32(data, 32));
         settings.SetSerialNumber(ByteReader.ReadUInt32(data, 36));
         settings.SetLanguage((int)data[40]);
         // Byte units of 500, for example a raw 6 gives 3000.
@@ -492,7 +492,7 @@ internal static class RecordReader
         // string.
         settings.SetPassword(Encoding.ASCII.GetString(data, 43, 10));
         // Units of 240, so a raw 5 gives 1200.
-        settings.SetPowerSaveDelay(data[53] * 240);
+        settings.SetSaveDelay(data[53] * 240);
         settings.SetVoxDelay(data[54] * 500);
         settings.SetLowBatteryInterval(data[55] * 500);
         // In the extended layouts this full-byte value is overwritten by the 3-bit field of the
@@ -500,7 +500,7 @@ internal static class RecordReader
         settings.SetVoxLevel((int)data[56]);
     }
 
-    private static void ReadExtendedSettings(byte[] data, DeviceSettings settings)
+    private static void ReadExtendedSettings(byte[] data, PageSettingsBase settings)
     {
         ReadCommonSettings(data, settings);
         BitArray bits = ByteReader.ToBitArray(data, 56, 1);
@@ -514,41 +514,41 @@ internal static class RecordReader
         // power-save and VOX flags up by one bit.
         bits = ByteReader.ToBitArray(data, 57, 2);
         settings.SetSaveMode(ByteReader.GetBits(bits, 0, 1));
-        settings.SetKeyTone(bits[1]);
-        settings.SetKeypadLockMode(ByteReader.GetBits(bits, 2, 2));
+        settings.SetKeyTone(bits[1] ? 1 : 0);
+        settings.SetLockMode(ByteReader.GetBits(bits, 2, 2));
         settings.SetLedEnabled(bits[4]);
-        settings.SetPowerSaveEnabled(bits[5]);
-        settings.SetVoxEnabled(bits[6]);
+        settings.SetBatterySave(bits[5]);
+        settings.SetVox(bits[6]);
         settings.SetVoxDetect(bits[7]);
         settings.SetLanguageLock(bits[8]);
         settings.SetChannelLock(bits[9]);
         settings.SetScanEnabled(bits[10]);
         settings.SetScanMode(ByteReader.GetBits(bits, 11, 3));
-        settings.SetGpsEnabled(bits[14]);
+        settings.SetGps(bits[14]);
         settings.SetGpsSync(bits[15]);
         settings.SetGroupCallHangTime(data[59] * 5);
-        settings.SetStartupLine1(ReadOptionalText(data, 60));
+        settings.SetBootLine1(ReadOptionalText(data, 60));
 
         bits = ByteReader.ToBitArray(data, 66, 1);
-        settings.SetTimeSyncEnabled(bits[0]);
+        settings.SetTimeSync(bits[0]);
         settings.SetGpsSyncMode(ByteReader.GetBits(bits, 1, 1));
-        settings.SetAutoKeyLock(bits[2]);
+        settings.SetKeyLock(bits[2]);
         settings.SetRecordEnabled(bits[3]);
         settings.SetPasswordEnabled(bits[4]);
         settings.SetCallAlertEnabled(bits[5]);
         settings.SetTxPreamble(ByteReader.GetBits(bits, 7, 1));
         // The hour is stored as one unsigned byte; values above 14 are negative hours in two's
         // complement, for example 248 becomes 248 - 256 = -8.
-        settings.SetTimeZoneHour((int)data[67]);
-        settings.SetTimeZoneMinute((int)data[68]);
-        if (settings.GetTimeZoneHour() > 14)
+        settings.SetTimeZoneHours((int)data[67]);
+        settings.SetTimeZoneMinutes((int)data[68]);
+        if (settings.GetTimeZoneHours() > 14)
         {
-            settings.SetTimeZoneHour(settings.GetTimeZoneHour() - 256);
+            settings.SetTimeZoneHours(settings.GetTimeZoneHours() - 256);
         }
 
         // 現在時刻をタイムゾーン設定で補正して設定する
         DateTimeOffset now = DateTimeOffset.UtcNow;
-        DateTimeOffset local = new DateTimeOffset(now.Ticks, new TimeSpan(-settings.GetTimeZoneHour(), settings.GetTimeZoneMinute(), 0));
+        DateTimeOffset local = new DateTimeOffset(now.Ticks, new TimeSpan(-settings.GetTimeZoneHours(), settings.GetTimeZoneMinutes(), 0));
         DateTime utc = local.UtcDateTime;
         settings.SetYear((short)utc.Year);
         settings.SetMonth((short)utc.Month);
@@ -559,8 +559,8 @@ internal static class RecordReader
 
         // Two more optional six-byte texts follow at 81 and 87, so the version 2 record needs at
         // least 93 bytes.
-        settings.SetStartupLine2(ReadOptionalText(data, 81));
-        settings.SetStartupLine3(ReadOptionalText(data, 87));
+        settings.SetBootLine2(ReadOptionalText(data, 81));
+        settings.SetBootLine3(ReadOptionalText(data, 87));
     }
 
     /// <summary>
@@ -589,11 +589,11 @@ internal static class RecordReader
     /// Version 0 layout: six 4-byte one-touch entries in bytes 0-23, the hang time at 24 and two
     /// side keys as short/long byte pairs at 25-28.
     /// </summary>
-    public static bool ReadCallTable(byte[] data, CallTable table)
+    public static bool ReadCallTable(byte[] data, StatusSettingsBase table)
     {
         ReadShortOneTouchEntries(data, table);
         // Units of 250, so a raw 4 gives 1000.
-        table.SetHangTime(data[24] * 250);
+        table.SetLongPressTime(data[24] * 250);
         for (int i = 0; i < 2; i++)
         {
             // Side key i uses bytes 25 + 2i and 26 + 2i, that is 25/26 for key 0 and 27/28 for key
@@ -607,10 +607,10 @@ internal static class RecordReader
     /// <summary>
     /// Version 1 inserts the top key at 25-26, which pushes the side keys to 27-30.
     /// </summary>
-    public static bool ReadCallTableRev1(byte[] data, CallTable table)
+    public static bool ReadCallTableRev1(byte[] data, StatusSettingsBase table)
     {
         ReadShortOneTouchEntries(data, table);
-        table.SetHangTime(data[24] * 250);
+        table.SetLongPressTime(data[24] * 250);
         table.GetTopKey().SetShortPress((int)data[25]);
         table.GetTopKey().SetLongPress((int)data[26]);
         for (int i = 0; i < 2; i++)
@@ -625,7 +625,7 @@ internal static class RecordReader
     /// The long entries, hang time and top key take bytes 0-38, so side keys always start at 39 in
     /// versions 2, 3 and 5.
     /// </summary>
-    public static bool ReadCallTableRev2(byte[] data, CallTable table)
+    public static bool ReadCallTableRev2(byte[] data, StatusSettingsBase table)
     {
         ReadLongOneTouchEntries(data, table);
         for (int i = 0; i < 2; i++)
@@ -636,7 +636,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadCallTableRev3(byte[] data, CallTable table)
+    public static bool ReadCallTableRev3(byte[] data, StatusSettingsBase table)
     {
         ReadLongOneTouchEntries(data, table);
         // Version 3 reads four side keys (bytes 39-46); the side key collection must hold at least
@@ -650,7 +650,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadCallTableRev5(byte[] data, CallTable table)
+    public static bool ReadCallTableRev5(byte[] data, StatusSettingsBase table)
     {
         ReadLongOneTouchEntries(data, table);
         // Version 5 reads nine side keys, bytes 39-56; the side key collection must hold at least
@@ -667,34 +667,34 @@ internal static class RecordReader
     /// <summary>
     ///     1件4バイトのワンタッチ呼出を6件読み取ります。
     /// </summary>
-    private static void ReadShortOneTouchEntries(byte[] data, CallTable table)
+    private static void ReadShortOneTouchEntries(byte[] data, StatusSettingsBase table)
     {
         for (int i = 0; i < 6; i++)
         {
             // Entry i starts at 4i: a two-byte call id, then the call type byte and the message id
             // byte.
-            table.GetOneTouchEntries()[i].SetCallId((int)ByteReader.ReadUInt16(data, i * 4));
-            table.GetOneTouchEntries()[i].SetCallType((OneTouchCallTypes)(int)data[i * 4 + 2]);
-            table.GetOneTouchEntries()[i].SetMessageId((int)data[i * 4 + 3]);
+            table.GetOneTouchCalls()[i].SetTargetId((int)ByteReader.ReadUInt16(data, i * 4));
+            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)(int)data[i * 4 + 2]);
+            table.GetOneTouchCalls()[i].SetMessageId((int)data[i * 4 + 3]);
         }
     }
 
     /// <summary>
     ///     1件6バイトのワンタッチ呼出を6件読み取り、続く呼出時間・トップキーを読み取ります。
     /// </summary>
-    private static void ReadLongOneTouchEntries(byte[] data, CallTable table)
+    private static void ReadLongOneTouchEntries(byte[] data, StatusSettingsBase table)
     {
         for (int i = 0; i < 6; i++)
         {
             // Entry i starts at 6i: the mode byte, one byte not read, a two-byte call id at 6i +
             // 2, then the call type and message id.
-            table.GetOneTouchEntries()[i].SetMode((CallModes)(int)data[i * 6]);
-            table.GetOneTouchEntries()[i].SetCallId((int)ByteReader.ReadUInt16(data, i * 6 + 2));
-            table.GetOneTouchEntries()[i].SetCallType((OneTouchCallTypes)(int)data[i * 6 + 4]);
-            table.GetOneTouchEntries()[i].SetMessageId((int)data[i * 6 + 5]);
+            table.GetOneTouchCalls()[i].SetMode((CallModes)(int)data[i * 6]);
+            table.GetOneTouchCalls()[i].SetTargetId((int)ByteReader.ReadUInt16(data, i * 6 + 2));
+            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)(int)data[i * 6 + 4]);
+            table.GetOneTouchCalls()[i].SetMessageId((int)data[i * 6 + 5]);
         }
         // Six 6-byte entries end at 35, so the hang time sits at 36 and the top key pair at 37-38.
-        table.SetHangTime(data[36] * 250);
+        table.SetLongPressTime(data[36] * 250);
         table.GetTopKey().SetShortPress((int)data[37]);
         table.GetTopKey().SetLongPress((int)data[38]);
     }
@@ -831,7 +831,7 @@ internal static class RecordReader
     /// <summary>
     /// Version 0 uses only bytes 0-3; later versions call this first and then read from byte 4 on.
     /// </summary>
-    public static bool ReadDeviceSetup(byte[] data, DeviceSetup setup)
+    public static bool ReadDeviceSetup(byte[] data, ProfileTable setup)
     {
         setup.SetVoicePromptEnabled(ByteReader.ToBool(data[0]));
         setup.SetMenuEnabled(ByteReader.ToBool(data[1]));
@@ -840,7 +840,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadDeviceSetupRev1(byte[] data, DeviceSetup setup)
+    public static bool ReadDeviceSetupRev1(byte[] data, ProfileTable setup)
     {
         ReadDeviceSetup(data, setup);
         ReadSetupExtension(data, setup);
@@ -850,7 +850,7 @@ internal static class RecordReader
     /// <summary>
     /// Version 2 adds a flag byte at 12 and a 16-byte ASCII menu title at 13-28.
     /// </summary>
-    public static bool ReadDeviceSetupRev2(byte[] data, DeviceSetup setup)
+    public static bool ReadDeviceSetupRev2(byte[] data, ProfileTable setup)
     {
         ReadDeviceSetup(data, setup);
         ReadSetupExtension(data, setup);
@@ -861,7 +861,7 @@ internal static class RecordReader
         return true;
     }
 
-    private static void ReadSetupExtension(byte[] data, DeviceSetup setup)
+    private static void ReadSetupExtension(byte[] data, ProfileTable setup)
     {
         setup.SetAlarmToneEnabled(ByteReader.ToBool(data[4]));
         setup.SetAlarmToneVolume((int)data[5]);
@@ -882,7 +882,7 @@ internal static class RecordReader
     /// Entries are found by the one-byte id and created on first sight, so reading the same id
     /// again updates the existing entry instead of adding a duplicate.
     /// </summary>
-    public static bool ReadPointRecord(byte[] data, DeviceSetup setup)
+    public static bool ReadPointRecord(byte[] data, ProfileTable setup)
     {
         int id = data[0];
         DeviceEntry entry = setup.FindDeviceEntry(id);
@@ -913,7 +913,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadUnitRecord(byte[] data, DeviceSetup setup)
+    public static bool ReadUnitRecord(byte[] data, ProfileTable setup)
     {
         Profile profile = GetOrAddProfile(data, setup);
         profile.SetWeight((int)data[1]);
@@ -936,7 +936,7 @@ internal static class RecordReader
     /// Version 1 widens the group to two bytes at 3-4, which moves every later field one byte
     /// further.
     /// </summary>
-    public static bool ReadUnitRecordRev1(byte[] data, DeviceSetup setup)
+    public static bool ReadUnitRecordRev1(byte[] data, ProfileTable setup)
     {
         Profile profile = GetOrAddProfile(data, setup);
         profile.SetWeight((int)data[1]);
@@ -957,7 +957,7 @@ internal static class RecordReader
     /// <summary>
     /// Looks up by the id in byte 0 and adds a new profile only when none exists.
     /// </summary>
-    private static Profile GetOrAddProfile(byte[] data, DeviceSetup setup)
+    private static Profile GetOrAddProfile(byte[] data, ProfileTable setup)
     {
         int id = data[0];
         Profile profile = setup.FindProfile(id);
@@ -990,20 +990,20 @@ internal static class RecordReader
             id = ByteReader.ReadUInt16(data, 0);
         }
 
-        CallDefinition call = calls.FindCall(id);
+        CallDefinition call = calls.FindById(id);
         if (call == null)
         {
             // Calls missing from the list are created as group calls; the call type byte read
             // below then overwrites that type.
-            call = calls.CreateCall(CallTypes.Group, false);
+            call = calls.Create(CallTypes.Group, false);
             call.ID = id;
-            calls.AddCall(call);
+            calls.AddEntry(call);
         }
 
         if (signalType == SignalTypes.Analog)
         {
             call.Name = ByteReader.ReadString(data, 1, 32);
-            call.GetNumber().SetValue((int)ByteReader.ReadUInt16(data, 34));
+            call.GetCallId().SetValue((int)ByteReader.ReadUInt16(data, 34));
             call.SetRingStyle((int)data[36]);
             call.SetCallType((CallTypes)(int)data[37]);
             call.SetCallAlert((int)data[38]);
@@ -1013,7 +1013,7 @@ internal static class RecordReader
         call.Name = ByteReader.ReadString(data, 2, 32);
         // The digital number is three bytes at 34-36, which is why the analog-only ring style at
         // 36 is not read here.
-        call.GetNumber().SetValue(ByteReader.ReadUInt(data, 34, 3));
+        call.GetCallId().SetValue(ByteReader.ReadUInt(data, 34, 3));
         call.SetCallType((CallTypes)(int)data[37]);
         call.SetCallAlert((int)data[38]);
         return true;
@@ -1043,7 +1043,7 @@ internal static class RecordReader
 
     private static IoEntry GetOrAddIoEntry(int id, IoEntryList lists)
     {
-        IoEntry entry = lists.FindEntry(id);
+        IoEntry entry = lists.FindById(id);
         if (entry == null)
         {
             entry = new IoEntry();
@@ -1062,9 +1062,9 @@ internal static class RecordReader
         for (int i = 0; i < lists.GetMaxMembers() && i < count; i++)
         {
             int member = ByteReader.ReadUInt16(data, offset + i * 2);
-            if (member != CallDefinition.GetInvalidId())
+            if (member != CallDefinition.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -1078,7 +1078,7 @@ internal static class RecordReader
 
     #region ゾーン
 
-    public static bool ReadSignalSlots(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalSlots(byte[] data, SignalSettingList list)
     {
         // Version 0 creates the descriptor through AddDescriptor without the extra flag and never
         // touches its visibility, unlike the later versions.
@@ -1087,15 +1087,15 @@ internal static class RecordReader
         if (descriptor == null)
         {
             descriptor = new SignalDescriptor();
-            descriptor.SetId(id);
+            descriptor.ID = id;
             list.AddDescriptor(descriptor);
         }
-        descriptor.SetName(ByteReader.ReadString(data, 1, 32));
+        descriptor.Name = ByteReader.ReadString(data, 1, 32);
         // The two bytes at 33 are a bitmap of used slots for 16 one-byte ids starting at 35.
         return ReadSlotMembers(data, list, descriptor, ByteReader.ToBitArray(data, 33, 2), 16, 35, false);
     }
 
-    public static bool ReadSignalSlotsExtended(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalSlotsExtended(byte[] data, SignalSettingList list)
     {
         // The visibility byte sits at 51 and exists only when the record is at least 52 bytes
         // long.
@@ -1103,13 +1103,13 @@ internal static class RecordReader
         return ReadSlotMembers(data, list, descriptor, ByteReader.ToBitArray(data, 33, 2), 16, 35, false);
     }
 
-    public static bool ReadSignalSlotsWide(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalSlotsWide(byte[] data, SignalSettingList list)
     {
         SignalDescriptor descriptor = GetOrAddDescriptor(data, list, 68, 67);
         return ReadSlotMembers(data, list, descriptor, ByteReader.ToBitArray(data, 33, 2), 16, 35, true);
     }
 
-    public static bool ReadSignalSlots128(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalSlots128(byte[] data, SignalSettingList list)
     {
         // 16 bitmap bytes give 128 slots, whose two-byte ids fill 49-304; the visibility byte
         // follows at 291 only if the record reaches 306 bytes.
@@ -1117,7 +1117,7 @@ internal static class RecordReader
         return ReadSlotMembers(data, list, descriptor, ByteReader.ToBitArray(data, 33, 16), 128, 49, true);
     }
 
-    public static bool ReadSignalSlots64(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalSlots64(byte[] data, SignalSettingList list)
     {
         SignalDescriptor descriptor = GetOrAddDescriptor(data, list, 170, 169);
         // 8 bitmap bytes give 64 slots with two-byte ids from 41.
@@ -1128,14 +1128,14 @@ internal static class RecordReader
     /// Visibility is decided only when the descriptor is first created; a record that is too short
     /// to hold the flag leaves it hidden, and later records for the same id never change it.
     /// </summary>
-    private static SignalDescriptor GetOrAddDescriptor(byte[] data, SignalDescriptorList list, int minLength, int visibleIndex)
+    private static SignalDescriptor GetOrAddDescriptor(byte[] data, SignalSettingList list, int minLength, int visibleIndex)
     {
         int id = data[0];
         SignalDescriptor descriptor = list.FindDescriptor(id);
         if (descriptor == null)
         {
             descriptor = new SignalDescriptor();
-            descriptor.SetId(id);
+            descriptor.ID = id;
             if (data.Length < minLength)
             {
                 descriptor.SetVisible(false);
@@ -1147,14 +1147,14 @@ internal static class RecordReader
             list.AddDescriptor(descriptor, true);
         }
         // The name is refreshed every time, even for an existing descriptor.
-        descriptor.SetName(ByteReader.ReadString(data, 1, 32));
+        descriptor.Name = ByteReader.ReadString(data, 1, 32);
         return descriptor;
     }
 
     /// <summary>
     /// The slot number stored is the bitmap position plus one, so slot bit 0 becomes slot 1.
     /// </summary>
-    private static bool ReadSlotMembers(byte[] data, SignalDescriptorList list, SignalDescriptor descriptor, BitArray used, int count, int offset, bool wideIds)
+    private static bool ReadSlotMembers(byte[] data, SignalSettingList list, SignalDescriptor descriptor, BitArray used, int count, int offset, bool wideIds)
     {
         for (int i = 0; i < count; i++)
         {
@@ -1167,11 +1167,11 @@ internal static class RecordReader
                 if (setting == null)
                 {
                     setting = new SignalSetting();
-                    setting.SetId(signalId);
-                    setting.SetSlot(i + 1);
-                    descriptor.GetSignals().Add(setting);
+                    setting.ID = signalId;
+                    setting.SetSlotNumber(i + 1);
+                    descriptor.GetHolder().Add(setting);
                 }
-                else if (!descriptor.GetSignals().Contains(signalId))
+                else if (!descriptor.GetHolder().Contains(signalId))
                 {
                     return false;
                 }
@@ -1188,7 +1188,7 @@ internal static class RecordReader
     /// Version 0 channel: one-byte id, type byte, frequencies and power at 2-10, then the analog or
     /// digital part from 11.
     /// </summary>
-    public static bool ReadSignalValue(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalValue(byte[] data, SignalSettingList list)
     {
         SignalSetting setting = new SignalSetting();
         int id = data[0];
@@ -1219,7 +1219,7 @@ internal static class RecordReader
     /// Version 1 keeps the type byte as read, and any value other than analog or 0 is treated as
     /// mixed and reads both the digital part and the analog part.
     /// </summary>
-    public static bool ReadSignalValueExtended(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalValueExtended(byte[] data, SignalSettingList list)
     {
         SignalSetting setting = new SignalSetting();
         int id = data[0];
@@ -1249,7 +1249,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalValueLegacy(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalValueLegacy(byte[] data, SignalSettingList list)
     {
         int id;
         // Versions 2 and up share a two-byte id at 0, the type at 2 and frequencies and power at
@@ -1265,16 +1265,16 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
             ReadMessaging(data, setting, 21);
         }
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
             ReadMessaging(data, setting, 21);
             ReadAnalogOptions(data, setting, 23);
@@ -1291,7 +1291,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType1(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType1(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1305,15 +1305,15 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)data[15]);
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetIoEntryId((int)data[15]);
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 16));
             ReadDigitalModes(data, setting, 18, false, false);
         }
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)data[15]);
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetIoEntryId((int)data[15]);
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 16));
             ReadDigitalModes(data, setting, 18, false, false);
             ReadAnalogOptions(data, setting, 20);
             ReadAnalogTail(data, setting, 27, true);
@@ -1327,7 +1327,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType2(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType2(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1339,8 +1339,8 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)data[15]);
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetIoEntryId((int)data[15]);
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 16));
             // Pure digital channels read the direct flags; mixed channels do not, so those two
             // flags keep their defaults there.
             ReadDigitalModes(data, setting, 18, true, false);
@@ -1348,8 +1348,8 @@ internal static class RecordReader
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)data[15]);
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetIoEntryId((int)data[15]);
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 16));
             ReadDigitalModes(data, setting, 18, false, false);
             ReadAnalogTail(data, setting, 20, false);
         }
@@ -1362,7 +1362,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType3(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType3(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1376,15 +1376,15 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
         }
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
             ReadAnalogOptions(data, setting, 21);
             ReadAnalogTail(data, setting, 28, true);
@@ -1399,7 +1399,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType4(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType4(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1416,7 +1416,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType5(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType5(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1438,7 +1438,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType6(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType6(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1450,8 +1450,8 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             // Pure digital channels in version 9 also read the direct mode and derive the
             // talk-around mode from it.
             ReadDigitalModes(data, setting, 19, true, true);
@@ -1461,8 +1461,8 @@ internal static class RecordReader
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
             ReadMessaging(data, setting, 21);
             ReadAnalogOptions(data, setting, 23);
@@ -1483,7 +1483,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType7(byte[] data, SignalDescriptorList list)
+    public static bool ReadSignalRecordType7(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1498,8 +1498,8 @@ internal static class RecordReader
             // Version 10 inserts an SMS mode byte at 15, which shifts every later field one byte
             // further than in version 9.
             setting.SetSmsMode((int)data[15]);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 16));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 18));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 18));
             ReadDigitalModes(data, setting, 20, true, true);
             ReadMessaging(data, setting, 22);
             DebugLog.Write(string.Format(ResourceStrings.Get(2841413), setting.GetEmergencySystem()));
@@ -1508,8 +1508,8 @@ internal static class RecordReader
         {
             ReadDigitalCore(data, setting);
             setting.SetSmsMode((int)data[15]);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 16));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 18));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 16));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 18));
             ReadDigitalModes(data, setting, 20, false, false);
             ReadMessaging(data, setting, 22);
             ReadAnalogOptions(data, setting, 24);
@@ -1541,15 +1541,15 @@ internal static class RecordReader
         else if ((int)setting.GetSignalType() == 0)
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, true, false);
         }
         else
         {
             ReadDigitalCore(data, setting);
-            setting.SetGroupListId((int)ByteReader.ReadUInt16(data, 15));
-            setting.SetContactId((int)ByteReader.ReadUInt16(data, 17));
+            setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
+            setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 17));
             ReadDigitalModes(data, setting, 19, false, false);
             ReadAnalogTail(data, setting, 21, false);
         }
@@ -1559,7 +1559,7 @@ internal static class RecordReader
     {
         SignalSetting setting = new SignalSetting();
         id = ByteReader.ReadUInt16(data, 0);
-        setting.SetId(id);
+        setting.ID = id;
         setting.SetSignalType((SignalTypes)(int)data[2]);
         ReadFrequencies(data, setting, 3);
         return setting;
@@ -1574,7 +1574,7 @@ internal static class RecordReader
         // 146.52.
         setting.SetRxFrequency((decimal)ByteReader.ReadUInt32(data, offset) / 1000000m);
         setting.SetTxFrequency((decimal)ByteReader.ReadUInt32(data, offset + 4) / 1000000m);
-        setting.SetPower((int)data[offset + 8]);
+        setting.SetPowerLevel((int)data[offset + 8]);
     }
 
     /// <summary>
@@ -1641,15 +1641,15 @@ internal static class RecordReader
         setting.SetColorCode((int)data[11]);
         BitArray bits = ByteReader.ToBitArray(data, 12, 1);
         setting.SetRxOnly(bits[0]);
-        setting.SetTimeSlot(ByteReader.GetBits(bits, 1, 1));
+        setting.SetSlot(ByteReader.GetBits(bits, 1, 1));
         setting.SetDualCapacity(bits[2]);
         setting.SetEncryption(bits[3]);
         setting.SetDataCall(bits[4]);
         setting.SetAlarmMode(ByteReader.GetBits(bits, 5, 1));
         setting.SetEncryptionType(ByteReader.GetBits(bits, 6, 2));
-        setting.SetEncryptionKey((int)data[13]);
-        setting.SetGroupListId((int)data[14]);
-        setting.SetContactId((int)ByteReader.ReadUInt16(data, 15));
+        setting.SetEncryptionKeyIndex((int)data[13]);
+        setting.SetIoEntryId((int)data[14]);
+        setting.SetCallDefinitionId((int)ByteReader.ReadUInt16(data, 15));
         bits = ByteReader.ToBitArray(data, 17, 1);
         setting.SetPrivateCall(bits[0]);
         setting.SetTalkAround(bits[1]);
@@ -1664,13 +1664,13 @@ internal static class RecordReader
         setting.SetColorCode((int)data[12]);
         BitArray bits = ByteReader.ToBitArray(data, 13, 1);
         setting.SetRxOnly(bits[0]);
-        setting.SetTimeSlot(ByteReader.GetBits(bits, 1, 1));
+        setting.SetSlot(ByteReader.GetBits(bits, 1, 1));
         setting.SetDualCapacity(bits[2]);
         setting.SetEncryption(bits[3]);
         setting.SetDataCall(bits[4]);
         setting.SetAlarmEnabled(bits[5]);
         setting.SetEncryptionType(ByteReader.GetBits(bits, 6, 2));
-        setting.SetEncryptionKey((int)data[14]);
+        setting.SetEncryptionKeyIndex((int)data[14]);
     }
 
     /// <summary>
@@ -1755,23 +1755,23 @@ internal static class RecordReader
     private static void ReadTimeoutAndName(byte[] data, SignalSetting setting, int offset)
     {
         // Units of 15, so a raw 4 gives 60.
-        setting.SetTimeout(data[offset] * 15);
+        setting.SetTotSeconds(data[offset] * 15);
         setting.SetRekeyDelay((int)data[offset + 1]);
-        setting.SetName(ByteReader.ReadString(data, offset + 2, 32));
+        setting.Name = ByteReader.ReadString(data, offset + 2, 32);
     }
 
     /// <summary>
     ///     ゾーンに登録済みのチャンネルを読み取った内容で置き換えます。
     /// </summary>
-    private static void ReplaceSignal(SignalDescriptorList list, int id, SignalSetting setting)
+    private static void ReplaceSignal(SignalSettingList list, int id, SignalSetting setting)
     {
         foreach (SignalDescriptor descriptor in list)
         {
-            if (descriptor.GetSignals().Contains(id))
+            if (descriptor.GetHolder().Contains(id))
             {
-                SignalSetting existing = descriptor.GetSignals()[id];
-                setting.SetSlot(existing.GetSlot());
-                descriptor.GetSignals().Replace(existing, setting);
+                SignalSetting existing = descriptor.GetHolder()[id];
+                setting.SetSlotNumber(existing.GetSlotNumber());
+                descriptor.GetHolder().Replace(existing, setting);
                 break;
             }
         }
@@ -1794,9 +1794,9 @@ internal static class RecordReader
         GroupEntry entry = GetOrAddGroup(data[0], groups);
         // The first member byte must be the current-channel id; any other value rejects the whole
         // record and leaves the entry empty but already added.
-        if (data[1] == SignalSetting.GetCurrentChannelId())
+        if (data[1] == SignalSetting.SelectedId())
         {
-            entry.AddMember(SignalSetting.GetCurrentChannelId());
+            entry.Add(SignalSetting.SelectedId());
         }
         else
         {
@@ -1808,9 +1808,9 @@ internal static class RecordReader
         for (int i = 1; i < 16 && i < data[20]; i++)
         {
             int member = data[1 + i];
-            if (member != SignalSetting.GetInvalidId())
+            if (member != SignalSetting.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -1820,7 +1820,7 @@ internal static class RecordReader
 
         entry.SetPriority((int)data[17]);
         entry.SetMode((int)data[18]);
-        entry.SetHangTime(data[19] * 250);
+        entry.SetInterval(data[19] * 250);
         entry.SetEnabled(ByteReader.ToBool(data[21]));
         entry.SetAlert((int)data[22]);
         entry.Name = ByteReader.ReadString(data, 23, 32);
@@ -1831,9 +1831,9 @@ internal static class RecordReader
     {
         GroupEntry entry = GetOrAddGroup(data[0], groups);
         int first = ByteReader.ReadUInt16(data, 1);
-        if (first == SignalSetting.GetCurrentChannelId())
+        if (first == SignalSetting.SelectedId())
         {
-            entry.AddMember(SignalSetting.GetCurrentChannelId());
+            entry.Add(SignalSetting.SelectedId());
         }
         else
         {
@@ -1845,9 +1845,9 @@ internal static class RecordReader
         for (int i = 1; i < 16 && i < data[38]; i++)
         {
             int member = ByteReader.ReadUInt16(data, 1 + i * 2);
-            if (member != SignalSetting.GetInvalidId())
+            if (member != SignalSetting.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -1864,7 +1864,7 @@ internal static class RecordReader
         {
             hangTime = 500;
         }
-        entry.SetHangTime(hangTime);
+        entry.SetInterval(hangTime);
         entry.SetEnabled(ByteReader.ToBool(data[39]));
         entry.SetAlert((int)ByteReader.ReadUInt16(data, 40));
         entry.Name = ByteReader.ReadString(data, 42, 32);
@@ -1875,9 +1875,9 @@ internal static class RecordReader
     {
         GroupEntry entry = GetOrAddGroup(data[0], groups);
         int first = ByteReader.ReadUInt16(data, 1);
-        if (first == SignalSetting.GetCurrentChannelId())
+        if (first == SignalSetting.SelectedId())
         {
-            entry.AddMember(SignalSetting.GetCurrentChannelId());
+            entry.Add(SignalSetting.SelectedId());
         }
         else
         {
@@ -1888,9 +1888,9 @@ internal static class RecordReader
         for (int i = 1; i < 44 && i < data[94]; i++)
         {
             int member = ByteReader.ReadUInt16(data, 1 + i * 2);
-            if (member != SignalSetting.GetInvalidId())
+            if (member != SignalSetting.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -1900,7 +1900,7 @@ internal static class RecordReader
 
         entry.SetPriority((int)ByteReader.ReadUInt16(data, 89));
         entry.SetMode((int)ByteReader.ReadUInt16(data, 91));
-        entry.SetHangTime(data[93] * 250);
+        entry.SetInterval(data[93] * 250);
         entry.SetEnabled(ByteReader.ToBool(data[95]));
         entry.SetAlert((int)ByteReader.ReadUInt16(data, 96));
         entry.Name = ByteReader.ReadString(data, 98, 32);
@@ -1909,12 +1909,12 @@ internal static class RecordReader
 
     private static GroupEntry GetOrAddGroup(int id, GroupEntryList groups)
     {
-        GroupEntry entry = groups.FindGroup(id);
+        GroupEntry entry = groups.FindById(id);
         if (entry == null)
         {
             entry = new GroupEntry();
             entry.ID = id;
-            groups.AddGroup(entry);
+            groups.AddEntry(entry);
         }
         return entry;
     }
@@ -2000,9 +2000,9 @@ internal static class RecordReader
         // The byte is always stored as zero or negative, for example a raw 30 becomes -30.
         entry.SetOffset(-1 * Math.Abs((short)data[2]));
         int first = ByteReader.ReadUInt16(data, 3);
-        if (first == SignalSetting.GetCurrentChannelId())
+        if (first == SignalSetting.SelectedId())
         {
-            entry.AddMember(SignalSetting.GetCurrentChannelId());
+            entry.Add(SignalSetting.SelectedId());
         }
         else
         {
@@ -2012,9 +2012,9 @@ internal static class RecordReader
         for (int i = 1; i < 16 && i < data[1]; i++)
         {
             int member = ByteReader.ReadUInt16(data, i * 2 + 3);
-            if (member != SignalSetting.GetInvalidId())
+            if (member != SignalSetting.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -2033,9 +2033,9 @@ internal static class RecordReader
         entry.Name = ByteReader.ReadString(data, 36, 32);
         entry.SetOffset(-1 * Math.Abs((short)data[2]));
         int first = ByteReader.ReadUInt16(data, 4);
-        if (first == SignalSetting.GetCurrentChannelId())
+        if (first == SignalSetting.SelectedId())
         {
-            entry.AddMember(SignalSetting.GetCurrentChannelId());
+            entry.Add(SignalSetting.SelectedId());
         }
         else
         {
@@ -2048,9 +2048,9 @@ internal static class RecordReader
         for (int i = 1; i < 16 && i < data[1]; i++)
         {
             int member = ByteReader.ReadUInt16(data, i * 2 + 4);
-            if (member != SignalSetting.GetInvalidId())
+            if (member != SignalSetting.NoneId())
             {
-                entry.AddMember(member);
+                entry.Add(member);
             }
             else
             {
@@ -2062,12 +2062,12 @@ internal static class RecordReader
 
     private static AlarmEntry GetOrAddAlarm(int id, AlarmEntryList alarms)
     {
-        AlarmEntry entry = alarms.FindAlarm(id);
+        AlarmEntry entry = alarms.FindById(id);
         if (entry == null)
         {
             entry = new AlarmEntry();
             entry.ID = id;
-            alarms.AddAlarm(entry);
+            alarms.AddEntry(entry);
         }
         return entry;
     }
@@ -2075,41 +2075,41 @@ internal static class RecordReader
     public static bool ReadCurveRecord(byte[] data, LimitEntryList limits)
     {
         int id = data[0];
-        LimitEntry entry = limits.FindLimit(id);
+        LimitEntry entry = limits.FindById(id);
         if (entry == null)
         {
             entry = new LimitEntry();
-            entry.SetId(id);
-            limits.AddLimit(entry);
+            entry.ID = id;
+            limits.AddEntry(entry);
         }
         // These bytes are in tenths, so a raw 125 becomes 12.5.
-        entry.SetLow((decimal)data[4] / 10.0m);
-        entry.SetHigh((decimal)data[5] / 10.0m);
-        entry.SetWarningLow((decimal)data[6] / 10.0m);
-        entry.SetWarningHigh((decimal)data[7] / 10.0m);
+        entry.SetLowThreshold((decimal)data[4] / 10.0m);
+        entry.SetHighThreshold((decimal)data[5] / 10.0m);
+        entry.SetWarnThreshold((decimal)data[6] / 10.0m);
+        entry.SetCriticalThreshold((decimal)data[7] / 10.0m);
         // Units of 10; a zero byte falls back to 40 rather than 0.
         int interval = data[8] * 10;
         if (interval == 0)
         {
-            entry.SetInterval(40);
+            entry.SetSampleInterval(40);
         }
         else
         {
-            entry.SetInterval(interval);
+            entry.SetSampleInterval(interval);
         }
-        entry.SetName(ByteReader.ReadString(data, 12, 33));
-        entry.SetHysteresis((decimal)data[48] / 10.0m);
+        entry.Name = ByteReader.ReadString(data, 12, 33);
+        entry.SetOffset((decimal)data[48] / 10.0m);
         entry.SetEnabled(ByteReader.ToBool(data[49]));
-        entry.SetCalibration1((decimal)ByteReader.ReadUInt16(data, 50) / 10.0m);
-        entry.SetCalibration2((decimal)ByteReader.ReadUInt16(data, 52) / 10.0m);
-        entry.SetCalibration3((decimal)ByteReader.ReadUInt16(data, 54) / 10.0m);
-        entry.SetCalibration4((decimal)ByteReader.ReadUInt16(data, 56) / 10.0m);
+        entry.SetFirstLimit((decimal)ByteReader.ReadUInt16(data, 50) / 10.0m);
+        entry.SetSecondLimit((decimal)ByteReader.ReadUInt16(data, 52) / 10.0m);
+        entry.SetThirdLimit((decimal)ByteReader.ReadUInt16(data, 54) / 10.0m);
+        entry.SetFourthLimit((decimal)ByteReader.ReadUInt16(data, 56) / 10.0m);
         for (int i = 0; i < 4; i++)
         {
             // Four stages are read from three parallel byte arrays at 60, 64 and 68.
-            entry.GetStages()[i].SetThreshold((int)data[i + 60]);
-            entry.GetStages()[i].SetDuration((int)data[i + 64]);
-            entry.GetStages()[i].SetAction((int)data[i + 68]);
+            entry.GetActions()[i].SetThreshold((int)data[i + 60]);
+            entry.GetActions()[i].SetDuration((int)data[i + 64]);
+            entry.GetActions()[i].SetAction((int)data[i + 68]);
         }
         return true;
     }
@@ -2117,35 +2117,35 @@ internal static class RecordReader
     public static bool ReadAlarmRecord(byte[] data, ScaleEntryList scales)
     {
         int id = data[0];
-        ScaleEntry entry = scales.FindScale(id);
+        ScaleEntry entry = scales.FindById(id);
         if (entry == null)
         {
             entry = new ScaleEntry();
-            entry.SetId(id);
-            scales.AddScale(entry);
+            entry.ID = id;
+            scales.AddEntry(entry);
         }
         entry.SetUnit((int)data[1]);
         entry.SetPrecision((int)data[2]);
-        entry.SetMinimum((decimal)ByteReader.ReadUInt16(data, 4) / 10.0m);
-        entry.SetMaximum((decimal)ByteReader.ReadUInt16(data, 6) / 10.0m);
-        entry.SetName(ByteReader.ReadString(data, 8, 33));
+        entry.SetLow((decimal)ByteReader.ReadUInt16(data, 4) / 10.0m);
+        entry.SetHigh((decimal)ByteReader.ReadUInt16(data, 6) / 10.0m);
+        entry.Name = ByteReader.ReadString(data, 8, 33);
         return true;
     }
 
     public static bool ReadRouteRecord(byte[] data, UnitEntryList units)
     {
         int id = data[0];
-        UnitEntry entry = units.FindUnit(id);
+        UnitEntry entry = units.FindById(id);
         if (entry == null)
         {
             entry = new UnitEntry();
-            entry.SetId(id);
-            units.AddUnit(entry);
+            entry.ID = id;
+            units.AddEntry(entry);
         }
         for (int i = 0; i < 5; i++)
         {
-            entry.GetSteps()[i].SetStart((int)data[i + 4]);
-            entry.GetSteps()[i].SetEnd((int)data[i + 9]);
+            entry.GetSlots()[i].SetKind((int)data[i + 4]);
+            entry.GetSlots()[i].SetIndex((int)data[i + 9]);
         }
         return true;
     }
@@ -2164,35 +2164,35 @@ internal static class RecordReader
     public static bool ReadScheduleRecord(byte[] data, TriggerEntryList triggers)
     {
         int id = data[0];
-        TriggerEntry entry = triggers.FindTrigger(id);
+        TriggerEntry entry = triggers.FindById(id);
         if (entry == null)
         {
             entry = new TriggerEntry();
-            entry.SetId(id);
-            triggers.AddTrigger(entry);
+            entry.ID = id;
+            triggers.AddEntry(entry);
         }
         // Delay and duration bytes are in units of 10.
-        entry.SetDelay(data[1] * 10);
-        entry.SetDuration(data[2] * 10);
-        entry.SetName(ReadEncodedName(data, 4));
+        entry.SetOnDelay(data[1] * 10);
+        entry.SetOffDelay(data[2] * 10);
+        entry.Name = ReadEncodedName(data, 4);
         return true;
     }
 
     public static bool ReadMeterRecord(byte[] data, FilterEntryList filters)
     {
         int id = data[0];
-        FilterEntry entry = filters.FindFilter(id);
+        FilterEntry entry = filters.FindById(id);
         if (entry == null)
         {
             entry = new FilterEntry();
-            entry.SetId(id);
-            filters.AddFilter(entry);
+            entry.ID = id;
+            filters.AddEntry(entry);
         }
         entry.SetInput((int)data[1]);
         entry.SetMode((int)data[2]);
         entry.SetGain((int)data[3]);
         entry.SetOffset((int)data[4]);
-        entry.SetPeriod(data[5] * 10);
+        entry.SetDelay(data[5] * 10);
         entry.SetAverage((int)data[6]);
         entry.SetEnabled(ByteReader.ToBool(data[7]));
         return true;
@@ -2206,7 +2206,7 @@ internal static class RecordReader
         {
             record = new SortableRecord();
             record.SetRevision(id);
-            records.AddRecord(record);
+            records.AddEntry(record);
         }
         // Bytes 1-3 of this record are not read.
         record.GetMetadata().SetType((int)data[4]);
@@ -2227,15 +2227,15 @@ internal static class RecordReader
     public static bool ReadPanelRecord(byte[] data, CounterEntryList counters)
     {
         int id = data[0];
-        CounterEntry entry = counters.FindCounter(id);
+        CounterEntry entry = counters.FindById(id);
         if (entry == null)
         {
             entry = new CounterEntry();
-            entry.SetId(id);
-            counters.AddCounter(entry);
+            entry.ID = id;
+            counters.AddEntry(entry);
         }
         entry.SetMode((int)data[1]);
-        entry.SetInterval(data[2] * 20);
+        entry.SetLimit(data[2] * 20);
         entry.SetEnabled(ByteReader.ToBool(data[3]));
         return true;
     }
@@ -2243,12 +2243,12 @@ internal static class RecordReader
     public static bool ReadSensorRecord(byte[] data, ValueEntryList values)
     {
         int id = data[0];
-        ValueEntry entry = values.FindValue(id);
+        ValueEntry entry = values.FindById(id);
         if (entry == null)
         {
             entry = new ValueEntry();
-            entry.SetId(id);
-            values.AddValue(entry);
+            entry.ID = id;
+            values.AddEntry(entry);
         }
         entry.SetType((int)data[4]);
         entry.SetUnit((int)data[5]);
@@ -2272,35 +2272,35 @@ internal static class RecordReader
     public static bool ReadMessageRecord(byte[] data, PortEntryList ports)
     {
         int id = data[0];
-        PortEntry entry = ports.FindPort(id);
+        PortEntry entry = ports.FindById(id);
         if (entry == null)
         {
             entry = new PortEntry();
-            entry.SetId(id);
-            ports.AddPort(entry);
+            entry.ID = id;
+            ports.AddEntry(entry);
         }
         entry.SetCode(Encoding.ASCII.GetString(data, 4, 8));
-        entry.SetName(ByteReader.ReadString(data, 12, 33));
+        entry.Name = ByteReader.ReadString(data, 12, 33);
         return true;
     }
 
     public static bool ReadProfileRecord(byte[] data, SensorEntryList sensors)
     {
         int id = data[0];
-        SensorEntry entry = sensors.FindSensor(id);
+        SensorEntry entry = sensors.FindById(id);
         if (entry == null)
         {
             entry = new SensorEntry();
-            entry.SetId(id);
-            sensors.AddSensor(entry);
+            entry.ID = id;
+            sensors.AddEntry(entry);
         }
-        entry.GetHeader().SetMode((int)data[4]);
-        entry.GetHeader().SetLevel((int)data[5]);
-        entry.GetHeader().SetSource((int)data[6]);
+        entry.GetConfig().SetMode((int)data[4]);
+        entry.GetConfig().SetLevel((int)data[5]);
+        entry.GetConfig().SetInput((int)data[6]);
         for (int i = 0; i < 5; i++)
         {
-            entry.GetSteps()[i].SetStart((int)data[i + 8]);
-            entry.GetSteps()[i].SetEnd((int)data[i + 13]);
+            entry.GetSlots()[i].SetKind((int)data[i + 8]);
+            entry.GetSlots()[i].SetIndex((int)data[i + 13]);
         }
         entry.SetDuration((int)ByteReader.ReadUInt16(data, 20));
         return true;
@@ -2318,18 +2318,18 @@ internal static class RecordReader
     public static bool ReadTimerSetRecord(byte[] data, RelayEntryList relays)
     {
         int id = data[0];
-        RelayEntry entry = relays.FindRelay(id);
+        RelayEntry entry = relays.FindById(id);
         if (entry == null)
         {
             entry = new RelayEntry();
-            entry.SetId(id);
-            relays.AddRelay(entry);
+            entry.ID = id;
+            relays.AddEntry(entry);
         }
         entry.SetMode((int)data[1]);
         entry.SetOnTime(data[2] * 10);
-        entry.SetOffTime(data[3] * 10);
-        entry.SetName(ReadEncodedName(data, 4));
-        entry.SetHoldTime(data[20] * 10);
+        entry.SetOffDelay(data[3] * 10);
+        entry.Name = ReadEncodedName(data, 4);
+        entry.SetPulseWidth(data[20] * 10);
         entry.SetRepeat((int)data[21]);
         entry.SetEnabled(ByteReader.ToBool(data[22]));
         return true;
@@ -2338,34 +2338,34 @@ internal static class RecordReader
     public static bool ReadDisplayRecord(byte[] data, PulseEntryList pulses)
     {
         int id = data[0];
-        PulseEntry entry = pulses.FindPulse(id);
+        PulseEntry entry = pulses.FindById(id);
         if (entry == null)
         {
             entry = new PulseEntry();
-            entry.SetId(id);
-            pulses.AddPulse(entry);
+            entry.ID = id;
+            pulses.AddEntry(entry);
         }
         entry.SetWidth((short)ByteReader.ReadUInt16(data, 2));
-        entry.GetMetadata().SetType((int)data[4]);
-        entry.GetMetadata().SetFormat((int)data[5]);
-        entry.GetMetadata().SetWidth((int)data[6]);
-        entry.GetMetadata().SetHeight((int)data[7]);
-        entry.SetName(ReadEncodedName(data, 8));
+        entry.GetSettings().SetType((int)data[4]);
+        entry.GetSettings().SetFormat((int)data[5]);
+        entry.GetSettings().SetWidth((int)data[6]);
+        entry.GetSettings().SetHeight((int)data[7]);
+        entry.Name = ReadEncodedName(data, 8);
         return true;
     }
 
     public static bool ReadAccessRecord(byte[] data, ChannelEntryList channels)
     {
         int id = data[0];
-        ChannelEntry entry = channels.FindChannel(id);
+        ChannelEntry entry = channels.FindById(id);
         if (entry == null)
         {
             entry = new ChannelEntry();
-            entry.SetId(id);
-            channels.AddChannel(entry);
+            entry.ID = id;
+            channels.AddEntry(entry);
         }
         entry.SetMode((int)data[1]);
-        entry.SetInterval(data[2] * 20);
+        entry.SetDelay(data[2] * 20);
         entry.SetEnabled(ByteReader.ToBool(data[3]));
         return true;
     }
@@ -2373,17 +2373,17 @@ internal static class RecordReader
     public static bool ReadModuleRecord(byte[] data, GateEntryList gates)
     {
         int id = data[0];
-        GateEntry entry = gates.FindGate(id);
+        GateEntry entry = gates.FindById(id);
         if (entry == null)
         {
             entry = new GateEntry();
-            entry.SetId(id);
-            gates.AddGate(entry);
+            entry.ID = id;
+            gates.AddEntry(entry);
         }
         entry.SetMode((int)data[1]);
         entry.SetInput((int)data[2]);
-        entry.SetOpenTime((int)ByteReader.ReadUInt16(data, 4));
-        entry.SetCloseTime((int)ByteReader.ReadUInt16(data, 6));
+        entry.SetOpenDelay((int)ByteReader.ReadUInt16(data, 4));
+        entry.SetCloseDelay((int)ByteReader.ReadUInt16(data, 6));
         entry.SetHoldTime((int)ByteReader.ReadUInt16(data, 8));
         return true;
     }
@@ -2391,35 +2391,35 @@ internal static class RecordReader
     public static bool ReadCellRecord(byte[] data, PointEntryList points)
     {
         int id = data[0];
-        PointEntry entry = points.FindPoint(id);
+        PointEntry entry = points.FindById(id);
         if (entry == null)
         {
             entry = new PointEntry();
-            entry.SetId(id);
-            points.AddPoint(entry);
+            entry.ID = id;
+            points.AddEntry(entry);
         }
         entry.SetCode(Encoding.ASCII.GetString(data, 4, 16));
-        entry.SetName(ByteReader.ReadString(data, 20, 33));
+        entry.Name = ByteReader.ReadString(data, 20, 33);
         return true;
     }
 
     public static bool ReadBlockRecord(byte[] data, ProfileEntryList profiles)
     {
         int id = data[0];
-        ProfileEntry entry = profiles.FindProfile(id);
+        ProfileEntry entry = profiles.FindById(id);
         if (entry == null)
         {
             entry = new ProfileEntry();
-            entry.SetId(id);
-            profiles.AddProfile(entry);
+            entry.ID = id;
+            profiles.AddEntry(entry);
         }
-        entry.GetHeader().SetMode((int)data[4]);
-        entry.GetHeader().SetLevel((int)data[5]);
-        entry.GetHeader().SetSource((int)data[6]);
+        entry.GetConfig().SetMode((int)data[4]);
+        entry.GetConfig().SetLevel((int)data[5]);
+        entry.GetConfig().SetInput((int)data[6]);
         for (int i = 0; i < 5; i++)
         {
-            entry.GetSteps()[i].SetStart((int)data[i + 8]);
-            entry.GetSteps()[i].SetEnd((int)data[i + 13]);
+            entry.GetSlots()[i].SetKind((int)data[i + 8]);
+            entry.GetSlots()[i].SetIndex((int)data[i + 13]);
         }
         entry.SetDuration((int)ByteReader.ReadUInt16(data, 20));
         return true;
@@ -2551,7 +2551,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadStatusRecord(byte[] data, StatusSettings settings)
+    public static bool ReadStatusRecord(byte[] data, StatusSettingsBase settings)
     {
         BitArray bits = ByteReader.ToBitArray(data, 1, 1);
         settings.SetEnabled(bits[0]);

@@ -1,7 +1,7 @@
 /// <summary>
 /// The mode and output of a sortable record or a pulse entry; output 255 is none.
 /// </summary>
-public class Metadata
+public partial class Metadata
 {
     private int mode;
     private int output = 255;
@@ -16,7 +16,7 @@ public class Metadata
 /// One of a SortableRecord's three segments; its state is 0 or 1, and a new record marks only its
 /// first segment with 1.
 /// </summary>
-public class Segment
+public partial class Segment
 {
     private int state;
 

@@ -6,7 +6,7 @@ using BFDX.DP015P2.BaseClass.Datas;
 /// The signal descriptors, each holding its signal settings. The settings of all descriptors
 /// together are held to the model's signal setting count, and are numbered as one table.
 /// </summary>
-public class SignalSettingList
+public partial class SignalSettingList
 {
     private readonly List<SignalDescriptor> descriptors = new List<SignalDescriptor>();
     private readonly HandlerFactory factory;
@@ -78,7 +78,7 @@ public class SignalSettingList
     private IEnumerable<SignalSetting> Settings() => this.descriptors.SelectMany(descriptor => descriptor.GetHolder().GetSettings());
 }
 
-public class SignalDescriptor : TableEntry
+public partial class SignalDescriptor : TableEntry
 {
     private readonly SignalHolder holder = new SignalHolder();
 
@@ -88,7 +88,7 @@ public class SignalDescriptor : TableEntry
 /// <summary>
 /// The settings of one descriptor.
 /// </summary>
-public class SignalHolder
+public partial class SignalHolder
 {
     private readonly List<SignalSetting> settings = new List<SignalSetting>();
     private SignalSettingList list;
@@ -122,7 +122,7 @@ public class SignalHolder
 /// A new setting names no entry of the other tables (each reference holds its table's none
 /// marker) and starts at the values that validate unchanged, frequencies aside.
 /// </summary>
-public class SignalSetting : TableEntry
+public partial class SignalSetting : TableEntry
 {
     private SignalTypes signalType;
     private int groupId = GroupEntry.NoneId();

@@ -3,7 +3,7 @@ using BFDX.DP015P2.BaseClass.Datas;
 /// <summary>
 /// The keys and one-touch calls of a configuration.
 /// </summary>
-public class StatusSettingsBase
+public partial class StatusSettingsBase
 {
     private int longPressTime;
     private KeyAssignment topKey;
@@ -44,7 +44,7 @@ public class KeyAssignment
 /// A digital call (mode 0) targets a call definition id and may send the text message of its
 /// message id; an analog call targets 0 to 5.
 /// </summary>
-public class OneTouchCall
+public partial class OneTouchCall
 {
     private CallModes mode;
     private OneTouchCallTypes callType;
@@ -61,7 +61,7 @@ public class OneTouchCall
 /// <summary>
 /// The radio's own settings.
 /// </summary>
-public class PageSettingsBase
+public partial class PageSettingsBase
 {
     private string modelName;
     private string radioAlias;
