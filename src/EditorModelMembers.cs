@@ -13,6 +13,53 @@ public partial class EntryTable<T>
     }
 }
 
+/// <summary>
+/// The recipes and the price range lists of a configuration. The model's limits give them no
+/// size, so every entry is taken; an added entry gets the lowest free id and a name made of the
+/// table's title and that id plus one, as in the other tables.
+/// </summary>
+public abstract partial class Command
+{
+    private readonly RecipeEntryList recipes = new RecipeEntryList();
+    private readonly PriceRangeTable priceRanges = new PriceRangeTable();
+
+    public RecipeEntryList GetRecipes()
+    {
+        return this.recipes;
+    }
+
+    public PriceRangeTable GetPriceRanges()
+    {
+        return this.priceRanges;
+    }
+
+    public bool Add(RecipeEntry recipe)
+    {
+        int id = 0;
+        while (this.recipes.FindRecipe(id) != null)
+        {
+            id++;
+        }
+        recipe.SetId(id);
+        recipe.SetName(ResourceText.GetText(5634) + (id + 1));
+        this.recipes.Add(recipe);
+        return true;
+    }
+
+    public bool Add(PriceRangeList ranges)
+    {
+        int id = 0;
+        while (this.priceRanges.FindList(id) != null)
+        {
+            id++;
+        }
+        ranges.SetId(id);
+        ranges.SetName(ResourceText.GetText(5635) + (id + 1));
+        this.priceRanges.Add(ranges);
+        return true;
+    }
+}
+
 public partial class ProductContext
 {
     public FunctionOption GetFunctionOption()
@@ -29,11 +76,6 @@ public partial class SignalSettingList
     public SignalDescriptor this[string name]
     {
         get { return this.descriptors.Find(descriptor => descriptor.Name == name); }
-    }
-
-    public List<SignalDescriptor> GetDescriptors()
-    {
-        return new List<SignalDescriptor>(this.descriptors);
     }
 }
 

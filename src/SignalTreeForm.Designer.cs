@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -70,6 +71,108 @@ public sealed partial class SignalTreeForm : Form
         return this.zg;
     }
 
+    private TreeNode aed(SignalSetting setting)
+    {
+        return new TreeNode(setting.Name);
+    }
+
+    private TreeNode aed(CallDefinition call)
+    {
+        return new TreeNode(call.Name);
+    }
+
+    private TreeNode aed(RecipeEntry recipe)
+    {
+        return new TreeNode(recipe.GetName());
+    }
+
+    /// <summary>
+    /// The node holds the list, for the range editor.
+    /// </summary>
+    private TreeNode aed(PriceRangeList ranges)
+    {
+        TreeNode node = new TreeNode(ranges.GetName());
+        node.Tag = ranges;
+        return node;
+    }
+
+    /// <summary>
+    /// Adds a node for each setting of the signal the node names.
+    /// </summary>
+    private void aed(TreeNode signalNode)
+    {
+        foreach (SignalSetting setting in this.zg.GetCommand().GetSignalSettings()[signalNode.Text].GetHolder().GetSettings())
+        {
+            signalNode.Nodes.Add(this.aed(setting));
+        }
+    }
+
+    /// <summary>
+    /// Shows the entries the configuration holds under their sections.
+    /// </summary>
+    private void FillTree()
+    {
+        Command command = this.zg.GetCommand();
+        for (int i = 0; command.GetProfileTable().GetDeviceEntry(i) != null; i++)
+        {
+            this.abf.Nodes.Add(command.GetProfileTable().GetDeviceEntry(i).Name);
+        }
+        for (int i = 0; command.GetProfileTable().GetProfile(i) != null; i++)
+        {
+            this.abg.Nodes.Add(command.GetProfileTable().GetProfile(i).Name);
+        }
+        foreach (CallDefinition call in command.GetCallDefinitions().GetAll())
+        {
+            this.abj.Nodes.Add(this.aed(call));
+        }
+        this.Fill(this.abk, command.GetIoEntries().GetAll());
+        foreach (SignalDescriptor signal in command.GetSignalSettings())
+        {
+            TreeNode signalNode = new TreeNode(signal.Name);
+            signalNode.ImageIndex = 9;
+            signalNode.SelectedImageIndex = 9;
+            this.abl.Nodes.Add(signalNode);
+            this.aed(signalNode);
+        }
+        this.Fill(this.abm, command.GetGroups().GetAll());
+        this.Fill(this.abo, command.GetAlarmEntries().GetAll());
+        this.Fill(this.abq, command.GetLimitEntries().GetAll());
+        this.Fill(this.abr, command.GetScaleEntries().GetAll());
+        this.Fill(this.abs, command.GetUnitEntries().GetAll());
+        this.Fill(this.abw, command.GetTriggerEntries().GetAll());
+        this.Fill(this.abx, command.GetFilterEntries().GetAll());
+        foreach (SortableRecord record in command.GetSortableRecords().GetAll())
+        {
+            this.abz.Nodes.Add(record.GetTitle());
+        }
+        this.Fill(this.aca, command.GetCounterEntries().GetAll());
+        this.Fill(this.acb, command.GetValueEntries().GetAll());
+        this.Fill(this.acc, command.GetPortEntries().GetAll());
+        this.Fill(this.acd, command.GetSensorEntries().GetAll());
+        this.Fill(this.ach, command.GetRelayEntries().GetAll());
+        this.Fill(this.acj, command.GetPulseEntries().GetAll());
+        this.Fill(this.ack, command.GetChannelEntries().GetAll());
+        this.Fill(this.acl, command.GetGateEntries().GetAll());
+        this.Fill(this.acm, command.GetPointEntries().GetAll());
+        this.Fill(this.acn, command.GetProfileEntries().GetAll());
+        foreach (RecipeEntry recipe in command.GetRecipes())
+        {
+            this.aco.Nodes.Add(this.aed(recipe));
+        }
+        foreach (PriceRangeList ranges in command.GetPriceRanges())
+        {
+            this.acs.Nodes.Add(this.aed(ranges));
+        }
+    }
+
+    private void Fill<T>(TreeNode section, List<T> entries) where T : ITableEntry
+    {
+        foreach (T entry in entries)
+        {
+            section.Nodes.Add(entry.Name);
+        }
+    }
+
     private void InitializeComponent()
     {
         this.images = new ImageList();
@@ -86,6 +189,8 @@ public sealed partial class SignalTreeForm : Form
         this.adc.AfterSelect += new TreeViewEventHandler(this.Tree_AfterSelect);
         this.adc.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.Tree_NodeMouseClick);
 
+        // A section shows the title text of its table where the handler gives the table one (1287
+        // to 6526); the other texts are numbers of this form's own.
         this.abf = this.Section(this.adc.Nodes, 5630);
         this.abg = this.Section(this.adc.Nodes, 5631);
         this.abh = this.Section(this.adc.Nodes, 5632);
@@ -193,8 +298,8 @@ public sealed partial class SignalTreeForm : Form
     }
 
     /// <summary>
-    /// A price range list opens in the range editor; leaving it for another node writes the
-    /// editor's rows back to the list.
+    /// A price range list opens in the range editor; the editor writes its rows back to the list
+    /// when the focus leaves it.
     /// </summary>
     private void Tree_AfterSelect(object sender, TreeViewEventArgs e)
     {

@@ -461,7 +461,7 @@ public sealed partial class SignalTreeForm : Form
 																					if (this.adc.SelectedNode.Equals(this.aco))
 																					{
 																						RecipeEntry recipe = new RecipeEntry();
-																						if (recipe != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().Add(recipe))
+																						if (recipe != null && this.zg.GetCommand().Add(recipe))
 																						{
 																							TreeNode recipeNode = this.aed(recipe);
 																							this.adc.SelectedNode.Nodes.Add(recipeNode);
@@ -480,7 +480,7 @@ public sealed partial class SignalTreeForm : Form
 																							// and spans 10 above it; a value of 25 gives a range
 																							// from 25 to 35.
 																							PriceRangeList priceRange = new PriceRangeList((decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin(), (decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin() + 10.0m);
-																							if (priceRange != null && this.zg.__nb095ceee58f3faf1f7535f1e().__n0900655fee7d640f4037a4d7().Add(priceRange))
+																							if (priceRange != null && this.zg.GetCommand().Add(priceRange))
 																							{
 																								TreeNode priceRangeNode = this.aed(priceRange);
 																								this.adc.SelectedNode.Nodes.Add(priceRangeNode);
