@@ -32,12 +32,13 @@ namespace BFDX.DP015P2.BaseClass.Datas
     }
 
     /// <summary>
-    /// The kind of a signal setting: 0 analog, 1 digital.
+    /// The kind of a signal setting: 0 digital, 1 analog. A channel record with any other kind
+    /// holds both parts.
     /// </summary>
     public enum SignalTypes
     {
-        Analog,
         Digital,
+        Analog,
     }
 }
 

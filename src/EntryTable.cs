@@ -25,7 +25,7 @@ public class TableEntry : ITableEntry
 /// <summary>
 /// An entry whose members are ids of entries of another table, in order.
 /// </summary>
-public class MemberEntry : TableEntry
+public partial class MemberEntry : TableEntry
 {
     private readonly List<int> members = new List<int>();
 

@@ -1064,7 +1064,7 @@ internal static class RecordReader
             int member = ByteReader.ReadUInt16(data, offset + i * 2);
             if (member != CallDefinition.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {
@@ -1796,7 +1796,7 @@ internal static class RecordReader
         // record and leaves the entry empty but already added.
         if (data[1] == SignalSetting.SelectedId())
         {
-            entry.Add(SignalSetting.SelectedId());
+            entry.AddMember(SignalSetting.SelectedId());
         }
         else
         {
@@ -1810,7 +1810,7 @@ internal static class RecordReader
             int member = data[1 + i];
             if (member != SignalSetting.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {
@@ -1833,7 +1833,7 @@ internal static class RecordReader
         int first = ByteReader.ReadUInt16(data, 1);
         if (first == SignalSetting.SelectedId())
         {
-            entry.Add(SignalSetting.SelectedId());
+            entry.AddMember(SignalSetting.SelectedId());
         }
         else
         {
@@ -1847,7 +1847,7 @@ internal static class RecordReader
             int member = ByteReader.ReadUInt16(data, 1 + i * 2);
             if (member != SignalSetting.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {
@@ -1877,7 +1877,7 @@ internal static class RecordReader
         int first = ByteReader.ReadUInt16(data, 1);
         if (first == SignalSetting.SelectedId())
         {
-            entry.Add(SignalSetting.SelectedId());
+            entry.AddMember(SignalSetting.SelectedId());
         }
         else
         {
@@ -1890,7 +1890,7 @@ internal static class RecordReader
             int member = ByteReader.ReadUInt16(data, 1 + i * 2);
             if (member != SignalSetting.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {
@@ -2002,7 +2002,7 @@ internal static class RecordReader
         int first = ByteReader.ReadUInt16(data, 3);
         if (first == SignalSetting.SelectedId())
         {
-            entry.Add(SignalSetting.SelectedId());
+            entry.AddMember(SignalSetting.SelectedId());
         }
         else
         {
@@ -2014,7 +2014,7 @@ internal static class RecordReader
             int member = ByteReader.ReadUInt16(data, i * 2 + 3);
             if (member != SignalSetting.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {
@@ -2035,7 +2035,7 @@ internal static class RecordReader
         int first = ByteReader.ReadUInt16(data, 4);
         if (first == SignalSetting.SelectedId())
         {
-            entry.Add(SignalSetting.SelectedId());
+            entry.AddMember(SignalSetting.SelectedId());
         }
         else
         {
@@ -2050,7 +2050,7 @@ internal static class RecordReader
             int member = ByteReader.ReadUInt16(data, i * 2 + 4);
             if (member != SignalSetting.NoneId())
             {
-                entry.Add(member);
+                entry.AddMember(member);
             }
             else
             {

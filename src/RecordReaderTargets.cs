@@ -22,6 +22,21 @@ public partial class EntryTable<T>
     }
 }
 
+public partial class MemberEntry
+{
+    /// <summary>
+    /// Adds the member unless the entry holds it already, as a new group holds the selected
+    /// marker from the start.
+    /// </summary>
+    public void AddMember(int member)
+    {
+        if (!this.Contains(member))
+        {
+            this.Add(member);
+        }
+    }
+}
+
 public partial class PageSettingsBase
 {
     private uint serialNumber;
@@ -543,9 +558,13 @@ public partial class SignalHolder
     }
 
     /// <summary>
-    /// Puts the setting in the place of the held one.
+    /// Puts the setting in the place of the held one, under its id.
     /// </summary>
-    public void Replace(SignalSetting existing, SignalSetting setting) => this.settings[this.settings.IndexOf(existing)] = setting;
+    public void Replace(SignalSetting existing, SignalSetting setting)
+    {
+        setting.ID = existing.ID;
+        this.settings[this.settings.IndexOf(existing)] = setting;
+    }
 }
 
 public partial class SignalSetting
