@@ -126,7 +126,7 @@ public class EditorTests
     }
 
     [Fact]
-    public void PasteAddsAClonesOfTheCopiedSignalOrSetting()
+    public void PasteAddsACloneOfTheCopiedSignalOrSetting()
     {
         Command command;
         using (SignalTreeForm form = Open(out command))
