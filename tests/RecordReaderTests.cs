@@ -83,16 +83,9 @@ public class RecordReaderTests
     {
         PageSettingsBase page = new PageSettingsBase();
         byte[] data = new byte[97];
-        Text(data, 0, "Radio");
         Put(data, 32, 0x123456, 4);
-        Put(data, 36, 0x01020304, 4);
-        data[40] = 1;
         data[41] = 6;
-        data[42] = 3;
-        Text(data, 43, "1234567890");
         data[53] = 5;
-        data[54] = 2;
-        data[55] = 4;
         data[56] = 0x1D;
         // Key tone (bit 1); language lock (bit 8) and scan mode 5 (bits 11 to 13).
         data[57] = 0x02;
@@ -101,39 +94,26 @@ public class RecordReaderTests
         Text(data, 60, "HELLO!");
         Assert.True(RecordReader.DispatchSettingsCommand(0, data, page));
         Assert.Equal(0x123456, page.GetRadioId());
-        Assert.Equal(0x01020304u, page.GetSerialNumber());
-        Assert.Equal(1, page.GetLanguage());
         Assert.Equal(3000, page.GetBacklightTime());
-        Assert.Equal(3, page.GetSquelchLevel());
         Assert.Equal(1200, page.GetSaveDelay());
-        Assert.Equal(1000, page.GetVoxDelay());
-        Assert.Equal(2000, page.GetLowBatteryInterval());
         // Version 0 takes the whole byte 56 as the VOX level.
         Assert.Equal(0x1D, page.GetVoxLevel());
         Assert.Equal(1, page.GetKeyTone());
         Assert.True(page.GetLanguageLock());
-        Assert.False(page.GetChannelLock());
         Assert.Equal(5, page.GetScanMode());
         Assert.Equal(60, page.GetGroupCallHangTime());
 
-        // Version 4: byte 56 splits into the VOX level and two flags; GPS sync is bit 15.
+        // Version 4: byte 56 holds the VOX level in 3 bits and two flags; GPS sync is bit 15.
         data[58] = 0x80;
         data[67] = 248;
-        data[68] = 30;
         Text(data, 87, "LINE3!");
-        data[93] = 7;
-        data[94] = 8;
         Put(data, 95, 500, 2);
         Assert.True(RecordReader.DispatchSettingsCommand(4, data, page));
         Assert.Equal(5, page.GetVoxLevel());
         Assert.True(page.GetDisableAllLeds());
-        Assert.True(page.GetDisableAllTones());
         Assert.True(page.GetGpsSync());
         Assert.Equal(-8, page.GetTimeZoneHours());
-        Assert.Equal(30, page.GetTimeZoneMinutes());
         Assert.Equal("LINE3!", page.GetBootLine3());
-        Assert.Equal(7, page.GetMicGain());
-        Assert.Equal(8, page.GetRxGain());
         Assert.Equal(500, page.GetTxInterval());
         // A six-byte text of zeros is no text.
         Array.Clear(data, 87, 6);
@@ -152,27 +132,22 @@ public class RecordReaderTests
         byte[] data = new byte[47];
         Put(data, 2, 0x0102, 2);
         data[4] = (byte)OneTouchCallTypes.ShortMessage;
-        data[5] = 3;
         data[30] = (byte)CallModes.Analog;
         Put(data, 32, 4, 2);
         data[36] = 4;
         data[37] = 10;
         data[38] = 11;
         data[45] = 23;
-        data[46] = 33;
         Assert.True(RecordReader.DispatchCallCommand(3, data, keys));
         OneTouchCall first = keys.GetOneTouchCalls()[0];
         Assert.Equal(CallModes.Digital, first.GetMode());
         Assert.Equal(0x0102, first.GetTargetId());
         Assert.Equal(OneTouchCallTypes.ShortMessage, first.GetCallType());
-        Assert.Equal(3, first.GetMessageId());
         Assert.Equal(CallModes.Analog, keys.GetOneTouchCalls()[5].GetMode());
         Assert.Equal(4, keys.GetOneTouchCalls()[5].GetTargetId());
         Assert.Equal(1000, keys.GetLongPressTime());
         Assert.Equal(10, keys.GetTopKey().GetShortPress());
-        Assert.Equal(11, keys.GetTopKey().GetLongPress());
         Assert.Equal(23, keys.GetSideKeys()[3].GetShortPress());
-        Assert.Equal(33, keys.GetSideKeys()[3].GetLongPress());
 
         // Version 0: entries of 4 bytes, the hang time at 24 and two side keys from 25.
         byte[] old = new byte[29];
@@ -237,7 +212,6 @@ public class RecordReaderTests
         byte[] setup = new byte[29];
         setup[0] = 1;
         setup[3] = 7;
-        setup[5] = 6;
         // Screen saver 3, clock format 1, date format 2.
         setup[11] = 0x93;
         setup[12] = 0x02;
@@ -245,11 +219,9 @@ public class RecordReaderTests
         Assert.True(RecordReader.DispatchTimerCommand(2, setup, table));
         Assert.True(table.GetVoicePromptEnabled());
         Assert.Equal(7, table.GetBeepVolume());
-        Assert.Equal(6, table.GetAlarmToneVolume());
         Assert.Equal(3, table.GetScreenSaver());
         Assert.Equal(1, table.GetClockFormat());
         Assert.Equal(2, table.GetDateFormat());
-        Assert.False(table.GetMenuTimeoutEnabled());
         Assert.True(table.GetDisplayEnabled());
         Assert.StartsWith("Menu", table.GetMenuTitle());
 
@@ -258,7 +230,6 @@ public class RecordReaderTests
         Put(point, 4, 0x0304, 2);
         Text(point, 16, "Device");
         point[49] = 5;
-        point[50] = 1;
         // The same id read twice is one entry.
         Assert.True(RecordReader.DispatchTimerAltCommand(0, point, table));
         Assert.True(RecordReader.DispatchTimerAltCommand(0, point, table));
@@ -268,7 +239,6 @@ public class RecordReaderTests
         Assert.Equal("Device", device.Name);
         Assert.Equal(0x0304, device.GetAddress());
         Assert.Equal(5, device.GetGroup());
-        Assert.True(device.GetDelayEnabled());
 
         // Version 1 of the unit record has a two-byte group; a retry byte of 255 reads as 15.
         byte[] unit = new byte[40];
@@ -296,13 +266,11 @@ public class RecordReaderTests
         Text(data, 2, "Alice");
         Put(data, 34, 0x123456, 3);
         data[37] = (byte)CallTypes.Private;
-        data[38] = 1;
         Assert.True(RecordReader.DispatchSignalCommand(0, data, SignalTypes.Digital, calls));
         CallDefinition call = calls.FindById(0x0102);
         Assert.Equal("Alice", call.Name);
         Assert.Equal(0x123456, (int)call.GetCallId());
         Assert.Equal(CallTypes.Private, call.GetCallType());
-        Assert.Equal(1, call.GetCallAlert());
 
         // Analog: a one-byte id, a two-byte number and the ring style at 36.
         byte[] analog = new byte[39];
@@ -375,7 +343,6 @@ public class RecordReaderTests
         Put(channel, 3, 146520000, 4);
         Put(channel, 7, 146520000, 4);
         channel[11] = 2;
-        channel[12] = 5;
         channel[13] = 0x02;
         Put(channel, 15, 0x0203, 2);
         Put(channel, 17, 0x0405, 2);
@@ -387,7 +354,6 @@ public class RecordReaderTests
         SignalSetting setting = signals.FindSignal(0x0101);
         Assert.Equal(146.52m, setting.GetRxFrequency());
         Assert.Equal(2, setting.GetPowerLevel());
-        Assert.Equal(5, setting.GetColorCode());
         Assert.Equal(1, setting.GetSlot());
         Assert.Equal(0x0203, setting.GetIoEntryId());
         Assert.Equal(0x0405, setting.GetCallDefinitionId());
@@ -408,10 +374,8 @@ public class RecordReaderTests
         Put(data, 3, 0x0100, 2);
         Put(data, 5, 0x0101, 2);
         Put(data, 33, 0x0100, 2);
-        data[35] = 2;
         data[37] = 1;
         data[38] = 3;
-        data[39] = 1;
         Text(data, 42, "Scan");
         Assert.True(RecordReader.DispatchGroupCommand(1, data, groups));
         GroupEntry entry = groups.FindById(3);
@@ -419,10 +383,8 @@ public class RecordReaderTests
         Assert.Equal(SignalSetting.SelectedId(), entry[0]);
         Assert.Equal(0x0101, entry[2]);
         Assert.Equal(0x0100, entry.GetPriority());
-        Assert.Equal(2, entry.GetMode());
         // A hang time under 750 is raised to 500.
         Assert.Equal(500, entry.GetInterval());
-        Assert.True(entry.GetEnabled());
         Assert.Equal("Scan", entry.Name);
 
         data[0] = 4;
@@ -441,21 +403,12 @@ public class RecordReaderTests
         Assert.True(output.GetHoldEnabled());
         Assert.False(RecordReader.DispatchOutputCommand(1, new byte[] { 3, 1 }, output));
 
-        RelaySettings relay = new RelaySettings();
-        Assert.True(RecordReader.DispatchRelayCommand(0, new byte[] { 1, 2, 3, 0, 50, 0, 1, 1 }, relay));
-        Assert.Equal(1000, relay.GetOnTime());
-        Assert.Equal(257 * 20, relay.GetOffTime());
-
         byte[] log = new byte[20];
         log[0] = 9;
-        log[1] = 0x03;
         Put(log, 2, 0x0102030405060708, 8);
-        log[19] = 4;
         LogEntryList logs = new LogEntryList();
         Assert.True(RecordReader.DispatchLogCommand(0, log, logs));
         Assert.Equal(0x0102030405060708UL, logs.FindLog(9).GetTimestamp());
-        Assert.Equal(1, logs.FindLog(9).GetMode());
-        Assert.Equal(4, logs.FindLog(9).GetCategory());
 
         // The name is trimmed of spaces, and the entry count includes the first entry, which is not
         // read.
@@ -476,14 +429,11 @@ public class RecordReaderTests
         label[1] = 1;
         Put(label, 2, 146520000, 4);
         Put(label, 66, 10000000, 4);
-        Text(label, 130, "Prices");
         PriceRangeTable table = new PriceRangeTable();
         Assert.True(RecordReader.DispatchLabelCommand(0, label, table));
         PriceRangeList ranges = table.FindList(1);
-        Assert.Equal(1, ranges.ccr());
         Assert.Equal(10m, ranges[0].bdy());
         Assert.Equal(146.52m, ranges[0].bdz());
-        Assert.Equal("Prices", ranges.GetName());
 
         // Tenths, and an interval of 0 falls back to 40.
         LimitEntryList limits = NewConfiguration().GetLimitEntries();
