@@ -63,6 +63,7 @@ public partial class PageSettingsBase
     private bool recordEnabled;
     private bool callAlertEnabled;
     private int txPreamble;
+
     public uint GetSerialNumber() => this.serialNumber;
     public void SetSerialNumber(uint value) => this.serialNumber = value;
     public int GetBacklightTime() => this.backlightTime;
@@ -120,6 +121,7 @@ public partial class StatusSettingsBase
     private int level;
     private int alertMode;
     private int count;
+
     public bool GetEnabled() => this.enabled;
     public void SetEnabled(bool value) => this.enabled = value;
     public int GetMode() => this.mode;
@@ -165,6 +167,7 @@ public partial class ProfileTable
     private bool menuTimeoutEnabled;
     private bool displayEnabled;
     private string menuTitle;
+
     public bool GetVoicePromptEnabled() => this.voicePromptEnabled;
     public void SetVoicePromptEnabled(bool value) => this.voicePromptEnabled = value;
     public bool GetMenuEnabled() => this.menuEnabled;
@@ -223,6 +226,7 @@ public partial class DeviceEntry
     private bool repeatEnabled;
     private int hold;
     private bool delayEnabled;
+
     public int GetMode() => this.mode;
     public void SetMode(int value) => this.mode = value;
     public int GetRepeat() => this.repeat;
@@ -259,6 +263,7 @@ public partial class CallDefinition
 {
     private int ringStyle;
     private int callAlert;
+
     public int GetRingStyle() => this.ringStyle;
     public void SetRingStyle(int value) => this.ringStyle = value;
     public int GetCallAlert() => this.callAlert;
@@ -278,6 +283,7 @@ public partial class AlarmEntry
 {
     private int offset;
     private int mode;
+
     public int GetOffset() => this.offset;
     public void SetOffset(int value) => this.offset = value;
     public int GetMode() => this.mode;
@@ -289,6 +295,7 @@ public partial class GroupEntry
     private int priority;
     private bool enabled;
     private int alert;
+
     public int GetPriority() => this.priority;
     public void SetPriority(int value) => this.priority = value;
     public bool GetEnabled() => this.enabled;
@@ -305,6 +312,7 @@ public partial class NetworkSettings
     private int port;
     private int timeout;
     private string serverName;
+
     public int GetNetworkId() => this.networkId;
     public void SetNetworkId(int value) => this.networkId = value;
     public int GetMode() => this.mode;
@@ -322,6 +330,7 @@ public partial class NetworkSettings
 public partial class LimitEntry
 {
     private bool enabled;
+
     public bool GetEnabled() => this.enabled;
     public void SetEnabled(bool value) => this.enabled = value;
 }
@@ -330,6 +339,7 @@ public partial class LimitAction
 {
     private int threshold;
     private int duration;
+
     public int GetThreshold() => this.threshold;
     public void SetThreshold(int value) => this.threshold = value;
     public int GetDuration() => this.duration;
@@ -340,6 +350,7 @@ public partial class ScaleEntry
 {
     private int unit;
     private int precision;
+
     public int GetUnit() => this.unit;
     public void SetUnit(int value) => this.unit = value;
     public int GetPrecision() => this.precision;
@@ -349,6 +360,7 @@ public partial class ScaleEntry
 public partial class IoConfig
 {
     private int level;
+
     public int GetLevel() => this.level;
     public void SetLevel(int value) => this.level = value;
 }
@@ -356,6 +368,7 @@ public partial class IoConfig
 public partial class SensorEntry
 {
     private int duration;
+
     public int GetDuration() => this.duration;
     public void SetDuration(int value) => this.duration = value;
 }
@@ -363,6 +376,7 @@ public partial class SensorEntry
 public partial class ProfileEntry
 {
     private int duration;
+
     public int GetDuration() => this.duration;
     public void SetDuration(int value) => this.duration = value;
 }
@@ -373,6 +387,7 @@ public partial class FilterEntry
     private int offset;
     private int average;
     private bool enabled;
+
     public int GetGain() => this.gain;
     public void SetGain(int value) => this.gain = value;
     public int GetOffset() => this.offset;
@@ -387,6 +402,7 @@ public partial class CounterEntry
 {
     private int mode;
     private bool enabled;
+
     public int GetMode() => this.mode;
     public void SetMode(int value) => this.mode = value;
     public bool GetEnabled() => this.enabled;
@@ -397,6 +413,7 @@ public partial class ChannelEntry
 {
     private int mode;
     private bool enabled;
+
     public int GetMode() => this.mode;
     public void SetMode(int value) => this.mode = value;
     public bool GetEnabled() => this.enabled;
@@ -410,6 +427,7 @@ public partial class ValueEntry
     private int precision;
     private int mode;
     private int interval;
+
     public int GetType() => this.type;
     public void SetType(int value) => this.type = value;
     public int GetUnit() => this.unit;
@@ -429,6 +447,7 @@ public partial class ValueEntry
 public partial class PortEntry
 {
     private string code;
+
     public string GetCode() => this.code;
     public void SetCode(string value) => this.code = value;
 }
@@ -436,6 +455,7 @@ public partial class PortEntry
 public partial class PointEntry
 {
     private string code;
+
     public string GetCode() => this.code;
     public void SetCode(string value) => this.code = value;
 }
@@ -444,6 +464,7 @@ public partial class RelayEntry
 {
     private int repeat;
     private bool enabled;
+
     public int GetRepeat() => this.repeat;
     public void SetRepeat(int value) => this.repeat = value;
     public bool GetEnabled() => this.enabled;
@@ -453,6 +474,7 @@ public partial class RelayEntry
 public partial class PulseEntry
 {
     private short width;
+
     public short GetWidth() => this.width;
     public void SetWidth(short value) => this.width = value;
 }
@@ -461,6 +483,7 @@ public partial class GateEntry
 {
     private int mode;
     private int input;
+
     public int GetMode() => this.mode;
     public void SetMode(int value) => this.mode = value;
     public int GetInput() => this.input;
@@ -473,6 +496,7 @@ public partial class Metadata
     private int format;
     private int width;
     private int height;
+
     public int GetType() => this.type;
     public void SetType(int value) => this.type = value;
     public int GetFormat() => this.format;
@@ -488,6 +512,7 @@ public partial class Segment
     private int kind;
     private short value;
     private string label;
+
     public int GetKind() => this.kind;
     public void SetKind(int value) => this.kind = value;
     public short GetValue() => this.value;
@@ -530,6 +555,7 @@ public partial class SignalSettingList
 public partial class SignalDescriptor
 {
     private bool visible;
+
     public bool GetVisible() => this.visible;
     public void SetVisible(bool value) => this.visible = value;
 }
@@ -611,6 +637,7 @@ public partial class SignalSetting
     private int smsMode;
     private int tailSelect;
     private int tailPhase;
+
     public int GetSlotNumber() => this.slotNumber;
     public void SetSlotNumber(int value) => this.slotNumber = value;
     public int GetScrambleMode() => this.scrambleMode;
