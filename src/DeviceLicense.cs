@@ -132,7 +132,7 @@ internal sealed class FieldBinding : EntityBase
         return _FieldBinding;
     }
 }
-public sealed class Profile : System.IComparable
+public sealed class Profile : ITableEntry, System.IComparable
 {
     private int m_ID;
     private string m_Name;
