@@ -22,6 +22,8 @@ public class ProductOptionsControlTests
             form.Show();
             ComboBox products = Field<ComboBox>(control, "productComboBox");
             Assert.Equal(ProfileRegistry.GetSortedActiveProfiles().Length, products.Items.Count);
+            // The series-type list binds ChoiceLabels by key, so its handler sees an int value.
+            Assert.Equal(0, Field<ComboBox>(control, "seriesTypeComboBox").SelectedValue);
 
             Product model = ProfileRegistry.GetSecondaryProfile();
             products.SelectedItem = model;
