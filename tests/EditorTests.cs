@@ -184,9 +184,10 @@ public class EditorTests
             // to the old one restores the old text; a second separator is dropped.
             Edit(grid, 0, 1, "5000");
             Assert.Equal(470m.ToString("C2"), grid.Rows[0].Cells[1].Value);
-            Edit(grid, 0, 0, "12.5.7");
+            string dot = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+            Edit(grid, 0, 0, "12" + dot + "5" + dot + "7");
             Assert.Equal(400m.ToString("C2"), grid.Rows[0].Cells[0].Value);
-            Edit(grid, 0, 0, "405.5.9");
+            Edit(grid, 0, 0, "405" + dot + "5" + dot + "9");
             Assert.Equal(405.5m.ToString("C2"), grid.Rows[0].Cells[0].Value);
             Assert.Equal(405.5m, list[0].bdy());
 
