@@ -5,7 +5,8 @@ set -u
 cd "$(dirname "$0")"
 dotnet build Tests.csproj -c Release -nologo -v q || exit 1
 out=$(mktemp)
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+packages=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
+runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 if [ -z "${DISPLAY:-}" ]; then wrap="xvfb-run -a"; else wrap=""; fi
 $wrap mono "$runner" bin/Release/net48/Tests.dll -noshadow -parallel none | tee "$out"
 rc=${PIPESTATUS[0]}
