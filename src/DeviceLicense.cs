@@ -102,6 +102,18 @@ internal sealed class FieldBinding : EntityBase
         m_InField = value;
     }
 
+    public override object RawValue
+    {
+        get
+        {
+            return GetValue();
+        }
+        set
+        {
+            SetValue(value);
+        }
+    }
+
     public override ValueKind Kind()
     {
         return ValueKind.FieldBinding;

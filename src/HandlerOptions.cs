@@ -54,9 +54,12 @@ public class AccessRules
     public virtual bool AllowsCustomKeys() { return false; }
 
     /// <summary>
-    /// Every kind allows functions 0 to 7, long presses also 8 and 9, the special key only 0 and
-    /// 10. The model code's flags add their own functions: bit 0 (GPS) 11, bit 1 (record) 12, the
-    /// secondary bit 0 (roam) 13, bit 2 (upend) 14; extended keys add 15 to 18, custom keys 19.
+    /// Every kind allows function 0. The special key allows only 10 and, on a short press, the 40
+    /// that StatusSettings gives side key 3. The other kinds allow 1 to 8, long presses also 9. The
+    /// programmable keys also allow the special key's functions, since ValidateKeys checks side key
+    /// 3 against them first, and short presses the defaults 14, 22, 27, 40, 46 and 47. The model
+    /// code's flags add their own functions: bit 0 (GPS) 11, bit 1 (record) 12, the secondary bit 0
+    /// (roam) 13, bit 2 (upend) 14; extended keys add 15 to 18, custom keys 19.
     /// </summary>
     public List<KeyFunction> GetKeyFunctions(KeyKind kind, bool flagBit0, bool flagBit1, bool secondaryFlagBit0, bool extendedKeys, bool flagBit2, bool customKeys)
     {
@@ -65,16 +68,30 @@ public class AccessRules
         if (kind == KeyKind.SpecialShort || kind == KeyKind.SpecialLong)
         {
             functions.Add(new KeyFunction(10));
+            if (kind == KeyKind.SpecialShort)
+            {
+                functions.Add(new KeyFunction(40));
+            }
             return functions;
         }
-        for (int id = 1; id <= 7; id++)
+        for (int id = 1; id <= 8; id++)
         {
             functions.Add(new KeyFunction(id));
         }
         if (kind == KeyKind.SingleLong || kind == KeyKind.ProgrammableLong)
         {
-            functions.Add(new KeyFunction(8));
             functions.Add(new KeyFunction(9));
+        }
+        if (kind == KeyKind.ProgrammableShort || kind == KeyKind.ProgrammableLong)
+        {
+            functions.Add(new KeyFunction(10));
+        }
+        if (kind == KeyKind.ProgrammableShort)
+        {
+            foreach (int id in new int[] { 14, 22, 27, 40, 46, 47 })
+            {
+                functions.Add(new KeyFunction(id));
+            }
         }
         bool[] flags = { flagBit0, flagBit1, secondaryFlagBit0, flagBit2, extendedKeys, extendedKeys, extendedKeys, extendedKeys, customKeys };
         for (int i = 0; i < flags.Length; i++)
@@ -237,7 +254,6 @@ public class FeatureFlags : BasicOptions
 {
     public virtual bool SupportsTwoPowerLevels() { return false; }
     public virtual bool SupportsFourPowerLevels() { return false; }
-    public virtual bool ShowsMenu() { return false; }
     public virtual bool SupportsPrivateCall() { return false; }
     public virtual bool SupportsGroupCall() { return false; }
     public virtual bool SupportsAllCall() { return false; }

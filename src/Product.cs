@@ -100,13 +100,14 @@ public class Product
     }
 
     /// <summary>
-    /// True when one of the model's options carries broadcast.
+    /// True when one of the model's fixed options carries broadcast. The custom option is not
+    /// counted, since its code sets every flag.
     /// </summary>
     public bool bvi()
     {
         foreach (FunctionOption option in this.functionOptions)
         {
-            if (option.BTFunction)
+            if (option.BTFunction && !option.CustomizeEnable)
             {
                 return true;
             }

@@ -239,8 +239,9 @@ public sealed partial class RangeEditorControl : UserControl
             {
                 amount = maximum;
             }
-            // The value captured on CellEnter is compared after clamping, so input that clamps
-            // back to the old amount restores the old text unchanged.
+            // The value captured on CellEnter, or kept by the last edit of this cell, is compared
+            // after clamping, so input that clamps back to the old amount restores the old text
+            // unchanged.
             decimal previousAmount = ReadAmount(this.previousCellValue);
             if (amount == previousAmount)
             {
@@ -263,6 +264,8 @@ public sealed partial class RangeEditorControl : UserControl
                 // The list's check reads the other rows from the list, so a kept row is written
                 // back at once rather than only when the control is left.
                 this.SaveRows();
+                // The kept text is the old value of a further edit made without leaving the cell.
+                this.previousCellValue = amount.ToString("C2");
             }
         }
     }

@@ -428,7 +428,6 @@ public partial class ValueEntry
     private int mode;
     private int interval;
 
-    public int GetType() => this.type;
     public void SetType(int value) => this.type = value;
     public int GetUnit() => this.unit;
     public void SetUnit(int value) => this.unit = value;
@@ -497,7 +496,6 @@ public partial class Metadata
     private int width;
     private int height;
 
-    public int GetType() => this.type;
     public void SetType(int value) => this.type = value;
     public int GetFormat() => this.format;
     public void SetFormat(int value) => this.format = value;

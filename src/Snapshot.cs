@@ -5,7 +5,7 @@ internal abstract class Snapshot
 {
     private bool xzState;
 
-    public virtual object RawValue { get; set; }
+    public abstract object RawValue { get; set; }
 
     public abstract ValueKind Kind();
 

@@ -190,6 +190,9 @@ public class EditorTests
             Edit(grid, 0, 0, "405" + dot + "5" + dot + "9");
             Assert.Equal(405.5m.ToString("C2"), grid.Rows[0].Cells[0].Value);
             Assert.Equal(405.5m, list[0].bdy());
+            // A second edit of the cell compares with the text kept, not the text on entry.
+            Edit(grid, 0, 0, "400");
+            Assert.Equal(400m, list[0].bdy());
 
             // A range that overlaps another is refused with 4136 and the cell reverted.
             add.PerformClick();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BFDX.DP015P2.BaseClass.Datas;
 using Xunit;
 
@@ -10,6 +11,17 @@ public class HandlerTests
     private static HandlerFactory Create(Product product, bool loadDefaults = true, Version version = null)
     {
         return HandlerFactory.Create(product, Description, null, loadDefaults, version);
+    }
+
+    private static int[] Keys(StatusSettingsBase status)
+    {
+        List<int> keys = new List<int> { status.GetTopKey().GetShortPress(), status.GetTopKey().GetLongPress() };
+        foreach (KeyAssignment key in status.GetSideKeys())
+        {
+            keys.Add(key.GetShortPress());
+            keys.Add(key.GetLongPress());
+        }
+        return keys.ToArray();
     }
 
     [Fact]
@@ -72,6 +84,14 @@ public class HandlerTests
         }
         Assert.False(empty.GetLimitEntries().Add(new LimitEntry()));
         Assert.Equal(3, empty.GetLimitEntries().GetItem(3).ID);
+        // A new configuration comes through its own validation unchanged, on both key layouts.
+        foreach (DeviceConfigurator.DeviceLimits limits in new[] { new DeviceConfigurator.DeviceLimits(), new DeviceConfigurator.ExtendedLimits() })
+        {
+            Command fresh = new DeviceConfigurator(ProfileRegistry.GetCameraProfile(), Description, null, true, null, null, limits).GetCommand();
+            int[] keys = Keys(fresh.GetStatusSettings());
+            Assert.True(fresh.Apply(null));
+            Assert.Equal(keys, Keys(fresh.GetStatusSettings()));
+        }
     }
 
     [Fact]
@@ -114,6 +134,15 @@ public class HandlerTests
         Assert.Equal(0, setting.GetPowerLevel());
         Assert.Equal(1, calls.GetCount());
         Assert.Equal(1, (int)calls.GetItem(0).GetCallId());
+
+        // The hub's side key 3 is a special key: it keeps a special function and loses a side key's.
+        Command hub = Create(ProfileRegistry.GetHubProfile()).GetCommand();
+        KeyAssignment special = hub.GetStatusSettings().GetSideKeys()[3];
+        special.SetShortPress(10);
+        special.SetLongPress(9);
+        Assert.True(hub.Apply(null));
+        Assert.Equal(10, special.GetShortPress());
+        Assert.Equal(0, special.GetLongPress());
     }
 
     [Fact]

@@ -31,6 +31,8 @@ public class ProductOptionsControlTests
             Assert.Contains(model.GetModelCode(), changes);
             ComboBox options = Field<ComboBox>(control, "optionComboBox");
             Assert.Same(OptionLists.Option10, options.SelectedItem);
+            // Only a fixed option with broadcast, not the custom one, relabels the upend box.
+            Assert.Equal(ResourceText.GetText(4616), Field<CheckBox>(control, "upendCheckBox").Text);
 
             options.SelectedIndex = options.Items.Count - 1;
             CheckBox gps = Field<CheckBox>(control, "gpsCheckBox");

@@ -47,6 +47,9 @@ public partial class RecordTypeTests
         Assert.Same(target, target.CopyFrom(source));
         Assert.True(target.xz());
         Assert.Same(stored, target.RawValue);
+        FieldBinding binding = new FieldBinding();
+        binding.SetValue(stored);
+        Assert.Same(stored, new ValueCell().CopyFrom(binding).RawValue);
 
         ValueCell clone = (ValueCell)source.Clone();
         Assert.NotSame(source, clone);
