@@ -35,11 +35,7 @@ public abstract partial class Command
 
     public bool Add(RecipeEntry recipe)
     {
-        int id = 0;
-        while (this.recipes.FindRecipe(id) != null)
-        {
-            id++;
-        }
+        int id = TableEntry.FreeId(taken => this.recipes.FindRecipe(taken) != null);
         recipe.SetId(id);
         recipe.SetName(ResourceText.GetText(5634) + (id + 1));
         this.recipes.Add(recipe);
@@ -48,11 +44,7 @@ public abstract partial class Command
 
     public bool Add(PriceRangeList ranges)
     {
-        int id = 0;
-        while (this.priceRanges.FindList(id) != null)
-        {
-            id++;
-        }
+        int id = TableEntry.FreeId(taken => this.priceRanges.FindList(taken) != null);
         ranges.SetId(id);
         ranges.SetName(ResourceText.GetText(5635) + (id + 1));
         this.priceRanges.Add(ranges);

@@ -20,6 +20,19 @@ public class TableEntry : ITableEntry
     /// The id a reference holds when it names no entry.
     /// </summary>
     public static int NoneId() => 0xFFFF;
+
+    /// <summary>
+    /// The lowest id, from 0, that taken does not answer true for.
+    /// </summary>
+    public static int FreeId(System.Predicate<int> taken)
+    {
+        int id = 0;
+        while (taken(id))
+        {
+            id++;
+        }
+        return id;
+    }
 }
 
 /// <summary>
@@ -79,7 +92,7 @@ public partial class EntryTable<T> where T : class
     /// </summary>
     public bool Add(T item)
     {
-        if (this.items.Count >= this.capacity)
+        if (!this.HasRoom())
         {
             return false;
         }
@@ -125,15 +138,7 @@ public class EntryList<T> : EntryTable<T> where T : class, ITableEntry
     {
     }
 
-    public int NextId()
-    {
-        int id = 0;
-        while (this.Contains(id))
-        {
-            id++;
-        }
-        return id;
-    }
+    public int NextId() => TableEntry.FreeId(this.Contains);
 
     public T FindById(int id) => this.Items.Find(item => item.ID == id);
 

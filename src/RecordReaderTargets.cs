@@ -13,7 +13,7 @@ public partial class EntryTable<T>
     /// </summary>
     public bool AddEntry(T item)
     {
-        if (this.GetCount() >= this.capacity)
+        if (!this.HasRoom())
         {
             return false;
         }

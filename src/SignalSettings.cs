@@ -33,11 +33,7 @@ public partial class SignalSettingList
         {
             return false;
         }
-        int id = 0;
-        while (this.descriptors.Exists(item => item.ID == id))
-        {
-            id++;
-        }
+        int id = TableEntry.FreeId(taken => this.descriptors.Exists(item => item.ID == taken));
         descriptor.ID = id;
         descriptor.Name = this.title + (id + 1);
         this.descriptors.Add(descriptor);
@@ -66,11 +62,7 @@ public partial class SignalSettingList
     /// </summary>
     internal void Assign(SignalSetting setting)
     {
-        int id = 0;
-        while (this.Contains(id))
-        {
-            id++;
-        }
+        int id = TableEntry.FreeId(this.Contains);
         setting.ID = id;
         setting.Name = this.settingTitle + (id + 1);
     }
