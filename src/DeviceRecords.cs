@@ -66,8 +66,6 @@ public class RelaySettings
 
     public void SetOnTime(int value) => this.onTime = value;
 
-    public int GetOffTime() => this.offTime;
-
     public void SetOffTime(int value) => this.offTime = value;
 }
 
@@ -78,8 +76,6 @@ public class TariffSettings
     private int level;
     private int endDelay;
 
-    public int GetStartDelay() => this.startDelay;
-
     public void SetStartDelay(int value) => this.startDelay = value;
 
     public int GetMode() => this.mode;
@@ -89,8 +85,6 @@ public class TariffSettings
     public int GetLevel() => this.level;
 
     public void SetLevel(int value) => this.level = value;
-
-    public int GetEndDelay() => this.endDelay;
 
     public void SetEndDelay(int value) => this.endDelay = value;
 }
@@ -201,8 +195,6 @@ public class NodeSettings
     public uint GetAddress() => this.address;
 
     public void SetAddress(uint value) => this.address = value;
-
-    public uint GetMask() => this.mask;
 
     public void SetMask(uint value) => this.mask = value;
 

@@ -42,7 +42,5 @@ public class LogEntry
 
     public void SetLevel(int value) => this.level = value;
 
-    public int GetCategory() => this.category;
-
     public void SetCategory(int value) => this.category = value;
 }

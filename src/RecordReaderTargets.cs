@@ -64,27 +64,19 @@ public partial class PageSettingsBase
     private bool callAlertEnabled;
     private int txPreamble;
 
-    public uint GetSerialNumber() => this.serialNumber;
     public void SetSerialNumber(uint value) => this.serialNumber = value;
     public int GetBacklightTime() => this.backlightTime;
     public void SetBacklightTime(int value) => this.backlightTime = value;
-    public int GetVoxDelay() => this.voxDelay;
     public void SetVoxDelay(int value) => this.voxDelay = value;
-    public int GetLowBatteryInterval() => this.lowBatteryInterval;
     public void SetLowBatteryInterval(int value) => this.lowBatteryInterval = value;
     public int GetVoxLevel() => this.voxLevel;
     public void SetVoxLevel(int value) => this.voxLevel = value;
-    public int GetSaveMode() => this.saveMode;
     public void SetSaveMode(int value) => this.saveMode = value;
-    public bool GetStartupPicture() => this.startupPicture;
     public void SetStartupPicture(bool value) => this.startupPicture = value;
-    public bool GetLedEnabled() => this.ledEnabled;
     public void SetLedEnabled(bool value) => this.ledEnabled = value;
-    public bool GetVoxDetect() => this.voxDetect;
     public void SetVoxDetect(bool value) => this.voxDetect = value;
     public bool GetLanguageLock() => this.languageLock;
     public void SetLanguageLock(bool value) => this.languageLock = value;
-    public bool GetChannelLock() => this.channelLock;
     public void SetChannelLock(bool value) => this.channelLock = value;
     public bool GetScanEnabled() => this.scanEnabled;
     public void SetScanEnabled(bool value) => this.scanEnabled = value;
@@ -92,25 +84,18 @@ public partial class PageSettingsBase
     public void SetGroupCallHangTime(int value) => this.groupCallHangTime = value;
     public string GetBootLine3() => this.bootLine3;
     public void SetBootLine3(string value) => this.bootLine3 = value;
-    public int GetMicGain() => this.micGain;
     public void SetMicGain(int value) => this.micGain = value;
-    public int GetRxGain() => this.rxGain;
     public void SetRxGain(int value) => this.rxGain = value;
     public int GetTxInterval() => this.txInterval;
     public void SetTxInterval(int value) => this.txInterval = value;
     public bool GetDisableAllLeds() => this.disableAllLeds;
     public void SetDisableAllLeds(bool value) => this.disableAllLeds = value;
-    public bool GetDisableAllTones() => this.disableAllTones;
     public void SetDisableAllTones(bool value) => this.disableAllTones = value;
     public bool GetGpsSync() => this.gpsSync;
     public void SetGpsSync(bool value) => this.gpsSync = value;
-    public int GetGpsSyncMode() => this.gpsSyncMode;
     public void SetGpsSyncMode(int value) => this.gpsSyncMode = value;
-    public bool GetRecordEnabled() => this.recordEnabled;
     public void SetRecordEnabled(bool value) => this.recordEnabled = value;
-    public bool GetCallAlertEnabled() => this.callAlertEnabled;
     public void SetCallAlertEnabled(bool value) => this.callAlertEnabled = value;
-    public int GetTxPreamble() => this.txPreamble;
     public void SetTxPreamble(int value) => this.txPreamble = value;
 }
 
@@ -128,7 +113,6 @@ public partial class StatusSettingsBase
     public void SetMode(int value) => this.mode = value;
     public int GetLevel() => this.level;
     public void SetLevel(int value) => this.level = value;
-    public int GetAlertMode() => this.alertMode;
     public void SetAlertMode(int value) => this.alertMode = value;
     public int GetCount() => this.count;
     public void SetCount(int value) => this.count = value;
@@ -170,25 +154,16 @@ public partial class ProfileTable
 
     public bool GetVoicePromptEnabled() => this.voicePromptEnabled;
     public void SetVoicePromptEnabled(bool value) => this.voicePromptEnabled = value;
-    public bool GetMenuEnabled() => this.menuEnabled;
     public void SetMenuEnabled(bool value) => this.menuEnabled = value;
-    public bool GetBeepEnabled() => this.beepEnabled;
     public void SetBeepEnabled(bool value) => this.beepEnabled = value;
     public int GetBeepVolume() => this.beepVolume;
     public void SetBeepVolume(int value) => this.beepVolume = value;
-    public bool GetAlarmToneEnabled() => this.alarmToneEnabled;
     public void SetAlarmToneEnabled(bool value) => this.alarmToneEnabled = value;
-    public int GetAlarmToneVolume() => this.alarmToneVolume;
     public void SetAlarmToneVolume(int value) => this.alarmToneVolume = value;
-    public int GetCallToneMode() => this.callToneMode;
     public void SetCallToneMode(int value) => this.callToneMode = value;
-    public int GetMenuTimeout() => this.menuTimeout;
     public void SetMenuTimeout(int value) => this.menuTimeout = value;
-    public bool GetCallToneEnabled() => this.callToneEnabled;
     public void SetCallToneEnabled(bool value) => this.callToneEnabled = value;
-    public int GetDisplayMode() => this.displayMode;
     public void SetDisplayMode(int value) => this.displayMode = value;
-    public int GetBrightness() => this.brightness;
     public void SetBrightness(int value) => this.brightness = value;
     public int GetScreenSaver() => this.screenSaver;
     public void SetScreenSaver(int value) => this.screenSaver = value;
@@ -196,7 +171,6 @@ public partial class ProfileTable
     public void SetClockFormat(int value) => this.clockFormat = value;
     public int GetDateFormat() => this.dateFormat;
     public void SetDateFormat(int value) => this.dateFormat = value;
-    public bool GetMenuTimeoutEnabled() => this.menuTimeoutEnabled;
     public void SetMenuTimeoutEnabled(bool value) => this.menuTimeoutEnabled = value;
     public bool GetDisplayEnabled() => this.displayEnabled;
     public void SetDisplayEnabled(bool value) => this.displayEnabled = value;
@@ -237,25 +211,18 @@ public partial class DeviceEntry
     public void SetAddress(int value) => this.address = value;
     public int GetPriority() => this.priority;
     public void SetPriority(int value) => this.priority = value;
-    public bool GetModeEnabled() => this.modeEnabled;
     public void SetModeEnabled(bool value) => this.modeEnabled = value;
     public int GetRxLevel() => this.rxLevel;
     public void SetRxLevel(int value) => this.rxLevel = value;
     public int GetTxLevel() => this.txLevel;
     public void SetTxLevel(int value) => this.txLevel = value;
-    public int GetMinLevel() => this.minLevel;
     public void SetMinLevel(int value) => this.minLevel = value;
-    public int GetMaxLevel() => this.maxLevel;
     public void SetMaxLevel(int value) => this.maxLevel = value;
-    public int GetStep() => this.step;
     public void SetStep(int value) => this.step = value;
     public int GetOffset() => this.offset;
     public void SetOffset(int value) => this.offset = value;
-    public bool GetRepeatEnabled() => this.repeatEnabled;
     public void SetRepeatEnabled(bool value) => this.repeatEnabled = value;
-    public int GetHold() => this.hold;
     public void SetHold(int value) => this.hold = value;
-    public bool GetDelayEnabled() => this.delayEnabled;
     public void SetDelayEnabled(bool value) => this.delayEnabled = value;
 }
 
@@ -266,7 +233,6 @@ public partial class CallDefinition
 
     public int GetRingStyle() => this.ringStyle;
     public void SetRingStyle(int value) => this.ringStyle = value;
-    public int GetCallAlert() => this.callAlert;
     public void SetCallAlert(int value) => this.callAlert = value;
 
     public void SetCallType(CallTypes value) => this.callType = value;
@@ -300,7 +266,6 @@ public partial class GroupEntry
     public void SetPriority(int value) => this.priority = value;
     public bool GetEnabled() => this.enabled;
     public void SetEnabled(bool value) => this.enabled = value;
-    public int GetAlert() => this.alert;
     public void SetAlert(int value) => this.alert = value;
 }
 
@@ -313,17 +278,14 @@ public partial class NetworkSettings
     private int timeout;
     private string serverName;
 
-    public int GetNetworkId() => this.networkId;
     public void SetNetworkId(int value) => this.networkId = value;
     public int GetMode() => this.mode;
     public void SetMode(int value) => this.mode = value;
     public uint GetAddress() => this.address;
     public void SetAddress(uint value) => this.address = value;
-    public int GetPort() => this.port;
     public void SetPort(int value) => this.port = value;
     public int GetTimeout() => this.timeout;
     public void SetTimeout(int value) => this.timeout = value;
-    public string GetServerName() => this.serverName;
     public void SetServerName(string value) => this.serverName = value;
 }
 
@@ -392,7 +354,6 @@ public partial class FilterEntry
     public void SetGain(int value) => this.gain = value;
     public int GetOffset() => this.offset;
     public void SetOffset(int value) => this.offset = value;
-    public int GetAverage() => this.average;
     public void SetAverage(int value) => this.average = value;
     public bool GetEnabled() => this.enabled;
     public void SetEnabled(bool value) => this.enabled = value;
@@ -497,11 +458,9 @@ public partial class Metadata
     private int height;
 
     public void SetType(int value) => this.type = value;
-    public int GetFormat() => this.format;
     public void SetFormat(int value) => this.format = value;
     public int GetWidth() => this.width;
     public void SetWidth(int value) => this.width = value;
-    public int GetHeight() => this.height;
     public void SetHeight(int value) => this.height = value;
 }
 
@@ -515,7 +474,6 @@ public partial class Segment
     public void SetKind(int value) => this.kind = value;
     public short GetValue() => this.value;
     public void SetValue(short value) => this.value = value;
-    public string GetLabel() => this.label;
     public void SetLabel(string value) => this.label = value;
 }
 
@@ -638,87 +596,53 @@ public partial class SignalSetting
 
     public int GetSlotNumber() => this.slotNumber;
     public void SetSlotNumber(int value) => this.slotNumber = value;
-    public int GetScrambleMode() => this.scrambleMode;
     public void SetScrambleMode(int value) => this.scrambleMode = value;
-    public int GetCompander() => this.compander;
     public void SetCompander(int value) => this.compander = value;
-    public bool GetBusyLockout() => this.busyLockout;
     public void SetBusyLockout(bool value) => this.busyLockout = value;
-    public bool GetVoxEnabled() => this.voxEnabled;
     public void SetVoxEnabled(bool value) => this.voxEnabled = value;
-    public bool GetRxOnly() => this.rxOnly;
     public void SetRxOnly(bool value) => this.rxOnly = value;
-    public bool GetReverseBurst() => this.reverseBurst;
     public void SetReverseBurst(bool value) => this.reverseBurst = value;
     public int GetRxTone() => this.rxTone;
     public void SetRxTone(int value) => this.rxTone = value;
-    public int GetTxTone() => this.txTone;
     public void SetTxTone(int value) => this.txTone = value;
-    public int GetSignalingId() => this.signalingId;
     public void SetSignalingId(int value) => this.signalingId = value;
-    public bool GetDualCapacity() => this.dualCapacity;
     public void SetDualCapacity(bool value) => this.dualCapacity = value;
-    public bool GetEncryption() => this.encryption;
     public void SetEncryption(bool value) => this.encryption = value;
-    public bool GetDataCall() => this.dataCall;
     public void SetDataCall(bool value) => this.dataCall = value;
-    public int GetAlarmMode() => this.alarmMode;
     public void SetAlarmMode(int value) => this.alarmMode = value;
-    public bool GetAlarmEnabled() => this.alarmEnabled;
     public void SetAlarmEnabled(bool value) => this.alarmEnabled = value;
-    public bool GetPrivateCall() => this.privateCall;
     public void SetPrivateCall(bool value) => this.privateCall = value;
-    public bool GetTalkAround() => this.talkAround;
     public void SetTalkAround(bool value) => this.talkAround = value;
-    public bool GetPttIdEnabled() => this.pttIdEnabled;
     public void SetPttIdEnabled(bool value) => this.pttIdEnabled = value;
     public bool GetAnalogTalkAround() => this.analogTalkAround;
     public void SetAnalogTalkAround(bool value) => this.analogTalkAround = value;
-    public bool GetAutoScan() => this.autoScan;
     public void SetAutoScan(bool value) => this.autoScan = value;
     public bool GetDirectMode() => this.directMode;
     public void SetDirectMode(bool value) => this.directMode = value;
-    public int GetTalkAroundMode() => this.talkAroundMode;
     public void SetTalkAroundMode(int value) => this.talkAroundMode = value;
-    public int GetPttIdMode() => this.pttIdMode;
     public void SetPttIdMode(int value) => this.pttIdMode = value;
-    public int GetAnalogMode() => this.analogMode;
     public void SetAnalogMode(int value) => this.analogMode = value;
-    public int GetDirectSlot() => this.directSlot;
     public void SetDirectSlot(int value) => this.directSlot = value;
     public int GetScanMode() => this.scanMode;
     public void SetScanMode(int value) => this.scanMode = value;
-    public bool GetSmsEnabled() => this.smsEnabled;
     public void SetSmsEnabled(bool value) => this.smsEnabled = value;
     public int GetPriorityMode() => this.priorityMode;
     public void SetPriorityMode(int value) => this.priorityMode = value;
-    public int GetSmsFormat() => this.smsFormat;
     public void SetSmsFormat(int value) => this.smsFormat = value;
-    public bool GetGroupListEnabled() => this.groupListEnabled;
     public void SetGroupListEnabled(bool value) => this.groupListEnabled = value;
-    public bool GetContactLock() => this.contactLock;
     public void SetContactLock(bool value) => this.contactLock = value;
-    public bool GetKeyLock() => this.keyLock;
     public void SetKeyLock(bool value) => this.keyLock = value;
     public int GetEmergencySystem() => this.emergencySystem;
     public void SetEmergencySystem(int value) => this.emergencySystem = value;
     public bool GetScanEnabled() => this.scanEnabled;
     public void SetScanEnabled(bool value) => this.scanEnabled = value;
-    public bool GetLoneWorker() => this.loneWorker;
     public void SetLoneWorker(bool value) => this.loneWorker = value;
-    public bool GetGpsEnabled() => this.gpsEnabled;
     public void SetGpsEnabled(bool value) => this.gpsEnabled = value;
-    public bool GetGpsSend() => this.gpsSend;
     public void SetGpsSend(bool value) => this.gpsSend = value;
-    public bool GetGpsReceive() => this.gpsReceive;
     public void SetGpsReceive(bool value) => this.gpsReceive = value;
-    public int GetGpsSystemId() => this.gpsSystemId;
     public void SetGpsSystemId(int value) => this.gpsSystemId = value;
-    public int GetSmsMode() => this.smsMode;
     public void SetSmsMode(int value) => this.smsMode = value;
-    public int GetTailSelect() => this.tailSelect;
     public void SetTailSelect(int value) => this.tailSelect = value;
-    public int GetTailPhase() => this.tailPhase;
     public void SetTailPhase(int value) => this.tailPhase = value;
 
     private readonly int[] decodeOptions = new int[8];
