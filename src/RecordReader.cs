@@ -548,7 +548,8 @@ internal static class RecordReader
 
         // 現在時刻をタイムゾーン設定で補正して設定する
         DateTimeOffset now = DateTimeOffset.UtcNow;
-        DateTimeOffset local = new DateTimeOffset(now.Ticks, new TimeSpan(-settings.GetTimeZoneHours(), settings.GetTimeZoneMinutes(), 0));
+        // The minutes take the hour's sign, so +9:30 puts the clock 9:30 ahead of UTC.
+        DateTimeOffset local = new DateTimeOffset(now.Ticks, new TimeSpan(-settings.GetTimeZoneHours(), settings.GetTimeZoneHours() < 0 ? settings.GetTimeZoneMinutes() : -settings.GetTimeZoneMinutes(), 0));
         DateTime utc = local.UtcDateTime;
         settings.SetYear((short)utc.Year);
         settings.SetMonth((short)utc.Month);
@@ -1112,8 +1113,8 @@ internal static class RecordReader
     public static bool ReadSignalSlots128(byte[] data, SignalSettingList list)
     {
         // 16 bitmap bytes give 128 slots, whose two-byte ids fill 49-304; the visibility byte
-        // follows at 291 only if the record reaches 306 bytes.
-        SignalDescriptor descriptor = GetOrAddDescriptor(data, list, 306, 291);
+        // follows at 305 only if the record reaches 306 bytes.
+        SignalDescriptor descriptor = GetOrAddDescriptor(data, list, 306, 305);
         return ReadSlotMembers(data, list, descriptor, ByteReader.ToBitArray(data, 33, 16), 128, 49, true);
     }
 
@@ -2553,7 +2554,7 @@ internal static class RecordReader
 
     public static bool ReadStatusRecord(byte[] data, StatusSettingsBase settings)
     {
-        BitArray bits = ByteReader.ToBitArray(data, 1, 1);
+        BitArray bits = ByteReader.ToBitArray(data, 0, 1);
         settings.SetEnabled(bits[0]);
         settings.SetMode(ByteReader.GetBits(bits, 1, 1));
         settings.SetLevel(ByteReader.GetBits(bits, 2, 2));

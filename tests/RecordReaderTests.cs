@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Text;
 using BFDX.DP015P2.BaseClass.Datas;
 using Xunit;
@@ -21,6 +22,15 @@ public class RecordReaderTests
     private static void Text(byte[] data, int offset, string text)
     {
         Encoding.ASCII.GetBytes(text).CopyTo(data, offset);
+    }
+
+    /// <summary>
+    /// The device clock that a settings record sets, read from the page's own fields.
+    /// </summary>
+    private static DateTime Clock(PageSettingsBase page)
+    {
+        Func<string, short> part = name => (short)typeof(PageSettingsBase).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+        return new DateTime(part("year"), part("month"), part("day"), part("hour"), part("minute"), part("second"));
     }
 
     private static Command NewConfiguration()
@@ -115,10 +125,14 @@ public class RecordReaderTests
         Assert.Equal(-8, page.GetTimeZoneHours());
         Assert.Equal("LINE3!", page.GetBootLine3());
         Assert.Equal(500, page.GetTxInterval());
-        // A six-byte text of zeros is no text.
+        // A six-byte text of zeros is no text. A zone of +9:30 puts the clock 9:30 ahead of UTC.
         Array.Clear(data, 87, 6);
+        data[67] = 9;
+        data[68] = 30;
+        DateTime expected = DateTime.UtcNow.AddMinutes(570);
         Assert.True(RecordReader.DispatchSettingsCommand(2, data, page));
         Assert.Null(page.GetBootLine3());
+        Assert.InRange(Clock(page), expected.AddSeconds(-5), expected.AddSeconds(5));
         // Versions 1 and 3 have no reader.
         Assert.False(RecordReader.DispatchSettingsCommand(1, data, page));
         Assert.False(RecordReader.DispatchSettingsCommand(3, data, page));
@@ -335,6 +349,12 @@ public class RecordReaderTests
         Assert.True(descriptor.GetHolder().Contains(0x0100));
         Assert.False(descriptor.GetHolder().Contains(0x0999));
         Assert.Equal(3, signals.FindSignal(0x0101).GetSlotNumber());
+        // Version 3: 128 slots with two-byte ids from 49 to 304, the visibility at 305.
+        byte[] wide = new byte[306];
+        wide[0] = 2;
+        wide[305] = 1;
+        Assert.True(RecordReader.DispatchSignalListCommand(3, wide, signals));
+        Assert.True(signals.FindDescriptor(2).GetVisible());
 
         // Channel version 2, digital: the record replaces the zone's setting and keeps its slot.
         byte[] channel = new byte[76];
@@ -409,6 +429,15 @@ public class RecordReaderTests
         LogEntryList logs = new LogEntryList();
         Assert.True(RecordReader.DispatchLogCommand(0, log, logs));
         Assert.Equal(0x0102030405060708UL, logs.FindLog(9).GetTimestamp());
+
+        // Status: the flags in byte 0 (enabled, and level 2 in bits 2-3), the count in byte 1.
+        StatusSettingsBase status = NewConfiguration().GetStatusSettings();
+        byte[] record = new byte[66];
+        record[0] = 0x09;
+        record[1] = 4;
+        Assert.True(RecordReader.DispatchStatusCommand(0, record, status));
+        Assert.True(status.GetEnabled());
+        Assert.Equal(new[] { 2, 4 }, new[] { status.GetLevel(), status.GetCount() });
 
         // The name is trimmed of spaces, and the entry count includes the first entry, which is not
         // read.
