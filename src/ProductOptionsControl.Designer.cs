@@ -181,6 +181,7 @@ public sealed class ProductOptionsControl : UserControl
           options.AddRange((IEnumerable<FunctionOption>) OptionLists.emm);
         else
           options.AddRange((IEnumerable<FunctionOption>) OptionLists.emo);
+        options.Add(OptionLists.eml);
       }
       else
       {

@@ -61,6 +61,11 @@ public class ProductOptionsControlTests
             form.Show();
             Field<ComboBox>(control, "productComboBox").SelectedItem = ProfileRegistry.GetCameraProfile();
             ComboBox options = Field<ComboBox>(control, "optionComboBox");
+            // The model starts on the terminal list, with the custom option last and the last
+            // preset chosen.
+            List<FunctionOption> first = (List<FunctionOption>)options.DataSource;
+            Assert.Same(OptionLists.eml, first[first.Count - 1]);
+            Assert.Same(OptionLists.emo[OptionLists.emo.Length - 1], options.SelectedItem);
             Field<RadioButton>(control, "recorderRadioButton").Checked = true;
             List<FunctionOption> recorder = (List<FunctionOption>)options.DataSource;
             Assert.Equal(OptionLists.emp.Length + 1, recorder.Count);
