@@ -932,11 +932,11 @@ public static class ProfileRegistry
 
     public static Product[] SortedProfiles()
     {
-        // This sorts the shared profiles array in place and returns that same array. A caller that
-        // changes the result changes the registry, and the lookup order in FindProfileByCode
-        // changes with it.
-        Array.Sort(profiles, new ProductComparer());
-        return profiles;
+        // The sort runs on a copy, so the registry order that FindProfileByCode looks up in stays
+        // as it was.
+        Product[] sortedProfiles = (Product[])profiles.Clone();
+        Array.Sort(sortedProfiles, new ProductComparer());
+        return sortedProfiles;
     }
     public static Product[] GetSortedActiveProfiles()
     {
@@ -1117,9 +1117,7 @@ public static class ProfileRegistry
         // Substring throw ArgumentOutOfRangeException, and a null code throws
         // NullReferenceException.
         string baseCode = code.Substring(0, code.Length - AppConstants.OptionCodeLength);
-        // The search walks the array in its current order and returns the first match.
-        // SortedProfiles sorts that same array in place, so once it has run, which of two models
-        // with the same base code gets returned depends on the sort order.
+        // The search walks the array in its registry order and returns the first match.
         foreach (var item in profiles)
         {
             // A model with variant codes is matched on its base code alone, so any option suffix
@@ -1220,9 +1218,8 @@ public static class ProfileRegistry
         // Only the trailing AppConstants.OptionCodeLength characters are compared. A code shorter
         // than that length makes Substring throw.
         string str = code.Substring(code.Length - AppConstants.OptionCodeLength, AppConstants.OptionCodeLength);
-        // Option10 is never checked here, so a suffix equal to its code falls through to
-        // CreateCustomOption. The checks run in order and the first match wins, so if two options
-        // share a code, the lower-numbered one is returned.
+        // The checks run in order and the first match wins, so if two options share a code, the
+        // lower-numbered one is returned.
         if (str == OptionLists.Option01.Code)
         {
             return OptionLists.Option01;
@@ -1258,6 +1255,10 @@ public static class ProfileRegistry
         if (str == OptionLists.Option09.Code)
         {
             return OptionLists.Option09;
+        }
+        if (str == OptionLists.Option10.Code)
+        {
+            return OptionLists.Option10;
         }
         if (str == OptionLists.Option11.Code)
         {
