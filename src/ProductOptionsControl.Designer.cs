@@ -75,7 +75,7 @@ public sealed class ProductOptionsControl : UserControl
 
   public void SelectProduct(Product product)
   {
-    int index = this.productComboBox.FindString(product.ProductName);
+    int index = this.productComboBox.Items.IndexOf((object) product);
     if (-1 == index)
       return;
     this.productComboBox.SelectedIndex = index;
@@ -103,7 +103,7 @@ public sealed class ProductOptionsControl : UserControl
   {
     if (!this.GetSelectedProduct().HasFunctionOptions())
       return;
-    int index = this.optionComboBox.FindString(option.Description);
+    int index = option.Name == OptionLists.eml.Name ? this.optionComboBox.Items.Count - 1 : this.optionComboBox.Items.IndexOf((object) option);
     if (-1 == index)
       return;
     this.optionComboBox.SelectedIndex = index;

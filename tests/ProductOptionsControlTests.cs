@@ -25,8 +25,9 @@ public class ProductOptionsControlTests
             // The series-type list binds ChoiceLabels by key, so its handler sees an int value.
             Assert.Equal(0, Field<ComboBox>(control, "seriesTypeComboBox").SelectedValue);
 
+            // The secondary model shares its name with the root model.
             Product model = ProfileRegistry.GetSecondaryProfile();
-            products.SelectedItem = model;
+            control.SelectProduct(model);
             Assert.Same(model, control.GetSelectedProduct());
             Assert.Contains(model.GetModelCode(), changes);
             ComboBox options = Field<ComboBox>(control, "optionComboBox");
@@ -74,6 +75,12 @@ public class ProductOptionsControlTests
             Field<RadioButton>(control, "terminalRadioButton").Checked = true;
             List<FunctionOption> terminal = (List<FunctionOption>)options.DataSource;
             Assert.Same(OptionLists.emo[0], terminal[0]);
+
+            // A custom option is chosen as the custom entry, not as Option09, which shares its text.
+            Field<ComboBox>(control, "productComboBox").SelectedItem = ProfileRegistry.GetHubProfile();
+            Field<RadioButton>(control, "recorderRadioButton").Checked = true;
+            control.SelectOption(ProfileRegistry.ResolveVariant("12345631"));
+            Assert.Same(OptionLists.eml, options.SelectedItem);
         }
     }
 }
