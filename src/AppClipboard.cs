@@ -7,7 +7,7 @@ public static partial class AppConstants
     /// <summary>
     /// The program's own clipboard, shared by its editors.
     /// </summary>
-    public static AppClipboard ctd()
+    public static AppClipboard GetClipboard()
     {
         return clipboard;
     }
@@ -23,24 +23,24 @@ public enum ClipboardOperation
 }
 
 /// <summary>
-/// The program's clipboard: one object (hhm) and the operation that put it there (elq).
+/// The program's clipboard: one object and the operation that put it there.
 /// </summary>
 public sealed class AppClipboard
 {
     private object held;
     private ClipboardOperation operation;
 
-    public object hhm()
+    public object GetData()
     {
         return this.held;
     }
 
-    public ClipboardOperation elq()
+    public ClipboardOperation GetOperation()
     {
         return this.operation;
     }
 
-    public void elq(ClipboardOperation operation, object value)
+    public void SetData(ClipboardOperation operation, object value)
     {
         this.operation = operation;
         this.held = value;
@@ -50,12 +50,12 @@ public sealed class AppClipboard
 /// <summary>
 /// Messages of the program's windows.
 /// </summary>
-internal static class nr
+internal static class Messages
 {
     /// <summary>
     /// Shows the text in a message box over the owner.
     /// </summary>
-    public static void dtd(IWin32Window owner, string text)
+    public static void Show(IWin32Window owner, string text)
     {
         MessageBox.Show(owner, text);
     }

@@ -94,7 +94,7 @@ public partial class SignalHolder
     /// <summary>
     /// The setting of the name, or null.
     /// </summary>
-    public SignalSetting dtj(string name)
+    public SignalSetting FindSetting(string name)
     {
         return this.settings.Find(setting => setting.Name == name);
     }
@@ -105,12 +105,12 @@ public partial class SignalSetting
     private string firstText;
     private string secondText;
 
-    public void __ndca0f8b447f2ab0142695f30(string value)
+    public void SetFirstText(string value)
     {
         this.firstText = value;
     }
 
-    public void __n7b0a76a813f274ab5f20838b(string value)
+    public void SetSecondText(string value)
     {
         this.secondText = value;
     }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// One range of amounts: bdy is where it starts, bdz where it ends.
+/// One range of amounts, from where it starts to where it ends.
 /// </summary>
 public class PriceRange
 {
@@ -14,22 +14,22 @@ public class PriceRange
         this.to = to;
     }
 
-    public decimal bdy()
+    public decimal GetFrom()
     {
         return this.from;
     }
 
-    public void bdy(decimal value)
+    public void SetFrom(decimal value)
     {
         this.from = value;
     }
 
-    public decimal bdz()
+    public decimal GetTo()
     {
         return this.to;
     }
 
-    public void bdz(decimal value)
+    public void SetTo(decimal value)
     {
         this.to = value;
     }
@@ -87,7 +87,7 @@ public class PriceRangeList
     /// <summary>
     /// The number of ranges.
     /// </summary>
-    public int ccr()
+    public int GetCount()
     {
         return this.ranges.Count;
     }
@@ -97,7 +97,7 @@ public class PriceRangeList
     /// </summary>
     public bool AddRange(PriceRange range)
     {
-        if (!this.hab())
+        if (!this.HasRoom())
         {
             return false;
         }
@@ -108,7 +108,7 @@ public class PriceRangeList
     /// <summary>
     /// Removes the range at the index.
     /// </summary>
-    public void ccq(int index)
+    public void RemoveAt(int index)
     {
         this.ranges.RemoveAt(index);
     }
@@ -116,7 +116,7 @@ public class PriceRangeList
     /// <summary>
     /// True while another range may be added.
     /// </summary>
-    public bool hab()
+    public bool HasRoom()
     {
         return this.ranges.Count < Capacity;
     }
@@ -126,12 +126,12 @@ public class PriceRangeList
     /// row's new range while the list still holds that row's old range, which a one-cell edit of a
     /// valid range always overlaps; so it takes a second overlap to refuse.
     /// </summary>
-    public bool haf(PriceRange range)
+    public bool Overlaps(PriceRange range)
     {
         int overlaps = 0;
         foreach (PriceRange other in this.ranges)
         {
-            if (range.bdy() < other.bdz() && other.bdy() < range.bdz())
+            if (range.GetFrom() < other.GetTo() && other.GetFrom() < range.GetTo())
             {
                 overlaps++;
             }

@@ -41,8 +41,7 @@ public sealed partial class RangeEditorControl : UserControl
         // exists.
         if (base.InvokeRequired)
         {
-            MethodInvoker method = new MethodInvoker(this.ApplyTexts);
-            base.Invoke(method);
+            base.Invoke(new MethodInvoker(this.ApplyTexts));
         }
         else if (base.IsHandleCreated)
         {
@@ -60,8 +59,7 @@ public sealed partial class RangeEditorControl : UserControl
     {
         if (base.InvokeRequired)
         {
-            MethodInvoker method = new MethodInvoker(this.RefreshView);
-            base.Invoke(method);
+            base.Invoke(new MethodInvoker(this.RefreshView));
         }
         else if (base.IsHandleCreated)
         {
@@ -74,15 +72,13 @@ public sealed partial class RangeEditorControl : UserControl
     {
         this.dataGridViewRanges.Rows.Clear();
         int index = 0;
-        while (index < this.ranges.ccr())
+        while (index < this.ranges.GetCount())
         {
             this.dataGridViewRanges.Rows.Add();
             PriceRange range = this.ranges[index];
             this.dataGridViewRanges.Rows[index].DefaultCellStyle.BackColor = Color.White;
-            DataGridViewCell cell = this.dataGridViewRanges.Rows[index].Cells[this.columnFrom.Name];
-            decimal fromValue = range.bdy();
-            cell.Value = fromValue.ToString("C2");
-            this.dataGridViewRanges.Rows[index].Cells[this.columnTo.Name].Value = range.bdz().ToString("C2");
+            this.dataGridViewRanges.Rows[index].Cells[this.columnFrom.Name].Value = range.GetFrom().ToString("C2");
+            this.dataGridViewRanges.Rows[index].Cells[this.columnTo.Name].Value = range.GetTo().ToString("C2");
             this.dataGridViewRanges.Rows[index].HeaderCell.Value = (index + 1).ToString();
             index++;
         }
@@ -97,7 +93,7 @@ public sealed partial class RangeEditorControl : UserControl
         }
         // Removal is allowed only while more than one range exists, so the list can never be
         // emptied from this control.
-        if (this.ranges.ccr() > 1)
+        if (this.ranges.GetCount() > 1)
         {
             this.buttonRemove.Enabled = true;
         }
@@ -105,7 +101,7 @@ public sealed partial class RangeEditorControl : UserControl
         {
             this.buttonRemove.Enabled = false;
         }
-        this.buttonAdd.Enabled = this.ranges.hab();
+        this.buttonAdd.Enabled = this.ranges.HasRoom();
     }
 
     private void SaveRows()
@@ -117,8 +113,8 @@ public sealed partial class RangeEditorControl : UserControl
                 // Cells are parsed back by index, with column 0 as From and column 1 as To, and
                 // the row index is used as the list index, so grid rows and list entries must stay
                 // in the same order.
-                this.ranges[row.Index].bdy(ReadAmount(row.Cells[0].Value));
-                this.ranges[row.Index].bdz(ReadAmount(row.Cells[1].Value));
+                this.ranges[row.Index].SetFrom(ReadAmount(row.Cells[0].Value));
+                this.ranges[row.Index].SetTo(ReadAmount(row.Cells[1].Value));
             }
         }
     }
@@ -135,7 +131,7 @@ public sealed partial class RangeEditorControl : UserControl
     {
         if (this.dataGridViewRanges.CurrentRow != null)
         {
-            this.ranges.ccq(this.dataGridViewRanges.CurrentRow.Index);
+            this.ranges.RemoveAt(this.dataGridViewRanges.CurrentRow.Index);
             this.FillGrid();
         }
     }
@@ -252,7 +248,7 @@ public sealed partial class RangeEditorControl : UserControl
             // The candidate range is built from both cells of the current row, one of them just
             // rewritten, and checked against the list before the row is kept.
             PriceRange range = new PriceRange(ReadAmount(this.dataGridViewRanges.CurrentRow.Cells[0].Value), ReadAmount(this.dataGridViewRanges.CurrentRow.Cells[1].Value));
-            if (this.ranges.haf(range))
+            if (this.ranges.Overlaps(range))
             {
                 MessageBox.Show(ResourceText.GetText(4136));
                 // On rejection only the edited cell is reverted; the list itself is not changed

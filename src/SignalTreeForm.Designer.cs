@@ -9,79 +9,79 @@ using System.Windows.Forms;
 /// </summary>
 public sealed partial class SignalTreeForm : Form
 {
-    private HandlerFactory zg;
-    private TreeView adc;
+    private HandlerFactory handler;
+    private TreeView tree;
     private ImageList images;
     private Panel editorPanel;
     private RangeEditorControl rangeEditor;
     private ContextMenuStrip menu;
     private ToolStripMenuItem addItem;
     private ToolStripMenuItem callMenu;
-    private ToolStripMenuItem adj;
-    private ToolStripMenuItem adk;
-    private ToolStripMenuItem adl;
-    private ToolStripMenuItem adm;
-    private ToolStripMenuItem adx;
-    private ToolStripMenuItem adn;
+    private ToolStripMenuItem groupCallItem;
+    private ToolStripMenuItem privateCallItem;
+    private ToolStripMenuItem allCallItem;
+    private ToolStripMenuItem dispatchCallItem;
+    private ToolStripMenuItem repeaterCallItem;
+    private ToolStripMenuItem pcCallItem;
     private ToolStripMenuItem settingMenu;
-    private ToolStripMenuItem adz;
+    private ToolStripMenuItem analogItem;
     private ToolStripMenuItem digitalItem;
     private ToolStripMenuItem copyItem;
     private ToolStripMenuItem pasteItem;
 
-    private TreeNode abf;
-    private TreeNode abg;
-    private TreeNode abh;
-    private TreeNode abj;
-    private TreeNode abk;
-    private TreeNode abl;
-    private TreeNode abm;
-    private TreeNode abo;
-    private TreeNode abq;
-    private TreeNode abr;
-    private TreeNode abs;
-    private TreeNode abw;
-    private TreeNode abx;
-    private TreeNode abz;
-    private TreeNode aca;
-    private TreeNode acb;
-    private TreeNode acc;
-    private TreeNode acd;
-    private TreeNode ach;
-    private TreeNode acj;
-    private TreeNode ack;
-    private TreeNode acl;
-    private TreeNode acm;
-    private TreeNode acn;
-    private TreeNode aco;
-    private TreeNode acs;
+    private TreeNode deviceSection;
+    private TreeNode profileSection;
+    private TreeNode callAndIoSection;
+    private TreeNode callSection;
+    private TreeNode ioSection;
+    private TreeNode signalSection;
+    private TreeNode groupSection;
+    private TreeNode alarmSection;
+    private TreeNode limitSection;
+    private TreeNode scaleSection;
+    private TreeNode unitSection;
+    private TreeNode triggerSection;
+    private TreeNode filterSection;
+    private TreeNode recordSection;
+    private TreeNode counterSection;
+    private TreeNode valueSection;
+    private TreeNode portSection;
+    private TreeNode sensorSection;
+    private TreeNode relaySection;
+    private TreeNode pulseSection;
+    private TreeNode channelSection;
+    private TreeNode gateSection;
+    private TreeNode pointSection;
+    private TreeNode profileEntrySection;
+    private TreeNode recipeSection;
+    private TreeNode priceRangeSection;
 
     /// <summary>
     /// Edits the configuration of the handler the main window hands over.
     /// </summary>
     internal SignalTreeForm(HandlerFactory handler)
     {
-        this.zg = handler;
+        this.handler = handler;
         this.InitializeComponent();
         this.FillTree();
     }
 
-    private HandlerFactory aed()
+    private HandlerFactory GetHandler()
     {
-        return this.zg;
+        return this.handler;
     }
 
-    private TreeNode aed(SignalSetting setting)
+    private TreeNode CreateNode(SignalSetting setting)
     {
         return new TreeNode(setting.Name);
     }
 
-    private TreeNode aed(CallDefinition call)
+    private TreeNode CreateNode(CallDefinition call)
     {
         return new TreeNode(call.Name);
     }
 
-    private TreeNode aed(RecipeEntry recipe)
+    private TreeNode CreateNode(RecipeEntry recipe)
     {
         return new TreeNode(recipe.GetName());
     }
@@ -89,7 +89,7 @@ public sealed partial class SignalTreeForm : Form
     /// <summary>
     /// The node holds the list, for the range editor.
     /// </summary>
-    private TreeNode aed(PriceRangeList ranges)
+    private TreeNode CreateNode(PriceRangeList ranges)
     {
         TreeNode node = new TreeNode(ranges.GetName());
         node.Tag = ranges;
@@ -99,11 +99,11 @@ public sealed partial class SignalTreeForm : Form
     /// <summary>
     /// Adds a node for each setting of the signal the node names.
     /// </summary>
-    private void aed(TreeNode signalNode)
+    private void AddSettingNodes(TreeNode signalNode)
     {
-        foreach (SignalSetting setting in this.zg.GetCommand().GetSignalSettings()[signalNode.Text].GetHolder().GetSettings())
+        foreach (SignalSetting setting in this.handler.GetCommand().GetSignalSettings()[signalNode.Text].GetHolder().GetSettings())
         {
-            signalNode.Nodes.Add(this.aed(setting));
+            signalNode.Nodes.Add(this.CreateNode(setting));
         }
     }
 
@@ -112,56 +112,56 @@ public sealed partial class SignalTreeForm : Form
     /// </summary>
     private void FillTree()
     {
-        Command command = this.zg.GetCommand();
+        Command command = this.handler.GetCommand();
         for (int i = 0; command.GetProfileTable().GetDeviceEntry(i) != null; i++)
         {
-            this.abf.Nodes.Add(command.GetProfileTable().GetDeviceEntry(i).Name);
+            this.deviceSection.Nodes.Add(command.GetProfileTable().GetDeviceEntry(i).Name);
         }
         for (int i = 0; command.GetProfileTable().GetProfile(i) != null; i++)
         {
-            this.abg.Nodes.Add(command.GetProfileTable().GetProfile(i).Name);
+            this.profileSection.Nodes.Add(command.GetProfileTable().GetProfile(i).Name);
         }
         foreach (CallDefinition call in command.GetCallDefinitions().GetAll())
         {
-            this.abj.Nodes.Add(this.aed(call));
+            this.callSection.Nodes.Add(this.CreateNode(call));
         }
-        this.Fill(this.abk, command.GetIoEntries().GetAll());
+        this.Fill(this.ioSection, command.GetIoEntries().GetAll());
         foreach (SignalDescriptor signal in command.GetSignalSettings())
         {
             TreeNode signalNode = new TreeNode(signal.Name);
             signalNode.ImageIndex = 9;
             signalNode.SelectedImageIndex = 9;
-            this.abl.Nodes.Add(signalNode);
-            this.aed(signalNode);
+            this.signalSection.Nodes.Add(signalNode);
+            this.AddSettingNodes(signalNode);
         }
-        this.Fill(this.abm, command.GetGroups().GetAll());
-        this.Fill(this.abo, command.GetAlarmEntries().GetAll());
-        this.Fill(this.abq, command.GetLimitEntries().GetAll());
-        this.Fill(this.abr, command.GetScaleEntries().GetAll());
-        this.Fill(this.abs, command.GetUnitEntries().GetAll());
-        this.Fill(this.abw, command.GetTriggerEntries().GetAll());
-        this.Fill(this.abx, command.GetFilterEntries().GetAll());
+        this.Fill(this.groupSection, command.GetGroups().GetAll());
+        this.Fill(this.alarmSection, command.GetAlarmEntries().GetAll());
+        this.Fill(this.limitSection, command.GetLimitEntries().GetAll());
+        this.Fill(this.scaleSection, command.GetScaleEntries().GetAll());
+        this.Fill(this.unitSection, command.GetUnitEntries().GetAll());
+        this.Fill(this.triggerSection, command.GetTriggerEntries().GetAll());
+        this.Fill(this.filterSection, command.GetFilterEntries().GetAll());
         foreach (SortableRecord record in command.GetSortableRecords().GetAll())
         {
-            this.abz.Nodes.Add(record.GetTitle());
+            this.recordSection.Nodes.Add(record.GetTitle());
         }
-        this.Fill(this.aca, command.GetCounterEntries().GetAll());
-        this.Fill(this.acb, command.GetValueEntries().GetAll());
-        this.Fill(this.acc, command.GetPortEntries().GetAll());
-        this.Fill(this.acd, command.GetSensorEntries().GetAll());
-        this.Fill(this.ach, command.GetRelayEntries().GetAll());
-        this.Fill(this.acj, command.GetPulseEntries().GetAll());
-        this.Fill(this.ack, command.GetChannelEntries().GetAll());
-        this.Fill(this.acl, command.GetGateEntries().GetAll());
-        this.Fill(this.acm, command.GetPointEntries().GetAll());
-        this.Fill(this.acn, command.GetProfileEntries().GetAll());
+        this.Fill(this.counterSection, command.GetCounterEntries().GetAll());
+        this.Fill(this.valueSection, command.GetValueEntries().GetAll());
+        this.Fill(this.portSection, command.GetPortEntries().GetAll());
+        this.Fill(this.sensorSection, command.GetSensorEntries().GetAll());
+        this.Fill(this.relaySection, command.GetRelayEntries().GetAll());
+        this.Fill(this.pulseSection, command.GetPulseEntries().GetAll());
+        this.Fill(this.channelSection, command.GetChannelEntries().GetAll());
+        this.Fill(this.gateSection, command.GetGateEntries().GetAll());
+        this.Fill(this.pointSection, command.GetPointEntries().GetAll());
+        this.Fill(this.profileEntrySection, command.GetProfileEntries().GetAll());
         foreach (RecipeEntry recipe in command.GetRecipes())
         {
-            this.aco.Nodes.Add(this.aed(recipe));
+            this.recipeSection.Nodes.Add(this.CreateNode(recipe));
         }
         foreach (PriceRangeList ranges in command.GetPriceRanges())
         {
-            this.acs.Nodes.Add(this.aed(ranges));
+            this.priceRangeSection.Nodes.Add(this.CreateNode(ranges));
         }
     }
 
@@ -181,64 +181,64 @@ public sealed partial class SignalTreeForm : Form
         {
             this.images.Images.Add(new Bitmap(16, 16));
         }
-        this.adc = new TreeView();
-        this.adc.Dock = DockStyle.Left;
-        this.adc.Width = 240;
-        this.adc.HideSelection = false;
-        this.adc.ImageList = this.images;
-        this.adc.AfterSelect += new TreeViewEventHandler(this.Tree_AfterSelect);
-        this.adc.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.Tree_NodeMouseClick);
+        this.tree = new TreeView();
+        this.tree.Dock = DockStyle.Left;
+        this.tree.Width = 240;
+        this.tree.HideSelection = false;
+        this.tree.ImageList = this.images;
+        this.tree.AfterSelect += new TreeViewEventHandler(this.Tree_AfterSelect);
+        this.tree.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.Tree_NodeMouseClick);
 
         // A section shows the title text of its table where the handler gives the table one (1287
         // to 6526); the other texts are numbers of this form's own.
-        this.abf = this.Section(this.adc.Nodes, 5630);
-        this.abg = this.Section(this.adc.Nodes, 5631);
-        this.abh = this.Section(this.adc.Nodes, 5632);
-        this.abj = this.Section(this.abh.Nodes, 1287);
-        this.abk = this.Section(this.abh.Nodes, 1289);
-        this.abl = this.Section(this.adc.Nodes, 1291);
-        this.abm = this.Section(this.adc.Nodes, 1294);
-        this.abo = this.Section(this.adc.Nodes, 5633);
-        this.abq = this.Section(this.adc.Nodes, 6511);
-        this.abr = this.Section(this.adc.Nodes, 6512);
-        this.abs = this.Section(this.adc.Nodes, 6513);
-        this.abw = this.Section(this.adc.Nodes, 6514);
-        this.abx = this.Section(this.adc.Nodes, 6515);
-        this.abz = this.Section(this.adc.Nodes, 6516);
-        this.aca = this.Section(this.adc.Nodes, 6517);
-        this.acb = this.Section(this.adc.Nodes, 6518);
-        this.acc = this.Section(this.adc.Nodes, 6519);
-        this.acd = this.Section(this.adc.Nodes, 6520);
-        this.ach = this.Section(this.adc.Nodes, 6521);
-        this.acj = this.Section(this.adc.Nodes, 6522);
-        this.ack = this.Section(this.adc.Nodes, 6523);
-        this.acl = this.Section(this.adc.Nodes, 6524);
-        this.acm = this.Section(this.adc.Nodes, 6525);
-        this.acn = this.Section(this.adc.Nodes, 6526);
-        this.aco = this.Section(this.adc.Nodes, 5634);
-        this.acs = this.Section(this.adc.Nodes, 5635);
+        this.deviceSection = this.Section(this.tree.Nodes, 5630);
+        this.profileSection = this.Section(this.tree.Nodes, 5631);
+        this.callAndIoSection = this.Section(this.tree.Nodes, 5632);
+        this.callSection = this.Section(this.callAndIoSection.Nodes, 1287);
+        this.ioSection = this.Section(this.callAndIoSection.Nodes, 1289);
+        this.signalSection = this.Section(this.tree.Nodes, 1291);
+        this.groupSection = this.Section(this.tree.Nodes, 1294);
+        this.alarmSection = this.Section(this.tree.Nodes, 5633);
+        this.limitSection = this.Section(this.tree.Nodes, 6511);
+        this.scaleSection = this.Section(this.tree.Nodes, 6512);
+        this.unitSection = this.Section(this.tree.Nodes, 6513);
+        this.triggerSection = this.Section(this.tree.Nodes, 6514);
+        this.filterSection = this.Section(this.tree.Nodes, 6515);
+        this.recordSection = this.Section(this.tree.Nodes, 6516);
+        this.counterSection = this.Section(this.tree.Nodes, 6517);
+        this.valueSection = this.Section(this.tree.Nodes, 6518);
+        this.portSection = this.Section(this.tree.Nodes, 6519);
+        this.sensorSection = this.Section(this.tree.Nodes, 6520);
+        this.relaySection = this.Section(this.tree.Nodes, 6521);
+        this.pulseSection = this.Section(this.tree.Nodes, 6522);
+        this.channelSection = this.Section(this.tree.Nodes, 6523);
+        this.gateSection = this.Section(this.tree.Nodes, 6524);
+        this.pointSection = this.Section(this.tree.Nodes, 6525);
+        this.profileEntrySection = this.Section(this.tree.Nodes, 6526);
+        this.recipeSection = this.Section(this.tree.Nodes, 5634);
+        this.priceRangeSection = this.Section(this.tree.Nodes, 5635);
 
         this.addItem = this.MenuItem(0x50f, this.AddItem_Click);
-        this.adj = this.MenuItem(5636, this.AddCall_Click);
-        this.adk = this.MenuItem(5637, this.AddCall_Click);
-        this.adl = this.MenuItem(5638, this.AddCall_Click);
-        this.adm = this.MenuItem(5639, this.AddCall_Click);
-        this.adx = this.MenuItem(5640, this.AddCall_Click);
-        this.adn = this.MenuItem(5641, this.AddCall_Click);
+        this.groupCallItem = this.MenuItem(5636, this.AddCall_Click);
+        this.privateCallItem = this.MenuItem(5637, this.AddCall_Click);
+        this.allCallItem = this.MenuItem(5638, this.AddCall_Click);
+        this.dispatchCallItem = this.MenuItem(5639, this.AddCall_Click);
+        this.repeaterCallItem = this.MenuItem(5640, this.AddCall_Click);
+        this.pcCallItem = this.MenuItem(5641, this.AddCall_Click);
         this.callMenu = this.MenuItem(5642, null);
-        this.callMenu.DropDownItems.AddRange(new ToolStripItem[] { this.adj, this.adk, this.adl, this.adm, this.adx, this.adn });
-        this.adz = this.MenuItem(5643, this.AddSignalSetting_Click);
+        this.callMenu.DropDownItems.AddRange(new ToolStripItem[] { this.groupCallItem, this.privateCallItem, this.allCallItem, this.dispatchCallItem, this.repeaterCallItem, this.pcCallItem });
+        this.analogItem = this.MenuItem(5643, this.AddSignalSetting_Click);
         this.digitalItem = this.MenuItem(5644, this.AddSignalSetting_Click);
         this.settingMenu = this.MenuItem(5645, null);
-        this.settingMenu.DropDownItems.AddRange(new ToolStripItem[] { this.adz, this.digitalItem });
+        this.settingMenu.DropDownItems.AddRange(new ToolStripItem[] { this.analogItem, this.digitalItem });
         this.copyItem = this.MenuItem(5646, this.Copy_Click);
         this.pasteItem = this.MenuItem(5647, this.Paste_Click);
         this.menu = new ContextMenuStrip();
         this.menu.Items.AddRange(new ToolStripItem[] { this.addItem, this.callMenu, this.settingMenu, this.copyItem, this.pasteItem });
         this.menu.Opening += new System.ComponentModel.CancelEventHandler(this.Menu_Opening);
-        this.adc.ContextMenuStrip = this.menu;
+        this.tree.ContextMenuStrip = this.menu;
 
-        this.rangeEditor = new RangeEditorControl(ref this.zg);
+        this.rangeEditor = new RangeEditorControl(ref this.handler);
         this.rangeEditor.Dock = DockStyle.Fill;
         this.rangeEditor.Visible = false;
         this.editorPanel = new Panel();
@@ -247,7 +247,7 @@ public sealed partial class SignalTreeForm : Form
 
         this.ClientSize = new Size(860, 480);
         this.Controls.Add(this.editorPanel);
-        this.Controls.Add(this.adc);
+        this.Controls.Add(this.tree);
         this.Text = ResourceText.GetText(5648);
     }
 
@@ -275,7 +275,7 @@ public sealed partial class SignalTreeForm : Form
     {
         if (e.Button == MouseButtons.Right)
         {
-            this.adc.SelectedNode = e.Node;
+            this.tree.SelectedNode = e.Node;
         }
     }
 
@@ -285,16 +285,16 @@ public sealed partial class SignalTreeForm : Form
     /// </summary>
     private void Menu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
     {
-        TreeNode node = this.adc.SelectedNode;
+        TreeNode node = this.tree.SelectedNode;
         if (node == null)
         {
             e.Cancel = true;
             return;
         }
-        this.callMenu.Enabled = node == this.abj;
-        this.settingMenu.Enabled = node.Parent == this.abl;
-        this.copyItem.Enabled = node.Parent == this.abl || (node.Parent != null && node.Parent.Parent == this.abl);
-        this.pasteItem.Enabled = AppConstants.ctd().elq() == ClipboardOperation.Copy;
+        this.callMenu.Enabled = node == this.callSection;
+        this.settingMenu.Enabled = node.Parent == this.signalSection;
+        this.copyItem.Enabled = node.Parent == this.signalSection || (node.Parent != null && node.Parent.Parent == this.signalSection);
+        this.pasteItem.Enabled = AppConstants.GetClipboard().GetOperation() == ClipboardOperation.Copy;
     }
 
     /// <summary>
@@ -304,7 +304,7 @@ public sealed partial class SignalTreeForm : Form
     private void Tree_AfterSelect(object sender, TreeViewEventArgs e)
     {
         PriceRangeList ranges = e.Node.Tag as PriceRangeList;
-        if (ranges != null && e.Node.Parent == this.acs)
+        if (ranges != null && e.Node.Parent == this.priceRangeSection)
         {
             this.rangeEditor.Visible = true;
             this.rangeEditor.SetRanges(ranges);

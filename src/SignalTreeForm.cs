@@ -14,69 +14,69 @@ public sealed partial class SignalTreeForm : Form
 	{
 		// Sections are matched by reference to the fixed section nodes, so a node at any other
 		// depth falls through every branch and nothing is added.
-		if (this.adc.SelectedNode.Equals(this.abf))
+		if (this.tree.SelectedNode.Equals(this.deviceSection))
 		{
 			DeviceEntry device = new DeviceEntry();
 			if (device != null)
 			{
-				if (this.zg.GetCommand().GetProfileTable().Add(device))
+				if (this.handler.GetCommand().GetProfileTable().Add(device))
 				{
 					TreeNode deviceNode = new TreeNode(device.Name);
-					this.adc.SelectedNode.Nodes.Add(deviceNode);
-					this.adc.SelectedNode.Expand();
+					this.tree.SelectedNode.Nodes.Add(deviceNode);
+					this.tree.SelectedNode.Expand();
 					// Selecting the new node moves the selection off the section, so a second
 					// click on Add now goes down a different branch.
-					this.adc.SelectedNode = deviceNode;
+					this.tree.SelectedNode = deviceNode;
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.GetText(5651));
+			Messages.Show(this, ResourceText.GetText(5651));
 			return;
 		}
-		if (this.adc.SelectedNode.Equals(this.abg))
+		if (this.tree.SelectedNode.Equals(this.profileSection))
 		{
 			Profile profile = new Profile();
 			if (profile != null)
 			{
-				if (this.zg.GetCommand().GetProfileTable().Add(profile))
+				if (this.handler.GetCommand().GetProfileTable().Add(profile))
 				{
 					TreeNode profileNode = new TreeNode(profile.Name);
-					this.adc.SelectedNode.Nodes.Add(profileNode);
-					this.adc.SelectedNode.Expand();
-					this.adc.SelectedNode = profileNode;
+					this.tree.SelectedNode.Nodes.Add(profileNode);
+					this.tree.SelectedNode.Expand();
+					this.tree.SelectedNode = profileNode;
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.GetText(5651));
+			Messages.Show(this, ResourceText.GetText(5651));
 			return;
 		}
-		if (this.adc.SelectedNode.Equals(this.abk))
+		if (this.tree.SelectedNode.Equals(this.ioSection))
 		{
 			IoEntry ioEntry = new IoEntry();
 			if (ioEntry != null)
 			{
-				if (this.zg.GetCommand().GetIoEntries().Add(ioEntry))
+				if (this.handler.GetCommand().GetIoEntries().Add(ioEntry))
 				{
 					TreeNode ioNode = new TreeNode(ioEntry.Name);
-					this.adc.SelectedNode.Nodes.Add(ioNode);
-					this.adc.SelectedNode.Expand();
-					this.adc.SelectedNode = ioNode;
+					this.tree.SelectedNode.Nodes.Add(ioNode);
+					this.tree.SelectedNode.Expand();
+					this.tree.SelectedNode = ioNode;
 					return;
 				}
 			}
-			nr.dtd(this, ResourceText.GetText(5651));
+			Messages.Show(this, ResourceText.GetText(5651));
 			return;
 		}
 		// Unlike the other sections, this branch first asks the model whether another signal may
 		// be added; when that check fails, the click does nothing and shows no message.
-		if (this.adc.SelectedNode.Equals(this.abl))
+		if (this.tree.SelectedNode.Equals(this.signalSection))
 		{
-			if (this.zg.GetCommand().GetSignalSettings().HasRoom(1))
+			if (this.handler.GetCommand().GetSignalSettings().HasRoom(1))
 			{
-				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings().CreateDescriptor();
+				SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings().CreateDescriptor();
 				if (signal != null)
 				{
-					if (this.zg.GetCommand().GetSignalSettings().Add(signal))
+					if (this.handler.GetCommand().GetSignalSettings().Add(signal))
 					{
 						// Signal nodes use image 9 for both states, the same icon Paste_Click
 						// gives pasted signals, so both paths produce matching nodes.
@@ -94,44 +94,44 @@ public sealed partial class SignalTreeForm : Form
 							// child.
 							if (signal.GetHolder().SetSetting(setting))
 							{
-								TreeNode settingNode = this.aed(setting);
+								TreeNode settingNode = this.CreateNode(setting);
 								signalNode.Nodes.Add(settingNode);
 							}
 						}
 						// The node goes straight under the signals section rather than the
 						// selected node, and is not expanded, unlike the other branches.
-						this.abl.Nodes.Add(signalNode);
-						this.adc.SelectedNode = signalNode;
+						this.signalSection.Nodes.Add(signalNode);
+						this.tree.SelectedNode = signalNode;
 						return;
 					}
 				}
-				nr.dtd(this, ResourceText.GetText(5651));
+				Messages.Show(this, ResourceText.GetText(5651));
 			}
 		}
 		else
 		{
-			if (this.adc.SelectedNode.Equals(this.abm))
+			if (this.tree.SelectedNode.Equals(this.groupSection))
 			{
 				GroupEntry group = new GroupEntry();
-				if (group != null && this.zg.GetCommand().GetGroups().Add(group))
+				if (group != null && this.handler.GetCommand().GetGroups().Add(group))
 				{
 					TreeNode groupNode = new TreeNode(group.Name);
-					this.adc.SelectedNode.Nodes.Add(groupNode);
-					this.adc.SelectedNode.Expand();
-					this.adc.SelectedNode = groupNode;
+					this.tree.SelectedNode.Nodes.Add(groupNode);
+					this.tree.SelectedNode.Expand();
+					this.tree.SelectedNode = groupNode;
 					return;
 				}
-				nr.dtd(this, ResourceText.GetText(5651));
+				Messages.Show(this, ResourceText.GetText(5651));
 				return;
 			}
 			// A direct child of the signals section is a single signal, so Add on it creates a new
 			// setting for that signal rather than a new signal.
-			if (this.adc.SelectedNode.Parent != null && this.adc.SelectedNode.Parent.Equals(this.abl))
+			if (this.tree.SelectedNode.Parent != null && this.tree.SelectedNode.Parent.Equals(this.signalSection))
 			{
-				TreeNode signalNode = this.adc.SelectedNode;
+				TreeNode signalNode = this.tree.SelectedNode;
 				// The signal is looked up by the node's text, so the node text has to stay equal
 				// to the key the model uses for that signal.
-				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
+				SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings()[signalNode.Text];
 				if (signal != null)
 				{
 					SignalSetting setting = signal.GetHolder().GetSetting();
@@ -139,23 +139,23 @@ public sealed partial class SignalTreeForm : Form
 					// The new setting points at the first IO entry and the first call definition;
 					// First throws if either list is empty, so both lists must hold an entry
 					// before this runs.
-					setting.SetIoEntryId(this.aed().GetCommand().GetIoEntries().GetAll().First<IoEntry>().ID);
-					setting.SetCallDefinitionId(this.aed().GetCommand().GetCallDefinitions().GetAll().First<CallDefinition>().ID);
+					setting.SetIoEntryId(this.GetHandler().GetCommand().GetIoEntries().GetAll().First<IoEntry>().ID);
+					setting.SetCallDefinitionId(this.GetHandler().GetCommand().GetCallDefinitions().GetAll().First<CallDefinition>().ID);
 					// Checked in order, so the first capability that holds wins: 4 beats 3, and 3
 					// beats 2. When none holds, the factory's value stays.
-					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
+					if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
 						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
+						if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
 							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
+							if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
 								setting.SetPowerLevel(2);
 							}
@@ -163,332 +163,332 @@ public sealed partial class SignalTreeForm : Form
 					}
 					// Without the customize option, both text fields are set to the same resource
 					// string.
-					if (!this.aed().GetCommand().GetProductContext().GetFunctionOption().CustomizeEnable)
+					if (!this.GetHandler().GetCommand().GetProductContext().GetFunctionOption().CustomizeEnable)
 					{
-						setting.__ndca0f8b447f2ab0142695f30(ResourceStrings.Get(2836194));
-						setting.__n7b0a76a813f274ab5f20838b(ResourceStrings.Get(2836194));
+						setting.SetFirstText(ResourceStrings.Get(2836194));
+						setting.SetSecondText(ResourceStrings.Get(2836194));
 					}
 					if (setting != null && signal.GetHolder().SetSetting(setting))
 					{
-						TreeNode settingNode = this.aed(setting);
+						TreeNode settingNode = this.CreateNode(setting);
 						signalNode.Nodes.Add(settingNode);
 						signalNode.Expand();
-						this.adc.SelectedNode = settingNode;
+						this.tree.SelectedNode = settingNode;
 						return;
 					}
 					// Message 5652 is for a setting refused by its signal; 5651 is for a failure
 					// at the signal or section level.
-					nr.dtd(this, ResourceText.GetText(5652));
+					Messages.Show(this, ResourceText.GetText(5652));
 					return;
 				}
-				nr.dtd(this, ResourceText.GetText(5651));
+				Messages.Show(this, ResourceText.GetText(5651));
 				return;
 			}
 			else
 			{
-				if (this.adc.SelectedNode.Equals(this.abo))
+				if (this.tree.SelectedNode.Equals(this.alarmSection))
 				{
 					AlarmEntry alarm = new AlarmEntry();
-					if (alarm != null && this.zg.GetCommand().GetAlarmEntries().Add(alarm))
+					if (alarm != null && this.handler.GetCommand().GetAlarmEntries().Add(alarm))
 					{
 						TreeNode alarmNode = new TreeNode(alarm.Name);
-						this.adc.SelectedNode.Nodes.Add(alarmNode);
-						this.adc.SelectedNode.Expand();
-						this.adc.SelectedNode = alarmNode;
+						this.tree.SelectedNode.Nodes.Add(alarmNode);
+						this.tree.SelectedNode.Expand();
+						this.tree.SelectedNode = alarmNode;
 						return;
 					}
-					nr.dtd(this, ResourceText.GetText(5651));
+					Messages.Show(this, ResourceText.GetText(5651));
 					return;
 				}
 				else
 				{
-					if (this.adc.SelectedNode.Equals(this.abq))
+					if (this.tree.SelectedNode.Equals(this.limitSection))
 					{
 						LimitEntry limit = new LimitEntry();
-						if (limit != null && this.zg.GetCommand().GetLimitEntries().Add(limit))
+						if (limit != null && this.handler.GetCommand().GetLimitEntries().Add(limit))
 						{
 							TreeNode limitNode = new TreeNode(limit.Name);
-							this.adc.SelectedNode.Nodes.Add(limitNode);
-							this.adc.SelectedNode.Expand();
-							this.adc.SelectedNode = limitNode;
+							this.tree.SelectedNode.Nodes.Add(limitNode);
+							this.tree.SelectedNode.Expand();
+							this.tree.SelectedNode = limitNode;
 							return;
 						}
-						nr.dtd(this, ResourceText.GetText(5651));
+						Messages.Show(this, ResourceText.GetText(5651));
 						return;
 					}
 					else
 					{
-						if (this.adc.SelectedNode.Equals(this.abr))
+						if (this.tree.SelectedNode.Equals(this.scaleSection))
 						{
 							ScaleEntry scale = new ScaleEntry();
-							if (scale != null && this.zg.GetCommand().GetScaleEntries().Add(scale))
+							if (scale != null && this.handler.GetCommand().GetScaleEntries().Add(scale))
 							{
 								TreeNode scaleNode = new TreeNode(scale.Name);
-								this.adc.SelectedNode.Nodes.Add(scaleNode);
-								this.adc.SelectedNode.Expand();
-								this.adc.SelectedNode = scaleNode;
+								this.tree.SelectedNode.Nodes.Add(scaleNode);
+								this.tree.SelectedNode.Expand();
+								this.tree.SelectedNode = scaleNode;
 								return;
 							}
-							nr.dtd(this, ResourceText.GetText(5651));
+							Messages.Show(this, ResourceText.GetText(5651));
 							return;
 						}
 						else
 						{
-							if (this.adc.SelectedNode.Equals(this.abs))
+							if (this.tree.SelectedNode.Equals(this.unitSection))
 							{
 								UnitEntry unit = new UnitEntry();
-								if (unit != null && this.zg.GetCommand().GetUnitEntries().Add(unit))
+								if (unit != null && this.handler.GetCommand().GetUnitEntries().Add(unit))
 								{
 									TreeNode unitNode = new TreeNode(unit.Name);
-									this.adc.SelectedNode.Nodes.Add(unitNode);
-									this.adc.SelectedNode.Expand();
-									this.adc.SelectedNode = unitNode;
+									this.tree.SelectedNode.Nodes.Add(unitNode);
+									this.tree.SelectedNode.Expand();
+									this.tree.SelectedNode = unitNode;
 									return;
 								}
-								nr.dtd(this, ResourceText.GetText(5651));
+								Messages.Show(this, ResourceText.GetText(5651));
 								return;
 							}
 							else
 							{
-								if (this.adc.SelectedNode.Equals(this.abw))
+								if (this.tree.SelectedNode.Equals(this.triggerSection))
 								{
 									TriggerEntry trigger = new TriggerEntry();
-									if (trigger != null && this.zg.GetCommand().GetTriggerEntries().Add(trigger))
+									if (trigger != null && this.handler.GetCommand().GetTriggerEntries().Add(trigger))
 									{
 										TreeNode triggerNode = new TreeNode(trigger.Name);
-										this.adc.SelectedNode.Nodes.Add(triggerNode);
-										this.adc.SelectedNode.Expand();
-										this.adc.SelectedNode = triggerNode;
+										this.tree.SelectedNode.Nodes.Add(triggerNode);
+										this.tree.SelectedNode.Expand();
+										this.tree.SelectedNode = triggerNode;
 										return;
 									}
-									nr.dtd(this, ResourceText.GetText(5651));
+									Messages.Show(this, ResourceText.GetText(5651));
 									return;
 								}
 								else
 								{
-									if (this.adc.SelectedNode.Equals(this.abx))
+									if (this.tree.SelectedNode.Equals(this.filterSection))
 									{
 										FilterEntry filter = new FilterEntry();
-										if (filter != null && this.zg.GetCommand().GetFilterEntries().Add(filter))
+										if (filter != null && this.handler.GetCommand().GetFilterEntries().Add(filter))
 										{
 											TreeNode filterNode = new TreeNode(filter.Name);
-											this.adc.SelectedNode.Nodes.Add(filterNode);
-											this.adc.SelectedNode.Expand();
-											this.adc.SelectedNode = filterNode;
+											this.tree.SelectedNode.Nodes.Add(filterNode);
+											this.tree.SelectedNode.Expand();
+											this.tree.SelectedNode = filterNode;
 											return;
 										}
-										nr.dtd(this, ResourceText.GetText(5651));
+										Messages.Show(this, ResourceText.GetText(5651));
 										return;
 									}
 									else
 									{
-										if (this.adc.SelectedNode.Equals(this.abz))
+										if (this.tree.SelectedNode.Equals(this.recordSection))
 										{
 											SortableRecord record = new SortableRecord();
-											if (record != null && this.zg.GetCommand().GetSortableRecords().Add(record))
+											if (record != null && this.handler.GetCommand().GetSortableRecords().Add(record))
 											{
 												TreeNode recordNode = new TreeNode(record.GetTitle());
-												this.adc.SelectedNode.Nodes.Add(recordNode);
-												this.adc.SelectedNode.Expand();
-												this.adc.SelectedNode = recordNode;
+												this.tree.SelectedNode.Nodes.Add(recordNode);
+												this.tree.SelectedNode.Expand();
+												this.tree.SelectedNode = recordNode;
 												return;
 											}
-											nr.dtd(this, ResourceText.GetText(5651));
+											Messages.Show(this, ResourceText.GetText(5651));
 											return;
 										}
 										else
 										{
-											if (this.adc.SelectedNode.Equals(this.aca))
+											if (this.tree.SelectedNode.Equals(this.counterSection))
 											{
 												CounterEntry counter = new CounterEntry();
-												if (counter != null && this.zg.GetCommand().GetCounterEntries().Add(counter))
+												if (counter != null && this.handler.GetCommand().GetCounterEntries().Add(counter))
 												{
 													TreeNode counterNode = new TreeNode(counter.Name);
-													this.adc.SelectedNode.Nodes.Add(counterNode);
-													this.adc.SelectedNode.Expand();
-													this.adc.SelectedNode = counterNode;
+													this.tree.SelectedNode.Nodes.Add(counterNode);
+													this.tree.SelectedNode.Expand();
+													this.tree.SelectedNode = counterNode;
 													return;
 												}
-												nr.dtd(this, ResourceText.GetText(5651));
+												Messages.Show(this, ResourceText.GetText(5651));
 												return;
 											}
 											else
 											{
-												if (this.adc.SelectedNode.Equals(this.acb))
+												if (this.tree.SelectedNode.Equals(this.valueSection))
 												{
 													ValueEntry value = new ValueEntry();
-													if (value != null && this.zg.GetCommand().GetValueEntries().Add(value))
+													if (value != null && this.handler.GetCommand().GetValueEntries().Add(value))
 													{
 														TreeNode valueNode = new TreeNode(value.Name);
-														this.adc.SelectedNode.Nodes.Add(valueNode);
-														this.adc.SelectedNode.Expand();
-														this.adc.SelectedNode = valueNode;
+														this.tree.SelectedNode.Nodes.Add(valueNode);
+														this.tree.SelectedNode.Expand();
+														this.tree.SelectedNode = valueNode;
 														return;
 													}
-													nr.dtd(this, ResourceText.GetText(5651));
+													Messages.Show(this, ResourceText.GetText(5651));
 													return;
 												}
 												else
 												{
-													if (this.adc.SelectedNode.Equals(this.acc))
+													if (this.tree.SelectedNode.Equals(this.portSection))
 													{
 														PortEntry port = new PortEntry();
-														if (port != null && this.zg.GetCommand().GetPortEntries().Add(port))
+														if (port != null && this.handler.GetCommand().GetPortEntries().Add(port))
 														{
 															TreeNode portNode = new TreeNode(port.Name);
-															this.adc.SelectedNode.Nodes.Add(portNode);
-															this.adc.SelectedNode.Expand();
-															this.adc.SelectedNode = portNode;
+															this.tree.SelectedNode.Nodes.Add(portNode);
+															this.tree.SelectedNode.Expand();
+															this.tree.SelectedNode = portNode;
 															return;
 														}
-														nr.dtd(this, ResourceText.GetText(5651));
+														Messages.Show(this, ResourceText.GetText(5651));
 														return;
 													}
 													else
 													{
-														if (this.adc.SelectedNode.Equals(this.acd))
+														if (this.tree.SelectedNode.Equals(this.sensorSection))
 														{
 															SensorEntry sensor = new SensorEntry();
-															if (sensor != null && this.zg.GetCommand().GetSensorEntries().Add(sensor))
+															if (sensor != null && this.handler.GetCommand().GetSensorEntries().Add(sensor))
 															{
 																TreeNode sensorNode = new TreeNode(sensor.Name);
-																this.adc.SelectedNode.Nodes.Add(sensorNode);
-																this.adc.SelectedNode.Expand();
-																this.adc.SelectedNode = sensorNode;
+																this.tree.SelectedNode.Nodes.Add(sensorNode);
+																this.tree.SelectedNode.Expand();
+																this.tree.SelectedNode = sensorNode;
 																return;
 															}
-															nr.dtd(this, ResourceText.GetText(5651));
+															Messages.Show(this, ResourceText.GetText(5651));
 															return;
 														}
 														else
 														{
-															if (this.adc.SelectedNode.Equals(this.ach))
+															if (this.tree.SelectedNode.Equals(this.relaySection))
 															{
 																RelayEntry relay = new RelayEntry();
-																if (relay != null && this.zg.GetCommand().GetRelayEntries().Add(relay))
+																if (relay != null && this.handler.GetCommand().GetRelayEntries().Add(relay))
 																{
 																	TreeNode relayNode = new TreeNode(relay.Name);
-																	this.adc.SelectedNode.Nodes.Add(relayNode);
-																	this.adc.SelectedNode.Expand();
-																	this.adc.SelectedNode = relayNode;
+																	this.tree.SelectedNode.Nodes.Add(relayNode);
+																	this.tree.SelectedNode.Expand();
+																	this.tree.SelectedNode = relayNode;
 																	return;
 																}
-																nr.dtd(this, ResourceText.GetText(5651));
+																Messages.Show(this, ResourceText.GetText(5651));
 																return;
 															}
 															else
 															{
-																if (this.adc.SelectedNode.Equals(this.acj))
+																if (this.tree.SelectedNode.Equals(this.pulseSection))
 																{
 																	PulseEntry pulse = new PulseEntry();
-																	if (pulse != null && this.zg.GetCommand().GetPulseEntries().Add(pulse))
+																	if (pulse != null && this.handler.GetCommand().GetPulseEntries().Add(pulse))
 																	{
 																		TreeNode pulseNode = new TreeNode(pulse.Name);
-																		this.adc.SelectedNode.Nodes.Add(pulseNode);
-																		this.adc.SelectedNode.Expand();
-																		this.adc.SelectedNode = pulseNode;
+																		this.tree.SelectedNode.Nodes.Add(pulseNode);
+																		this.tree.SelectedNode.Expand();
+																		this.tree.SelectedNode = pulseNode;
 																		return;
 																	}
-																	nr.dtd(this, ResourceText.GetText(5651));
+																	Messages.Show(this, ResourceText.GetText(5651));
 																	return;
 																}
 																else
 																{
-																	if (this.adc.SelectedNode.Equals(this.ack))
+																	if (this.tree.SelectedNode.Equals(this.channelSection))
 																	{
 																		ChannelEntry channel = new ChannelEntry();
-																		if (channel != null && this.zg.GetCommand().GetChannelEntries().Add(channel))
+																		if (channel != null && this.handler.GetCommand().GetChannelEntries().Add(channel))
 																		{
 																			TreeNode channelNode = new TreeNode(channel.Name);
-																			this.adc.SelectedNode.Nodes.Add(channelNode);
-																			this.adc.SelectedNode.Expand();
-																			this.adc.SelectedNode = channelNode;
+																			this.tree.SelectedNode.Nodes.Add(channelNode);
+																			this.tree.SelectedNode.Expand();
+																			this.tree.SelectedNode = channelNode;
 																			return;
 																		}
-																		nr.dtd(this, ResourceText.GetText(5651));
+																		Messages.Show(this, ResourceText.GetText(5651));
 																		return;
 																	}
 																	else
 																	{
-																		if (this.adc.SelectedNode.Equals(this.acl))
+																		if (this.tree.SelectedNode.Equals(this.gateSection))
 																		{
 																			GateEntry gate = new GateEntry();
-																			if (gate != null && this.zg.GetCommand().GetGateEntries().Add(gate))
+																			if (gate != null && this.handler.GetCommand().GetGateEntries().Add(gate))
 																			{
 																				TreeNode gateNode = new TreeNode(gate.Name);
-																				this.adc.SelectedNode.Nodes.Add(gateNode);
-																				this.adc.SelectedNode.Expand();
-																				this.adc.SelectedNode = gateNode;
+																				this.tree.SelectedNode.Nodes.Add(gateNode);
+																				this.tree.SelectedNode.Expand();
+																				this.tree.SelectedNode = gateNode;
 																				return;
 																			}
-																			nr.dtd(this, ResourceText.GetText(5651));
+																			Messages.Show(this, ResourceText.GetText(5651));
 																			return;
 																		}
 																		else
 																		{
-																			if (this.adc.SelectedNode.Equals(this.acm))
+																			if (this.tree.SelectedNode.Equals(this.pointSection))
 																			{
 																				PointEntry point = new PointEntry();
-																				if (point != null && this.zg.GetCommand().GetPointEntries().Add(point))
+																				if (point != null && this.handler.GetCommand().GetPointEntries().Add(point))
 																				{
 																					TreeNode pointNode = new TreeNode(point.Name);
-																					this.adc.SelectedNode.Nodes.Add(pointNode);
-																					this.adc.SelectedNode.Expand();
-																					this.adc.SelectedNode = pointNode;
+																					this.tree.SelectedNode.Nodes.Add(pointNode);
+																					this.tree.SelectedNode.Expand();
+																					this.tree.SelectedNode = pointNode;
 																					return;
 																				}
-																				nr.dtd(this, ResourceText.GetText(5651));
+																				Messages.Show(this, ResourceText.GetText(5651));
 																				return;
 																			}
 																			else
 																			{
-																				if (this.adc.SelectedNode.Equals(this.acn))
+																				if (this.tree.SelectedNode.Equals(this.profileEntrySection))
 																				{
 																					ProfileEntry profileEntry = new ProfileEntry();
-																					if (profileEntry != null && this.zg.GetCommand().GetProfileEntries().Add(profileEntry))
+																					if (profileEntry != null && this.handler.GetCommand().GetProfileEntries().Add(profileEntry))
 																					{
 																						TreeNode profileEntryNode = new TreeNode(profileEntry.Name);
-																						this.adc.SelectedNode.Nodes.Add(profileEntryNode);
-																						this.adc.SelectedNode.Expand();
-																						this.adc.SelectedNode = profileEntryNode;
+																						this.tree.SelectedNode.Nodes.Add(profileEntryNode);
+																						this.tree.SelectedNode.Expand();
+																						this.tree.SelectedNode = profileEntryNode;
 																						return;
 																					}
-																					nr.dtd(this, ResourceText.GetText(5651));
+																					Messages.Show(this, ResourceText.GetText(5651));
 																					return;
 																				}
 																				else
 																				{
-																					if (this.adc.SelectedNode.Equals(this.aco))
+																					if (this.tree.SelectedNode.Equals(this.recipeSection))
 																					{
 																						RecipeEntry recipe = new RecipeEntry();
-																						if (recipe != null && this.zg.GetCommand().Add(recipe))
+																						if (recipe != null && this.handler.GetCommand().Add(recipe))
 																						{
-																							TreeNode recipeNode = this.aed(recipe);
-																							this.adc.SelectedNode.Nodes.Add(recipeNode);
-																							this.adc.SelectedNode.Expand();
-																							this.adc.SelectedNode = recipeNode;
+																							TreeNode recipeNode = this.CreateNode(recipe);
+																							this.tree.SelectedNode.Nodes.Add(recipeNode);
+																							this.tree.SelectedNode.Expand();
+																							this.tree.SelectedNode = recipeNode;
 																							return;
 																						}
-																						nr.dtd(this, ResourceText.GetText(5651));
+																						Messages.Show(this, ResourceText.GetText(5651));
 																						return;
 																					}
 																					else
 																					{
-																						if (this.adc.SelectedNode.Equals(this.acs))
+																						if (this.tree.SelectedNode.Equals(this.priceRangeSection))
 																						{
 																							// The new range starts at the model's current value
 																							// and spans 10 above it; a value of 25 gives a range
 																							// from 25 to 35.
-																							PriceRangeList priceRange = new PriceRangeList((decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin(), (decimal)this.zg.GetCommand().GetProductContext().GetBand().GetMin() + 10.0m);
-																							if (priceRange != null && this.zg.GetCommand().Add(priceRange))
+																							PriceRangeList priceRange = new PriceRangeList((decimal)this.handler.GetCommand().GetProductContext().GetBand().GetMin(), (decimal)this.handler.GetCommand().GetProductContext().GetBand().GetMin() + 10.0m);
+																							if (priceRange != null && this.handler.GetCommand().Add(priceRange))
 																							{
-																								TreeNode priceRangeNode = this.aed(priceRange);
-																								this.adc.SelectedNode.Nodes.Add(priceRangeNode);
-																								this.adc.SelectedNode.Expand();
-																								this.adc.SelectedNode = priceRangeNode;
+																								TreeNode priceRangeNode = this.CreateNode(priceRange);
+																								this.tree.SelectedNode.Nodes.Add(priceRangeNode);
+																								this.tree.SelectedNode.Expand();
+																								this.tree.SelectedNode = priceRangeNode;
 																								return;
 																							}
-																							nr.dtd(this, ResourceText.GetText(5651));
+																							Messages.Show(this, ResourceText.GetText(5651));
 																						}
 																					}
 																				}
@@ -518,47 +518,45 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void AddCall_Click(object sender, EventArgs e)
 	{
-		ToolStripMenuItem item = null;
 		// Parent is read without a null check, so this handler assumes the selected node is never
 		// a root node.
-		if (this.adc.SelectedNode.Parent.Equals(this.abh))
+		if (this.tree.SelectedNode.Parent.Equals(this.callAndIoSection))
 		{
-			ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
-			item = menuItem;
+			ToolStripMenuItem item = sender as ToolStripMenuItem;
 			if (item != null)
 			{
 				BFDX.DP015P2.BaseClass.Datas.CallTypes callType;
-				if (item.Equals(this.adj))
+				if (item.Equals(this.groupCallItem))
 				{
 					callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.Group;
 				}
 				else
 				{
-					if (item.Equals(this.adk))
+					if (item.Equals(this.privateCallItem))
 					{
 						callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.Private;
 					}
 					else
 					{
-						if (item.Equals(this.adl))
+						if (item.Equals(this.allCallItem))
 						{
 							callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.All;
 						}
 						else
 						{
-							if (item.Equals(this.adm))
+							if (item.Equals(this.dispatchCallItem))
 							{
 								callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.Dispatch;
 							}
 							else
 							{
-								if (item.Equals(this.adx))
+								if (item.Equals(this.repeaterCallItem))
 								{
 									callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.Repeater;
 								}
 								else
 								{
-									if (item.Equals(this.adn))
+									if (item.Equals(this.pcCallItem))
 									{
 										callType = BFDX.DP015P2.BaseClass.Datas.CallTypes.PC;
 									}
@@ -573,7 +571,7 @@ public sealed partial class SignalTreeForm : Form
 				}
 				// The call is added only when the selected node is this one call section. The
 				// earlier parent check alone does not add anything.
-				if (this.adc.SelectedNode.Equals(this.abj))
+				if (this.tree.SelectedNode.Equals(this.callSection))
 				{
 					this.AddCall(callType);
 				}
@@ -587,7 +585,7 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void AddCall(BFDX.DP015P2.BaseClass.Datas.CallTypes callType)
 	{
-		if (this.zg.GetCommand().GetCallDefinitions().HasRoom())
+		if (this.handler.GetCommand().GetCallDefinitions().HasRoom())
 		{
 			CallDefinition call = null;
 			// Only the listed call types reach the factory. Any other value leaves the call null,
@@ -600,18 +598,18 @@ public sealed partial class SignalTreeForm : Form
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.Dispatch:
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.Repeater:
 			case BFDX.DP015P2.BaseClass.Datas.CallTypes.PC:
-				call = this.zg.GetCommand().GetCallDefinitions().Create(callType, false);
+				call = this.handler.GetCommand().GetCallDefinitions().Create(callType, false);
 				break;
 			}
-			if (call != null && this.zg.GetCommand().GetCallDefinitions().Add(call))
+			if (call != null && this.handler.GetCommand().GetCallDefinitions().Add(call))
 			{
-				TreeNode callNode = this.aed(call);
-				this.adc.SelectedNode.Nodes.Add(callNode);
-				this.adc.SelectedNode.Expand();
-				this.adc.SelectedNode = callNode;
+				TreeNode callNode = this.CreateNode(call);
+				this.tree.SelectedNode.Nodes.Add(callNode);
+				this.tree.SelectedNode.Expand();
+				this.tree.SelectedNode = callNode;
 				return;
 			}
-			nr.dtd(this, ResourceText.GetText(5651));
+			Messages.Show(this, ResourceText.GetText(5651));
 		}
 	}
 
@@ -621,34 +619,32 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void AddSignalSetting_Click(object sender, EventArgs e)
 	{
-		ToolStripMenuItem item = null;
-		ToolStripMenuItem menuItem = sender as ToolStripMenuItem;
-		item = menuItem;
-		if (item != null && this.adc.SelectedNode.Parent != null && this.adc.SelectedNode.Parent.Equals(this.abl))
+		ToolStripMenuItem item = sender as ToolStripMenuItem;
+		if (item != null && this.tree.SelectedNode.Parent != null && this.tree.SelectedNode.Parent.Equals(this.signalSection))
 		{
-			TreeNode signalNode = this.adc.SelectedNode;
-			SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
+			TreeNode signalNode = this.tree.SelectedNode;
+			SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings()[signalNode.Text];
 			if (signal != null)
 			{
 				SignalSetting setting = signal.GetHolder().GetSetting();
-				if (item.Equals(this.adz))
+				if (item.Equals(this.analogItem))
 				{
 					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog);
 					// Uses the same precedence as the digital branch below: 4, then 3, then 2, and
 					// no change when none holds.
-					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
+					if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
 						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
+						if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
 							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
+							if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
 								setting.SetPowerLevel(2);
 							}
@@ -658,19 +654,19 @@ public sealed partial class SignalTreeForm : Form
 				else
 				{
 					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
-					if (this.aed().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
+					if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsFourPowerLevels())
 					{
 						setting.SetPowerLevel(4);
 					}
 					else
 					{
-						if (this.aed().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
+						if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsThreePowerLevels())
 						{
 							setting.SetPowerLevel(3);
 						}
 						else
 						{
-							if (this.aed().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
+							if (this.GetHandler().GetCallOptions().GetFeatureFlags().SupportsTwoPowerLevels())
 							{
 								setting.SetPowerLevel(2);
 							}
@@ -679,16 +675,16 @@ public sealed partial class SignalTreeForm : Form
 				}
 				if (setting != null && signal.GetHolder().SetSetting(setting))
 				{
-					TreeNode settingNode = this.aed(setting);
+					TreeNode settingNode = this.CreateNode(setting);
 					signalNode.Nodes.Add(settingNode);
 					signalNode.Expand();
-					this.adc.SelectedNode = settingNode;
+					this.tree.SelectedNode = settingNode;
 					return;
 				}
-				nr.dtd(this, ResourceText.GetText(5652));
+				Messages.Show(this, ResourceText.GetText(5652));
 				return;
 			}
-			nr.dtd(this, ResourceText.GetText(5651));
+			Messages.Show(this, ResourceText.GetText(5651));
 		}
 	}
 
@@ -698,48 +694,48 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void Paste_Click(object sender, EventArgs e)
 	{
-		if (AppConstants.ctd().hhm() is SignalDescriptor)
+		if (AppConstants.GetClipboard().GetData() is SignalDescriptor)
 		{
-			SignalDescriptor signal = (AppConstants.ctd().hhm() as SignalDescriptor).Clone() as SignalDescriptor;
+			SignalDescriptor signal = (AppConstants.GetClipboard().GetData() as SignalDescriptor).Clone() as SignalDescriptor;
 			// The signal is added to the model first, and its tree node is built only after the
 			// model accepts it, keeping tree and model in step.
-			if (AppConstants.ctd().elq() == ClipboardOperation.Copy && this.zg.GetCommand().GetSignalSettings().Add(signal))
+			if (AppConstants.GetClipboard().GetOperation() == ClipboardOperation.Copy && this.handler.GetCommand().GetSignalSettings().Add(signal))
 			{
 				TreeNode signalNode = new TreeNode(signal.Name);
 				signalNode.ImageIndex = 9;
 				signalNode.SelectedImageIndex = 9;
-				this.abl.Nodes.Add(signalNode);
+				this.signalSection.Nodes.Add(signalNode);
 				// Called with the fresh node to fill in its children from the pasted signal before
 				// it is selected and expanded.
-				this.aed(signalNode);
-				this.adc.SelectedNode = signalNode;
-				this.adc.SelectedNode.Expand();
+				this.AddSettingNodes(signalNode);
+				this.tree.SelectedNode = signalNode;
+				this.tree.SelectedNode.Expand();
 				return;
 			}
 		}
 		else
 		{
-			if (AppConstants.ctd().hhm() is SignalSetting)
+			if (AppConstants.GetClipboard().GetData() is SignalSetting)
 			{
 				// A pasted setting goes to the signal named by the selected node's text; if that
 				// text matches no signal, the paste is ignored.
-				TreeNode signalNode = this.adc.SelectedNode;
-				SignalDescriptor signal = this.zg.GetCommand().GetSignalSettings()[signalNode.Text];
+				TreeNode signalNode = this.tree.SelectedNode;
+				SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings()[signalNode.Text];
 				if (signal != null)
 				{
-					SignalSetting setting = AppConstants.ctd().hhm() as SignalSetting;
+					SignalSetting setting = AppConstants.GetClipboard().GetData() as SignalSetting;
 					if (setting != null)
 					{
 						// A clipboard object that is not a setting leaves this null, and it is
 						// passed on without a further check.
 						setting = (setting.Clone() as SignalSetting);
 					}
-					if (AppConstants.ctd().elq() == ClipboardOperation.Copy && signal.GetHolder().SetSetting(setting))
+					if (AppConstants.GetClipboard().GetOperation() == ClipboardOperation.Copy && signal.GetHolder().SetSetting(setting))
 					{
-						TreeNode settingNode = this.aed(setting);
+						TreeNode settingNode = this.CreateNode(setting);
 						signalNode.Nodes.Add(settingNode);
 						signalNode.Expand();
-						this.adc.SelectedNode = settingNode;
+						this.tree.SelectedNode = settingNode;
 						return;
 					}
 				}
@@ -753,18 +749,18 @@ public sealed partial class SignalTreeForm : Form
 	/// </summary>
 	private void Copy_Click(object sender, EventArgs e)
 	{
-		if (this.adc.SelectedNode != null && this.adc.SelectedNode.Parent != null)
+		if (this.tree.SelectedNode != null && this.tree.SelectedNode.Parent != null)
 		{
-			if (this.adc.SelectedNode.Parent.Equals(this.abl))
+			if (this.tree.SelectedNode.Parent.Equals(this.signalSection))
 			{
 				// A clone is stored, so editing the source after copying does not change what is
 				// pasted. An indexer that returns null for an unknown text would throw here.
-				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.GetCommand().GetSignalSettings()[this.adc.SelectedNode.Text].Clone());
+				AppConstants.GetClipboard().SetData(ClipboardOperation.Copy, this.handler.GetCommand().GetSignalSettings()[this.tree.SelectedNode.Text].Clone());
 				return;
 			}
-			if (this.adc.SelectedNode.Parent.Parent != null && this.adc.SelectedNode.Parent.Parent.Equals(this.abl))
+			if (this.tree.SelectedNode.Parent.Parent != null && this.tree.SelectedNode.Parent.Parent.Equals(this.signalSection))
 			{
-				AppConstants.ctd().elq(ClipboardOperation.Copy, this.zg.GetCommand().GetSignalSettings()[this.adc.SelectedNode.Parent.Text].GetHolder().dtj(this.adc.SelectedNode.Text).Clone());
+				AppConstants.GetClipboard().SetData(ClipboardOperation.Copy, this.handler.GetCommand().GetSignalSettings()[this.tree.SelectedNode.Parent.Text].GetHolder().FindSetting(this.tree.SelectedNode.Text).Clone());
 				return;
 			}
 		}

@@ -52,7 +52,7 @@ public class EditorTests
 
     private static void Click(SignalTreeForm form, string item, string node)
     {
-        Field<TreeView>(form, "adc").SelectedNode = Field<TreeNode>(form, node);
+        Field<TreeView>(form, "tree").SelectedNode = Field<TreeNode>(form, node);
         Field<ToolStripMenuItem>(form, item).PerformClick();
     }
 
@@ -62,31 +62,31 @@ public class EditorTests
         Command command;
         using (SignalTreeForm form = Open(out command))
         {
-            TreeView tree = Field<TreeView>(form, "adc");
-            TreeNode limits = Field<TreeNode>(form, "abq");
+            TreeView tree = Field<TreeView>(form, "tree");
+            TreeNode limits = Field<TreeNode>(form, "limitSection");
             // The tree opens on the configuration's defaults.
             Assert.Equal(command.GetLimitEntries().GetItem(0).Name, limits.Nodes[0].Text);
             for (int i = 1; i < 4; i++)
             {
-                Click(form, "addItem", "abq");
+                Click(form, "addItem", "limitSection");
             }
             Assert.Equal(4, limits.Nodes.Count);
             Assert.Equal(command.GetLimitEntries().GetItem(3).Name, tree.SelectedNode.Text);
             // The camera holds four limit entries: a fifth is refused with 5651 and shows no node.
-            Assert.Equal(new[] { "#5651" }, Messages(() => Click(form, "addItem", "abq")));
+            Assert.Equal(new[] { "#5651" }, Messages(() => Click(form, "addItem", "limitSection")));
             Assert.Equal(4, command.GetLimitEntries().GetCount());
             Assert.Equal(4, limits.Nodes.Count);
 
-            Click(form, "addItem", "aco");
+            Click(form, "addItem", "recipeSection");
             Assert.Equal(command.GetRecipes()[0].GetName(), tree.SelectedNode.Text);
-            Click(form, "addItem", "abz");
+            Click(form, "addItem", "recordSection");
             Assert.Equal(2, command.GetSortableRecords().GetCount());
-            Assert.Same(Field<TreeNode>(form, "abz"), tree.SelectedNode.Parent);
+            Assert.Same(Field<TreeNode>(form, "recordSection"), tree.SelectedNode.Parent);
 
             // A new signal comes with one digital setting.
-            Click(form, "addItem", "abl");
+            Click(form, "addItem", "signalSection");
             SignalDescriptor signal = command.GetSignalSettings()[tree.SelectedNode.Text];
-            SignalSetting setting = signal.GetHolder().dtj(tree.SelectedNode.Nodes[0].Text);
+            SignalSetting setting = signal.GetHolder().FindSetting(tree.SelectedNode.Nodes[0].Text);
             Assert.Equal(SignalTypes.Digital, setting.GetSignalType());
         }
     }
@@ -97,26 +97,26 @@ public class EditorTests
         Command command;
         using (SignalTreeForm form = Open(out command))
         {
-            TreeView tree = Field<TreeView>(form, "adc");
-            Click(form, "adk", "abj");
+            TreeView tree = Field<TreeView>(form, "tree");
+            Click(form, "privateCallItem", "callSection");
             CallDefinition call = command.GetCallDefinitions().GetItem(1);
             Assert.Equal(CallTypes.Private, call.GetCallType());
             Assert.Equal(call.Name, tree.SelectedNode.Text);
             // Only the call section takes a call, though its sibling shares its parent.
-            Click(form, "adl", "abk");
+            Click(form, "allCallItem", "ioSection");
             Assert.Equal(2, command.GetCallDefinitions().GetCount());
 
             // Settings go to the signal selected; the camera's flags allow three power levels.
-            TreeNode signalNode = Field<TreeNode>(form, "abl").Nodes[0];
+            TreeNode signalNode = Field<TreeNode>(form, "signalSection").Nodes[0];
             SignalDescriptor signal = command.GetSignalSettings()[signalNode.Text];
             tree.SelectedNode = signalNode;
-            Field<ToolStripMenuItem>(form, "adz").PerformClick();
-            SignalSetting analog = signal.GetHolder().dtj(tree.SelectedNode.Text);
+            Field<ToolStripMenuItem>(form, "analogItem").PerformClick();
+            SignalSetting analog = signal.GetHolder().FindSetting(tree.SelectedNode.Text);
             Assert.Equal(SignalTypes.Analog, analog.GetSignalType());
             Assert.Equal(3, analog.GetPowerLevel());
             tree.SelectedNode = signalNode;
             Field<ToolStripMenuItem>(form, "addItem").PerformClick();
-            SignalSetting added = signal.GetHolder().dtj(tree.SelectedNode.Text);
+            SignalSetting added = signal.GetHolder().FindSetting(tree.SelectedNode.Text);
             Assert.Equal(SignalTypes.Digital, added.GetSignalType());
             Assert.Equal(command.GetIoEntries().GetItem(0).ID, added.GetIoEntryId());
             Assert.Equal(command.GetCallDefinitions().GetItem(0).ID, added.GetCallDefinitionId());
@@ -131,12 +131,12 @@ public class EditorTests
         Command command;
         using (SignalTreeForm form = Open(out command))
         {
-            TreeView tree = Field<TreeView>(form, "adc");
-            TreeNode signals = Field<TreeNode>(form, "abl");
+            TreeView tree = Field<TreeView>(form, "tree");
+            TreeNode signals = Field<TreeNode>(form, "signalSection");
             SignalDescriptor original = command.GetSignalSettings()[signals.Nodes[0].Text];
             tree.SelectedNode = signals.Nodes[0];
             Field<ToolStripMenuItem>(form, "copyItem").PerformClick();
-            Assert.NotSame(original, AppConstants.ctd().hhm());
+            Assert.NotSame(original, AppConstants.GetClipboard().GetData());
             Field<ToolStripMenuItem>(form, "pasteItem").PerformClick();
             Assert.Equal(2, signals.Nodes.Count);
             SignalDescriptor pasted = command.GetSignalSettings()[tree.SelectedNode.Text];
@@ -160,7 +160,7 @@ public class EditorTests
         using (SignalTreeForm form = Open(out command))
         {
             // A new list starts at the band's lower limit and spans 10; selecting it opens it.
-            Click(form, "addItem", "acs");
+            Click(form, "addItem", "priceRangeSection");
             PriceRangeList list = command.GetPriceRanges()[0];
             RangeEditorControl editor = Field<RangeEditorControl>(form, "rangeEditor");
             Assert.True(editor.Visible);
@@ -173,11 +173,11 @@ public class EditorTests
             Button add = Field<Button>(editor, "buttonAdd");
             Button remove = Field<Button>(editor, "buttonRemove");
             add.PerformClick();
-            Assert.Equal(2, list.ccr());
+            Assert.Equal(2, list.GetCount());
             Assert.True(remove.Enabled);
             remove.PerformClick();
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal(1, list.ccr());
+            Assert.Equal(1, list.GetCount());
             Assert.False(remove.Enabled);
 
             // Past the band's upper limit the amount is held at 470; an amount that clamps back
@@ -189,22 +189,22 @@ public class EditorTests
             Assert.Equal(400m.ToString("C2"), grid.Rows[0].Cells[0].Value);
             Edit(grid, 0, 0, "405" + dot + "5" + dot + "9");
             Assert.Equal(405.5m.ToString("C2"), grid.Rows[0].Cells[0].Value);
-            Assert.Equal(405.5m, list[0].bdy());
+            Assert.Equal(405.5m, list[0].GetFrom());
             // A second edit of the cell compares with the text kept, not the text on entry.
             Edit(grid, 0, 0, "400");
-            Assert.Equal(400m, list[0].bdy());
+            Assert.Equal(400m, list[0].GetFrom());
 
             // A range that overlaps another is refused with 4136 and the cell reverted.
             add.PerformClick();
             Assert.Equal(new[] { "#4136" }, Messages(() => Edit(grid, 1, 1, "420")));
             Assert.Equal(410m.ToString("C2"), grid.Rows[1].Cells[1].Value);
-            Assert.Equal(470m, list[0].bdz());
+            Assert.Equal(470m, list[0].GetTo());
 
             // Leaving the editor writes its rows back to the list.
             grid.Focus();
             grid.Rows[1].Cells[0].Value = 380m.ToString("C2");
-            Field<TreeView>(form, "adc").Focus();
-            Assert.Equal(380m, list[1].bdy());
+            Field<TreeView>(form, "tree").Focus();
+            Assert.Equal(380m, list[1].GetFrom());
         }
     }
 

@@ -461,8 +461,8 @@ public class RecordReaderTests
         PriceRangeTable table = new PriceRangeTable();
         Assert.True(RecordReader.DispatchLabelCommand(0, label, table));
         PriceRangeList ranges = table.FindList(1);
-        Assert.Equal(10m, ranges[0].bdy());
-        Assert.Equal(146.52m, ranges[0].bdz());
+        Assert.Equal(10m, ranges[0].GetFrom());
+        Assert.Equal(146.52m, ranges[0].GetTo());
 
         // Tenths, and an interval of 0 falls back to 40.
         LimitEntryList limits = NewConfiguration().GetLimitEntries();
