@@ -3,7 +3,7 @@ using System.Text;
 
 /// <summary>
 /// Reads the fields of a device record. Numbers of more than one byte are little-endian and texts
-/// are ASCII: nothing in the records tells otherwise, so this is the one choice for every reader.
+/// are ASCII, for every reader.
 /// Bit i of a bit array is bit i % 8 of byte i / 8, counted from the least significant bit.
 /// </summary>
 internal static class ByteReader

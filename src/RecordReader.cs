@@ -63,7 +63,7 @@ internal static class RecordReader
             {
                 // Products without function options always get an explicit null option, so a value
                 // left over from an earlier read cannot remain.
-                info.SetFunctionOption((FunctionOption)null);
+                info.SetFunctionOption(null);
             }
             return true;
         }
@@ -133,7 +133,7 @@ internal static class RecordReader
     /// Each later setup version decodes a superset of the earlier layout, so the same target can be
     /// filled by any of them.
     /// </summary>
-    public static bool DispatchTimerCommand(byte version, byte[] data, ProfileTable target)
+    public static bool DispatchSetupCommand(byte version, byte[] data, ProfileTable target)
     {
         switch (version)
         {
@@ -144,12 +144,12 @@ internal static class RecordReader
         }
     }
 
-    public static bool DispatchTimerAltCommand(byte version, byte[] data, ProfileTable target)
+    public static bool DispatchPointCommand(byte version, byte[] data, ProfileTable target)
     {
         return version == 0 && ReadPointRecord(data, target);
     }
 
-    public static bool DispatchTimerBetaCommand(byte version, byte[] data, ProfileTable target)
+    public static bool DispatchUnitCommand(byte version, byte[] data, ProfileTable target)
     {
         switch (version)
         {
@@ -198,23 +198,23 @@ internal static class RecordReader
     /// <summary>
     /// Version 3 has no channel decoder and returns false after the version has been logged.
     /// </summary>
-    public static bool DispatchSignalListAltCommand(byte version, byte[] data, SignalSettingList target)
+    public static bool DispatchSignalValueCommand(byte version, byte[] data, SignalSettingList target)
     {
         DebugLog.Write(string.Format(ResourceStrings.Get(2841310), version));
         switch (version)
         {
             case 0: return ReadSignalValue(data, target);
-            case 1: return ReadSignalValueExtended(data, target);
-            case 2: return ReadSignalValueLegacy(data, target);
+            case 1: return ReadSignalValueRev1(data, target);
+            case 2: return ReadSignalValueRev2(data, target);
             // Versions 4-10 all share the two-byte id header read by ReadSignalHeader; versions 0
             // and 1 use a one-byte id.
-            case 4: return ReadSignalRecordType1(data, target);
-            case 5: return ReadSignalRecordType2(data, target);
-            case 6: return ReadSignalRecordType3(data, target);
-            case 7: return ReadSignalRecordType4(data, target);
-            case 8: return ReadSignalRecordType5(data, target);
-            case 9: return ReadSignalRecordType6(data, target);
-            case 10: return ReadSignalRecordType7(data, target);
+            case 4: return ReadSignalValueRev4(data, target);
+            case 5: return ReadSignalValueRev5(data, target);
+            case 6: return ReadSignalValueRev6(data, target);
+            case 7: return ReadSignalValueRev7(data, target);
+            case 8: return ReadSignalValueRev8(data, target);
+            case 9: return ReadSignalValueRev9(data, target);
+            case 10: return ReadSignalValueRev10(data, target);
             default: return false;
         }
     }
@@ -675,7 +675,7 @@ internal static class RecordReader
             // Entry i starts at 4i: a two-byte call id, then the call type byte and the message id
             // byte.
             table.GetOneTouchCalls()[i].SetTargetId((int)ByteReader.ReadUInt16(data, i * 4));
-            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)(int)data[i * 4 + 2]);
+            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)data[i * 4 + 2]);
             table.GetOneTouchCalls()[i].SetMessageId((int)data[i * 4 + 3]);
         }
     }
@@ -689,9 +689,9 @@ internal static class RecordReader
         {
             // Entry i starts at 6i: the mode byte, one byte not read, a two-byte call id at 6i +
             // 2, then the call type and message id.
-            table.GetOneTouchCalls()[i].SetMode((CallModes)(int)data[i * 6]);
+            table.GetOneTouchCalls()[i].SetMode((CallModes)data[i * 6]);
             table.GetOneTouchCalls()[i].SetTargetId((int)ByteReader.ReadUInt16(data, i * 6 + 2));
-            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)(int)data[i * 6 + 4]);
+            table.GetOneTouchCalls()[i].SetCallType((OneTouchCallTypes)data[i * 6 + 4]);
             table.GetOneTouchCalls()[i].SetMessageId((int)data[i * 6 + 5]);
         }
         // Six 6-byte entries end at 35, so the hang time sits at 36 and the top key pair at 37-38.
@@ -1006,7 +1006,7 @@ internal static class RecordReader
             call.Name = ByteReader.ReadString(data, 1, 32);
             call.GetCallId().SetValue((int)ByteReader.ReadUInt16(data, 34));
             call.SetRingStyle((int)data[36]);
-            call.SetCallType((CallTypes)(int)data[37]);
+            call.SetCallType((CallTypes)data[37]);
             call.SetCallAlert((int)data[38]);
             return true;
         }
@@ -1015,7 +1015,7 @@ internal static class RecordReader
         // The digital number is three bytes at 34-36, which is why the analog-only ring style at
         // 36 is not read here.
         call.GetCallId().SetValue(ByteReader.ReadUInt(data, 34, 3));
-        call.SetCallType((CallTypes)(int)data[37]);
+        call.SetCallType((CallTypes)data[37]);
         call.SetCallAlert((int)data[38]);
         return true;
     }
@@ -1194,7 +1194,7 @@ internal static class RecordReader
         SignalSetting setting = new SignalSetting();
         int id = data[0];
         // Only the value 1 is taken as that type; every other byte value is mapped to 0.
-        setting.SetSignalType((SignalTypes)(data[1] == 1 ? 1 : 0));
+        setting.SetSignalType(data[1] == 1 ? SignalTypes.Analog : SignalTypes.Digital);
         ReadFrequencies(data, setting, 2);
         if (setting.GetSignalType() == SignalTypes.Analog)
         {
@@ -1220,18 +1220,18 @@ internal static class RecordReader
     /// Version 1 keeps the type byte as read, and any value other than analog or 0 is treated as
     /// mixed and reads both the digital part and the analog part.
     /// </summary>
-    public static bool ReadSignalValueExtended(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev1(byte[] data, SignalSettingList list)
     {
         SignalSetting setting = new SignalSetting();
         int id = data[0];
-        setting.SetSignalType((SignalTypes)(int)data[1]);
+        setting.SetSignalType((SignalTypes)data[1]);
         ReadFrequencies(data, setting, 2);
         if (setting.GetSignalType() == SignalTypes.Analog)
         {
             ReadAnalogFlags(data, setting, 18, true);
             ReadAnalogTones(data, setting, 19);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadLegacyDigital(data, setting);
         }
@@ -1250,7 +1250,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalValueLegacy(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev2(byte[] data, SignalSettingList list)
     {
         int id;
         // Versions 2 and up share a two-byte id at 0, the type at 2 and frequencies and power at
@@ -1263,7 +1263,7 @@ internal static class RecordReader
             ReadAnalogOptions(data, setting, 23);
             ReadAnalogTail(data, setting, 30, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
@@ -1292,7 +1292,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType1(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev4(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1303,7 +1303,7 @@ internal static class RecordReader
             ReadAnalogOptions(data, setting, 20);
             ReadAnalogTail(data, setting, 27, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)data[15]);
@@ -1328,7 +1328,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType2(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev5(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1337,7 +1337,7 @@ internal static class RecordReader
             // Version 5 has no decode option block; the analog part begins directly at 20.
             ReadAnalogTail(data, setting, 20, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)data[15]);
@@ -1363,7 +1363,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType3(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev6(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1374,7 +1374,7 @@ internal static class RecordReader
             ReadAnalogOptions(data, setting, 21);
             ReadAnalogTail(data, setting, 28, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
@@ -1400,11 +1400,11 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType4(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev7(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
-        ReadType4Body(data, setting);
+        ReadRev7Body(data, setting);
 
         // Versions 7 and 8 share the body and differ only in how the flag bytes at 29-30 are
         // split.
@@ -1417,11 +1417,11 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType5(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev8(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
-        ReadType4Body(data, setting);
+        ReadRev7Body(data, setting);
 
         BitArray bits = ByteReader.ToBitArray(data, 29, 2);
         setting.SetScanEnabled(bits[0]);
@@ -1439,7 +1439,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType6(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev9(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1448,7 +1448,7 @@ internal static class RecordReader
             ReadAnalogOptions(data, setting, 23);
             ReadAnalogTail(data, setting, 30, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
@@ -1484,7 +1484,7 @@ internal static class RecordReader
         return true;
     }
 
-    public static bool ReadSignalRecordType7(byte[] data, SignalSettingList list)
+    public static bool ReadSignalValueRev10(byte[] data, SignalSettingList list)
     {
         int id;
         SignalSetting setting = ReadSignalHeader(data, out id);
@@ -1493,7 +1493,7 @@ internal static class RecordReader
             ReadAnalogOptions(data, setting, 24);
             ReadAnalogTail(data, setting, 31, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             // Version 10 inserts an SMS mode byte at 15, which shifts every later field one byte
@@ -1531,15 +1531,15 @@ internal static class RecordReader
     }
 
     /// <summary>
-    ///     Type4・Type5 共通のアナログ／デジタル部を読み取ります。
+    ///     Rev7・Rev8 共通のアナログ／デジタル部を読み取ります。
     /// </summary>
-    private static void ReadType4Body(byte[] data, SignalSetting setting)
+    private static void ReadRev7Body(byte[] data, SignalSetting setting)
     {
         if (setting.GetSignalType() == SignalTypes.Analog)
         {
             ReadAnalogTail(data, setting, 21, true);
         }
-        else if ((int)setting.GetSignalType() == 0)
+        else if (setting.GetSignalType() == SignalTypes.Digital)
         {
             ReadDigitalCore(data, setting);
             setting.SetIoEntryId((int)ByteReader.ReadUInt16(data, 15));
@@ -1561,7 +1561,7 @@ internal static class RecordReader
         SignalSetting setting = new SignalSetting();
         id = ByteReader.ReadUInt16(data, 0);
         setting.ID = id;
-        setting.SetSignalType((SignalTypes)(int)data[2]);
+        setting.SetSignalType((SignalTypes)data[2]);
         ReadFrequencies(data, setting, 3);
         return setting;
     }

@@ -230,7 +230,7 @@ public class RecordReaderTests
         setup[11] = 0x93;
         setup[12] = 0x02;
         Text(setup, 13, "Menu");
-        Assert.True(RecordReader.DispatchTimerCommand(2, setup, table));
+        Assert.True(RecordReader.DispatchSetupCommand(2, setup, table));
         Assert.True(table.GetVoicePromptEnabled());
         Assert.Equal(7, table.GetBeepVolume());
         Assert.Equal(3, table.GetScreenSaver());
@@ -245,8 +245,8 @@ public class RecordReaderTests
         Text(point, 16, "Device");
         point[49] = 5;
         // The same id read twice is one entry.
-        Assert.True(RecordReader.DispatchTimerAltCommand(0, point, table));
-        Assert.True(RecordReader.DispatchTimerAltCommand(0, point, table));
+        Assert.True(RecordReader.DispatchPointCommand(0, point, table));
+        Assert.True(RecordReader.DispatchPointCommand(0, point, table));
         DeviceEntry device = table.FindDeviceEntry(2);
         Assert.Same(device, table.GetDeviceEntry(0));
         Assert.Null(table.GetDeviceEntry(1));
@@ -261,13 +261,13 @@ public class RecordReaderTests
         Put(unit, 3, 0x0105, 2);
         unit[6] = 255;
         Text(unit, 8, "Profile");
-        Assert.True(RecordReader.DispatchTimerBetaCommand(1, unit, table));
+        Assert.True(RecordReader.DispatchUnitCommand(1, unit, table));
         Profile profile = table.FindProfile(1);
         Assert.Equal(2, profile.GetWeight());
         Assert.Equal(0x0105, profile.GetGroup());
         Assert.Equal(15, profile.GetMinRetries());
         Assert.Equal("Profile", profile.Name);
-        Assert.False(RecordReader.DispatchTimerBetaCommand(2, unit, table));
+        Assert.False(RecordReader.DispatchUnitCommand(2, unit, table));
     }
 
     [Fact]
@@ -370,7 +370,7 @@ public class RecordReaderTests
         channel[32] = 9;
         channel[42] = 4;
         Text(channel, 44, "Ch");
-        Assert.True(RecordReader.DispatchSignalListAltCommand(2, channel, signals));
+        Assert.True(RecordReader.DispatchSignalValueCommand(2, channel, signals));
         SignalSetting setting = signals.FindSignal(0x0101);
         Assert.Equal(146.52m, setting.GetRxFrequency());
         Assert.Equal(2, setting.GetPowerLevel());
@@ -381,7 +381,7 @@ public class RecordReaderTests
         Assert.Equal("Ch", setting.Name);
         Assert.Equal(3, setting.GetSlotNumber());
         Assert.Equal(0, setting.GetRxTone());
-        Assert.False(RecordReader.DispatchSignalListAltCommand(3, channel, signals));
+        Assert.False(RecordReader.DispatchSignalValueCommand(3, channel, signals));
     }
 
     [Fact]
