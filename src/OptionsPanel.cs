@@ -5,7 +5,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
     /// label. It must run once before the panel is shown. Every field it assigns is created here,
     /// so calling it again would replace all the controls and lose their current values.
     /// </summary>
-    private void euw() {
+    private void InitializeComponent() {
                 this.epc = new System.Windows.Forms.TableLayoutPanel();
                 this.eri = new System.Windows.Forms.CheckBox();
                 this.esz = new BFDX.Windows.Forms.ExNumericUpDown();
@@ -386,7 +386,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.epc.Size = new System.Drawing.Size(759, 1429);
                 this.epc.TabIndex = 0;
                 // Clicks on empty table area, not on a child control, go to this handler.
-                this.epc.Click += new System.EventHandler(this.euj);
+                this.epc.Click += new System.EventHandler(this.Grid_Click);
                 // 
                 // eri
                 // 
@@ -446,7 +446,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.etb.TabIndex = 100;
                 // etb and esy share one SelectedIndexChanged handler. It cannot tell which list
                 // changed except through the sender.
-                this.etb.SelectedIndexChanged += new System.EventHandler(this.eup);
+                this.etb.SelectedIndexChanged += new System.EventHandler(this.Mf1CardOrLrcMethod_SelectedIndexChanged);
                 // 
                 // eta
                 // 
@@ -532,7 +532,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.esy.Size = new System.Drawing.Size(227, 20);
                 this.esy.TabIndex = 100;
                 // This shares its handler with etb.
-                this.esy.SelectedIndexChanged += new System.EventHandler(this.eup);
+                this.esy.SelectedIndexChanged += new System.EventHandler(this.Mf1CardOrLrcMethod_SelectedIndexChanged);
                 // 
                 // eru
                 // 
@@ -716,12 +716,12 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 // SelectedIndexChanged and TextChanged both call the same handler. One selection
                 // change usually raises both events, so the handler can run twice for a single
                 // pick and must give the same result each time.
-                this.erd.SelectedIndexChanged += new System.EventHandler(this.euc);
-                this.erd.TextChanged += new System.EventHandler(this.euc);
+                this.erd.SelectedIndexChanged += new System.EventHandler(this.Board_Changed);
+                this.erd.TextChanged += new System.EventHandler(this.Board_Changed);
                 // Validating shares its handler with eqf's SelectedValueChanged. The handler has
                 // to accept both a plain EventArgs and a CancelEventArgs. Only when it runs from
                 // Validating can it cancel the focus change.
-                this.erd.Validating += new System.ComponentModel.CancelEventHandler(this.ety);
+                this.erd.Validating += new System.ComponentModel.CancelEventHandler(this.ColorBoardOrDisplayMode_Changed);
                 // 
                 // erb
                 // 
@@ -733,7 +733,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.erb.TabIndex = 6;
                 // This list reacts to SelectedValueChanged rather than SelectedIndexChanged. It is
                 // notified when the value, not only the position, changes.
-                this.erb.SelectedValueChanged += new System.EventHandler(this.eud);
+                this.erb.SelectedValueChanged += new System.EventHandler(this.Buzzer_SelectedValueChanged);
                 // 
                 // epl
                 // 
@@ -758,9 +758,9 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eqz.TabIndex = 1;
                 // Like erd, this box wires SelectedIndexChanged and TextChanged to one handler. A
                 // single change can invoke that handler twice.
-                this.eqz.SelectedIndexChanged += new System.EventHandler(this.eub);
-                this.eqz.TextChanged += new System.EventHandler(this.eub);
-                this.eqz.Validating += new System.ComponentModel.CancelEventHandler(this.ety);
+                this.eqz.SelectedIndexChanged += new System.EventHandler(this.Color_Changed);
+                this.eqz.TextChanged += new System.EventHandler(this.Color_Changed);
+                this.eqz.Validating += new System.ComponentModel.CancelEventHandler(this.ColorBoardOrDisplayMode_Changed);
                 // 
                 // eql
                 // 
@@ -780,7 +780,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eql.TabIndex = 0;
                 // The Validating handler runs when focus leaves the box. If it cancels, focus
                 // stays here until the text passes.
-                this.eql.Validating += new System.ComponentModel.CancelEventHandler(this.etx);
+                this.eql.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCardCode);
                 // 
                 // epk
                 // 
@@ -818,7 +818,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eqk.ShortcutsEnabled = false;
                 this.eqk.Size = new System.Drawing.Size(100, 21);
                 this.eqk.TabIndex = 0;
-                this.eqk.Validating += new System.ComponentModel.CancelEventHandler(this.etx);
+                this.eqk.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateCardCode);
                 // 
                 // epg
                 // 
@@ -878,7 +878,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eqf.TabIndex = 1;
                 // SelectedValueChanged here shares its handler with the Validating events of erd
                 // and eqz.
-                this.eqf.SelectedValueChanged += new System.EventHandler(this.ety);
+                this.eqf.SelectedValueChanged += new System.EventHandler(this.ColorBoardOrDisplayMode_Changed);
                 // 
                 // eqg
                 // 
@@ -1039,7 +1039,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eqr.TabIndex = 15;
                 // This Validating handler is the one also attached to Load, so it must cope both
                 // with being cancellable and with running when the panel first loads.
-                this.eqr.Validating += new System.ComponentModel.CancelEventHandler(this.etw);
+                this.eqr.Validating += new System.ComponentModel.CancelEventHandler(this.ValidateManagementCode);
                 // 
                 // epj
                 // 
@@ -1058,7 +1058,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 // Each click of the random code button runs this handler. The text boxes here
                 // accept at most 10 typed characters, but text assigned from code is not limited
                 // by MaxLength.
-                this.epj.Click += new System.EventHandler(this.eug);
+                this.epj.Click += new System.EventHandler(this.RandomCodeButton_Click);
                 // 
                 // erq
                 // 
@@ -1073,7 +1073,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.erq.UseVisualStyleBackColor = true;
                 // CheckedChanged fires both on user clicks and whenever code sets Checked. Loading
                 // stored settings will run this handler.
-                this.erq.CheckedChanged += new System.EventHandler(this.etz);
+                this.erq.CheckedChanged += new System.EventHandler(this.PurchaseAction_CheckedChanged);
                 // 
                 // eqt
                 // 
@@ -1089,7 +1089,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.eqt.Text = "RTC";
                 this.eqt.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.eqt.CheckedChanged += new System.EventHandler(this.eue);
+                this.eqt.CheckedChanged += new System.EventHandler(this.Rtc_CheckedChanged);
                 // 
                 // eqs
                 // 
@@ -1177,7 +1177,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.ery.Size = new System.Drawing.Size(200, 20);
                 this.ery.TabIndex = 82;
                 // This list starts empty here. The handler must cope with -1.
-                this.ery.SelectedIndexChanged += new System.EventHandler(this.euk);
+                this.ery.SelectedIndexChanged += new System.EventHandler(this.DisplayBottom_SelectedIndexChanged);
                 // 
                 // erz
                 // 
@@ -1227,7 +1227,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.esf.TabIndex = 89;
                 // This list also starts empty here. Its SelectedIndexChanged handler may see -1
                 // before any item is chosen.
-                this.esf.SelectedIndexChanged += new System.EventHandler(this.eul);
+                this.esf.SelectedIndexChanged += new System.EventHandler(this.BaudRate_SelectedIndexChanged);
                 // 
                 // esg
                 // 
@@ -1289,7 +1289,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.esl.Text = "현금보충";
                 this.esl.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.esl.CheckedChanged += new System.EventHandler(this.eua);
+                this.esl.CheckedChanged += new System.EventHandler(this.CashRefill_CheckedChanged);
                 // 
                 // esm
                 // 
@@ -1339,7 +1339,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.esr.Size = new System.Drawing.Size(100, 20);
                 this.esr.TabIndex = 0;
                 // This list starts empty here. The handler must cope with -1.
-                this.esr.SelectedIndexChanged += new System.EventHandler(this.eun);
+                this.esr.SelectedIndexChanged += new System.EventHandler(this.DisplayTop_SelectedIndexChanged);
                 // 
                 // ess
                 // 
@@ -1363,7 +1363,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.esu.Text = "KeepAlive";
                 this.esu.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.esu.CheckedChanged += new System.EventHandler(this.euo);
+                this.esu.CheckedChanged += new System.EventHandler(this.KeepAlive_CheckedChanged);
                 // 
                 // ern
                 // 
@@ -1379,7 +1379,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.ern.Text = "RFID";
                 this.ern.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.ern.CheckedChanged += new System.EventHandler(this.eui);
+                this.ern.CheckedChanged += new System.EventHandler(this.Rfid_CheckedChanged);
                 // 
                 // erm
                 // 
@@ -1495,7 +1495,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.epx.Text = "MF1 발급 설정";
                 this.epx.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.epx.CheckedChanged += new System.EventHandler(this.euf);
+                this.epx.CheckedChanged += new System.EventHandler(this.Mf1Issuing_CheckedChanged);
                 // 
                 // erg
                 // 
@@ -1594,7 +1594,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 0});
                 // ValueChanged fires for typed values, for spinner steps, and for the clamping
                 // done at EndInit if the value falls outside 15..495.
-                this.eqn.ValueChanged += new System.EventHandler(this.euh);
+                this.eqn.ValueChanged += new System.EventHandler(this.LedOffDelay_ValueChanged);
                 // 
                 // eqo
                 // 
@@ -1633,7 +1633,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.ete.Text = "COIN";
                 this.ete.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.ete.CheckedChanged += new System.EventHandler(this.eur);
+                this.ete.CheckedChanged += new System.EventHandler(this.Coin_CheckedChanged);
                 // 
                 // esd
                 // 
@@ -1659,7 +1659,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.etg.Text = "코인 노즐";
                 this.etg.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.etg.CheckedChanged += new System.EventHandler(this.eut);
+                this.etg.CheckedChanged += new System.EventHandler(this.CoinNozzle_CheckedChanged);
                 // 
                 // eth
                 // 
@@ -1724,7 +1724,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.etm.Size = new System.Drawing.Size(100, 20);
                 this.etm.TabIndex = 5;
                 // This list starts empty here. The handler has to allow SelectedIndex -1.
-                this.etm.SelectedIndexChanged += new System.EventHandler(this.euu);
+                this.etm.SelectedIndexChanged += new System.EventHandler(this.HopperCount_SelectedIndexChanged);
                 // 
                 // etn
                 // 
@@ -1735,7 +1735,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.etn.Size = new System.Drawing.Size(100, 20);
                 this.etn.TabIndex = 5;
                 // This list starts empty here. The handler must cope with -1.
-                this.etn.SelectedIndexChanged += new System.EventHandler(this.euv);
+                this.etn.SelectedIndexChanged += new System.EventHandler(this.CoinNozzlePort_SelectedIndexChanged);
                 // 
                 // eto
                 // 
@@ -1770,7 +1770,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.ese.Text = "BILL-VALIDATOR";
                 this.ese.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.ese.CheckedChanged += new System.EventHandler(this.eum);
+                this.ese.CheckedChanged += new System.EventHandler(this.BillValidator_CheckedChanged);
                 // 
                 // etq
                 // 
@@ -1784,7 +1784,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.etq.Text = "프린터 사용";
                 this.etq.UseVisualStyleBackColor = true;
                 // This handler runs on any change to Checked, including changes made by code.
-                this.etq.CheckedChanged += new System.EventHandler(this.eus);
+                this.etq.CheckedChanged += new System.EventHandler(this.UsePrinter_CheckedChanged);
                 // 
                 // etf
                 // 
@@ -1817,7 +1817,7 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 this.ets.Size = new System.Drawing.Size(100, 20);
                 this.ets.TabIndex = 5;
                 // This list starts empty here. The handler must cope with -1.
-                this.ets.SelectedIndexChanged += new System.EventHandler(this.euq);
+                this.ets.SelectedIndexChanged += new System.EventHandler(this.CommunicationRetry_SelectedIndexChanged);
                 // 
                 // epd
                 // 
@@ -1877,11 +1877,11 @@ public sealed partial class OptionsPanel : System.Windows.Forms.UserControl {
                 // CancelEventArgs, which derives from EventArgs, so one handler with the
                 // EventHandler signature can serve both. That handler must not assume its argument
                 // is a CancelEventArgs, because on Load it is not.
-                this.Load += new System.EventHandler(this.etw);
+                this.Load += new System.EventHandler(this.ValidateManagementCode);
                 // Validated on the panel shares its handler with the Validating events of eql and
                 // eqk. It is reached both when either code box validates and when the whole panel
                 // validates, so it may run more than once per user action.
-                this.Validated += new System.EventHandler(this.etx);
+                this.Validated += new System.EventHandler(this.ValidateCardCode);
                 // ResumeLayout(false) followed by PerformLayout runs exactly one layout pass now
                 // that every child and every row and column style is in place.
                 this.epc.ResumeLayout(false);

@@ -136,7 +136,7 @@ public sealed partial class OptionsPanel
 
     public OptionsPanel()
     {
-        this.euw();
+        this.InitializeComponent();
     }
 
     private static bool IsValidCode(string text)
@@ -159,7 +159,7 @@ public sealed partial class OptionsPanel
     /// Load of the panel and Validating of the management code box: on Validating, keeps the
     /// focus in the box until its text is a valid code.
     /// </summary>
-    private void etw(object sender, EventArgs e)
+    private void ValidateManagementCode(object sender, EventArgs e)
     {
         CancelEventArgs validating = e as CancelEventArgs;
         if (validating != null && !IsValidCode(this.eqr.Text))
@@ -172,7 +172,7 @@ public sealed partial class OptionsPanel
     /// Validating of the two card code boxes, which keeps the focus in the box until its text is
     /// a valid code, and Validated of the panel.
     /// </summary>
-    private void etx(object sender, EventArgs e)
+    private void ValidateCardCode(object sender, EventArgs e)
     {
         CancelEventArgs validating = e as CancelEventArgs;
         if (validating != null && !IsValidCode(((TextBox)sender).Text))
@@ -184,7 +184,7 @@ public sealed partial class OptionsPanel
     /// <summary>
     /// Puts a new random code, ten digits, in the management code box.
     /// </summary>
-    private void eug(object sender, EventArgs e)
+    private void RandomCodeButton_Click(object sender, EventArgs e)
     {
         string code;
         do
@@ -200,97 +200,97 @@ public sealed partial class OptionsPanel
         this.eqr.Text = code;
     }
 
-    // The file tells nothing these handlers do beyond their wiring, so they do nothing: they
-    // take any EventArgs (ety also Validating's), and read no selected index or Checked state.
-    private void ety(object sender, EventArgs e)
+    // These handlers do nothing: they take any EventArgs (the first also the CancelEventArgs of
+    // Validating), and read no selected index or Checked state.
+    private void ColorBoardOrDisplayMode_Changed(object sender, EventArgs e)
     {
     }
 
-    private void etz(object sender, EventArgs e)
+    private void PurchaseAction_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eua(object sender, EventArgs e)
+    private void CashRefill_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eub(object sender, EventArgs e)
+    private void Color_Changed(object sender, EventArgs e)
     {
     }
 
-    private void euc(object sender, EventArgs e)
+    private void Board_Changed(object sender, EventArgs e)
     {
     }
 
-    private void eud(object sender, EventArgs e)
+    private void Buzzer_SelectedValueChanged(object sender, EventArgs e)
     {
     }
 
-    private void eue(object sender, EventArgs e)
+    private void Rtc_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void euf(object sender, EventArgs e)
+    private void Mf1Issuing_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void euh(object sender, EventArgs e)
+    private void LedOffDelay_ValueChanged(object sender, EventArgs e)
     {
     }
 
-    private void eui(object sender, EventArgs e)
+    private void Rfid_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void euj(object sender, EventArgs e)
+    private void Grid_Click(object sender, EventArgs e)
     {
     }
 
-    private void euk(object sender, EventArgs e)
+    private void DisplayBottom_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void eul(object sender, EventArgs e)
+    private void BaudRate_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void eum(object sender, EventArgs e)
+    private void BillValidator_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eun(object sender, EventArgs e)
+    private void DisplayTop_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void euo(object sender, EventArgs e)
+    private void KeepAlive_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eup(object sender, EventArgs e)
+    private void Mf1CardOrLrcMethod_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void euq(object sender, EventArgs e)
+    private void CommunicationRetry_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void eur(object sender, EventArgs e)
+    private void Coin_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eus(object sender, EventArgs e)
+    private void UsePrinter_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void eut(object sender, EventArgs e)
+    private void CoinNozzle_CheckedChanged(object sender, EventArgs e)
     {
     }
 
-    private void euu(object sender, EventArgs e)
+    private void HopperCount_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 
-    private void euv(object sender, EventArgs e)
+    private void CoinNozzlePort_SelectedIndexChanged(object sender, EventArgs e)
     {
     }
 }
