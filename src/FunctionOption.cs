@@ -41,15 +41,16 @@ public class FunctionOption
 public class CustomFunctionOption : FunctionOption
 {
     public CustomFunctionOption(byte[] code)
-        : base(OptionLists.eml.Name, OptionLists.eml.Description, code, true)
+        : base(OptionLists.CustomOption.Name, OptionLists.CustomOption.Description, code, true)
     {
     }
 }
 
 /// <summary>
 /// The function options of the models, and the lists the model selection swaps in for the
-/// terminal (emo, emm with roam built in) and the recorder (emp, emn with roam built in)
-/// configurations. Option08 is the custom option (eml).
+/// terminal (TerminalOptions, TerminalRoamOptions with roam built in) and the recorder
+/// (RecorderOptions, RecorderRoamOptions with roam built in) configurations. Option08 is the
+/// custom option (CustomOption).
 /// </summary>
 public static class OptionLists
 {
@@ -71,11 +72,11 @@ public static class OptionLists
     public static readonly FunctionOption Option16 = Create(16, null, "13");
     public static readonly FunctionOption Option17 = Create(17, null, "14");
 
-    public static readonly FunctionOption eml = Option08;
-    public static readonly FunctionOption[] emo = { Option01, Option02, Option03, Option04 };
-    public static readonly FunctionOption[] emm = { Option06, Option15, Option16, Option17 };
-    public static readonly FunctionOption[] emp = { Option01, Option02, Option07 };
-    public static readonly FunctionOption[] emn = { Option06, Option09 };
+    public static readonly FunctionOption CustomOption = Option08;
+    public static readonly FunctionOption[] TerminalOptions = { Option01, Option02, Option03, Option04 };
+    public static readonly FunctionOption[] TerminalRoamOptions = { Option06, Option15, Option16, Option17 };
+    public static readonly FunctionOption[] RecorderOptions = { Option01, Option02, Option07 };
+    public static readonly FunctionOption[] RecorderRoamOptions = { Option06, Option09 };
 
     /// <summary>
     /// An option without a text of its own shows its name.

@@ -86,7 +86,7 @@ public class Product
     /// <summary>
     /// True when the user picks the options; otherwise the option is fixed by the model code.
     /// </summary>
-    public bool gzf()
+    public bool HasSelectableOptions()
     {
         return this.selectableOptions;
     }
@@ -94,7 +94,7 @@ public class Product
     /// <summary>
     /// True when roaming is built in, so the roam option is not offered.
     /// </summary>
-    public bool bvj()
+    public bool IsRoamBuiltIn()
     {
         return this.roamBuiltIn;
     }
@@ -103,7 +103,7 @@ public class Product
     /// True when one of the model's fixed options carries broadcast. The custom option is not
     /// counted, since its code sets every flag.
     /// </summary>
-    public bool bvi()
+    public bool HasBroadcastOption()
     {
         foreach (FunctionOption option in this.functionOptions)
         {
@@ -115,12 +115,12 @@ public class Product
         return false;
     }
 
-    public ProductDescription[] gzc()
+    public ProductDescription[] GetDescriptions()
     {
         return this.descriptions;
     }
 
-    public FunctionOption[] gze()
+    public FunctionOption[] GetFunctionOptions()
     {
         return this.functionOptions;
     }

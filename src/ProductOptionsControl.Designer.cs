@@ -103,7 +103,7 @@ public sealed class ProductOptionsControl : UserControl
   {
     if (!this.GetSelectedProduct().HasFunctionOptions())
       return;
-    int index = option.Name == OptionLists.eml.Name ? this.optionComboBox.Items.Count - 1 : this.optionComboBox.Items.IndexOf((object) option);
+    int index = option.Name == OptionLists.CustomOption.Name ? this.optionComboBox.Items.Count - 1 : this.optionComboBox.Items.IndexOf(option);
     if (-1 == index)
       return;
     this.optionComboBox.SelectedIndex = index;
@@ -159,15 +159,15 @@ public sealed class ProductOptionsControl : UserControl
       return;
     }
     this.descriptionComboBox.DisplayMember = "Description";
-    this.descriptionComboBox.DataSource = (object) product.gzc();
+    this.descriptionComboBox.DataSource = product.GetDescriptions();
     if (this.descriptionComboBox.SelectedItem == null)
       this.descriptionComboBox.SelectedIndex = 0;
     if (product.HasFunctionOptions())
     {
-      this.protocolLabel.Visible = this.optionComboBox.Visible = product.gzf();
-      this.gpsCheckBox.Visible = this.recordCheckBox.Visible = this.upendCheckBox.Visible = this.workAloneCheckBox.Visible = this.broadcastCheckBox.Visible = product.gzf();
-      this.roamCheckBox.Visible = !product.bvj();
-      if (product.bvi())
+      this.protocolLabel.Visible = this.optionComboBox.Visible = product.HasSelectableOptions();
+      this.gpsCheckBox.Visible = this.recordCheckBox.Visible = this.upendCheckBox.Visible = this.workAloneCheckBox.Visible = this.broadcastCheckBox.Visible = product.HasSelectableOptions();
+      this.roamCheckBox.Visible = !product.IsRoamBuiltIn();
+      if (product.HasBroadcastOption())
         this.upendCheckBox.Text = ResourceText.GetText(4623);
       else
         this.upendCheckBox.Text = ResourceText.GetText(4616);
@@ -177,26 +177,26 @@ public sealed class ProductOptionsControl : UserControl
         this.configurationGroupBox.Visible = true;
         this.terminalRadioButton.Checked = true;
         this.broadcastCheckBox.Visible = false;
-        if (product.bvj())
-          options.AddRange((IEnumerable<FunctionOption>) OptionLists.emm);
+        if (product.IsRoamBuiltIn())
+          options.AddRange(OptionLists.TerminalRoamOptions);
         else
-          options.AddRange((IEnumerable<FunctionOption>) OptionLists.emo);
-        options.Add(OptionLists.eml);
+          options.AddRange(OptionLists.TerminalOptions);
+        options.Add(OptionLists.CustomOption);
       }
       else
       {
         this.configurationGroupBox.Visible = false;
         this.broadcastCheckBox.Visible = false;
-        options.AddRange((IEnumerable<FunctionOption>) product.gze());
+        options.AddRange(product.GetFunctionOptions());
       }
       this.optionComboBox.DisplayMember = "Description";
       this.optionComboBox.ValueMember = "Code";
       this.optionComboBox.DataSource = (object) options;
       this.optionComboBox.SelectedIndex = this.optionComboBox.Items.Count - 2;
-      if (product.HasFunctionOptions() && !product.gzf())
+      if (product.HasFunctionOptions() && !product.HasSelectableOptions())
       {
         FunctionOption option = ProfileRegistry.ResolveVariant(product.GetModelCode());
-        if (option.Name == OptionLists.eml.Name)
+        if (option.Name == OptionLists.CustomOption.Name)
         {
           this.optionComboBox.SelectedIndex = this.optionComboBox.Items.Count - 1;
           this.ApplyOption(option);
@@ -204,7 +204,7 @@ public sealed class ProductOptionsControl : UserControl
         else
           this.optionComboBox.SelectedValue = (object) option.Code;
       }
-      if (product.gzf())
+      if (product.HasSelectableOptions())
         this.Size = new Size(310, 250);
       else
         this.Size = new Size(310, 80);
@@ -230,7 +230,7 @@ public sealed class ProductOptionsControl : UserControl
       this.SetAutoCheck(false);
     }
     FunctionOption option = this.optionComboBox.SelectedItem as FunctionOption;
-    if (option.Code == OptionLists.eml.Code)
+    if (option.Code == OptionLists.CustomOption.Code)
     {
       this.BeginCustomOption();
       return;
@@ -261,7 +261,7 @@ public sealed class ProductOptionsControl : UserControl
     Product product = this.productComboBox.SelectedItem as Product;
     if (product == null)
       return;
-    this.roamCheckBox.Checked = product.bvj();
+    this.roamCheckBox.Checked = product.IsRoamBuiltIn();
   }
 
   private void SetAutoCheck(bool autoCheck)
@@ -349,22 +349,22 @@ public sealed class ProductOptionsControl : UserControl
       this.recordCheckBox.Visible = true;
       this.broadcastCheckBox.Visible = false;
       this.broadcastCheckBox.Checked = false;
-      if (this.GetSelectedProduct().bvj())
-        options.AddRange((IEnumerable<FunctionOption>) OptionLists.emm);
+      if (this.GetSelectedProduct().IsRoamBuiltIn())
+        options.AddRange(OptionLists.TerminalRoamOptions);
       else
-        options.AddRange((IEnumerable<FunctionOption>) OptionLists.emo);
+        options.AddRange(OptionLists.TerminalOptions);
     }
     else
     {
       this.recordCheckBox.Visible = false;
       this.recordCheckBox.Checked = false;
       this.broadcastCheckBox.Visible = true;
-      if (this.GetSelectedProduct().bvj())
-        options.AddRange((IEnumerable<FunctionOption>) OptionLists.emn);
+      if (this.GetSelectedProduct().IsRoamBuiltIn())
+        options.AddRange(OptionLists.RecorderRoamOptions);
       else
-        options.AddRange((IEnumerable<FunctionOption>) OptionLists.emp);
+        options.AddRange(OptionLists.RecorderOptions);
     }
-    options.Add(OptionLists.eml);
+    options.Add(OptionLists.CustomOption);
     this.optionComboBox.DataSource = (object) options;
     this.optionComboBox.SelectedIndex = this.optionComboBox.Items.Count - 2;
   }

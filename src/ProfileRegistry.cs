@@ -1169,11 +1169,10 @@ public static class ProfileRegistry
         // The first rule in this chain that holds decides the result. The last term lets any two
         // profiles with the same model code pair even when they belong to none of the groups. The
         // group tests are symmetric, so swapping first and second gives the same answer.
-        bool flag = AreInTunerGroup(first, second) || IsHubCompatible(first, second, secondIsHub, firstIsHub) || AreInSerialGroup(first, second) || AreInRootGroup(first, second) || AreInAudioVideoGroup(first, second) || AreInMouseGamepadGroup(first, second) || AreInAudioStorageGroup(first, second) || first.GetModelCode() == second.GetModelCode();
+        bool flag = AreInTunerGroup(first, second) || IsHubCompatible(first, second, secondIsHub, firstIsHub) || AreInPrinterGroup(first, second) || AreInRootGroup(first, second) || AreInModemGroup(first, second) || AreInMouseGamepadGroup(first, second) || AreInAudioVideoGroup(first, second) || first.GetModelCode() == second.GetModelCode();
         // A refused pair carries message 5668. The hub-flag mismatch above uses message 5697
         // instead.
-        CheckResult result = new CheckResult(flag, 5668);
-        return result;
+        return new CheckResult(flag, 5668);
     }
     internal static bool AreInTunerGroup(Product first, Product second)
     {
@@ -1187,7 +1186,7 @@ public static class ProfileRegistry
         // camera profiles count regardless of the flags.
         return (second.Equals(GetHubProfile()) && secondIsHub || second.Equals(GetBridgeProfile()) || second.Equals(GetCameraProfile())) && (first.Equals(GetHubProfile()) && firstIsHub || first.Equals(GetBridgeProfile()) || first.Equals(GetCameraProfile()));
     }
-    internal static bool AreInSerialGroup(Product first, Product second)
+    internal static bool AreInPrinterGroup(Product first, Product second)
     {
         // Printer and controller form one group.
         return (second.Equals(GetPrinterProfile()) || second.Equals(GetControllerProfile())) && (first.Equals(GetPrinterProfile()) || first.Equals(GetControllerProfile()));
@@ -1197,9 +1196,9 @@ public static class ProfileRegistry
         // Root, primary and secondary form one group.
         return ((second.Equals(GetRootProfile()) || second.Equals(GetPrimaryProfile())) || second.Equals(GetSecondaryProfile())) && ((first.Equals(GetRootProfile()) || first.Equals(GetPrimaryProfile())) || first.Equals(GetSecondaryProfile()));
     }
-    internal static bool AreInAudioVideoGroup(Product first, Product second)
+    internal static bool AreInModemGroup(Product first, Product second)
     {
-        // Modem, dock and sensor form one group, even though the method name says audio and video.
+        // Modem, dock and sensor form one group.
         return ((second.Equals(GetModemProfile()) || second.Equals(GetDockProfile())) || second.Equals(GetSensorProfile())) && ((first.Equals(GetModemProfile()) || first.Equals(GetDockProfile())) || first.Equals(GetSensorProfile()));
     }
     internal static bool AreInMouseGamepadGroup(Product first, Product second)
@@ -1208,9 +1207,9 @@ public static class ProfileRegistry
         // FindProfileByCode never returns them.
         return (first.Equals(GetMouseProfile()) || first.Equals(GetGamepadProfile())) && (second.Equals(GetMouseProfile()) || second.Equals(GetGamepadProfile()));
     }
-    internal static bool AreInAudioStorageGroup(Product first, Product second)
+    internal static bool AreInAudioVideoGroup(Product first, Product second)
     {
-        // Audio and video form one group, even though the method name says audio and storage.
+        // Audio and video form one group.
         return (first.Equals(GetAudioProfile()) || first.Equals(GetVideoProfile())) && (second.Equals(GetAudioProfile()) || second.Equals(GetVideoProfile()));
     }
     internal static FunctionOption ResolveVariant(string code)
@@ -1297,8 +1296,7 @@ public static class ProfileRegistry
         // Characters outside ASCII turn into '?' bytes, so two distinct non-ASCII suffixes can
         // produce the same bytes.
         byte[] bytes = System.Text.Encoding.ASCII.GetBytes(optionCode);
-        FunctionOption option = new CustomFunctionOption(bytes);
-        return option;
+        return new CustomFunctionOption(bytes);
     }
     internal static bool HasFlagBit0(string code)
     {

@@ -65,22 +65,22 @@ public class ProductOptionsControlTests
             // The model starts on the terminal list, with the custom option last and the last
             // preset chosen.
             List<FunctionOption> first = (List<FunctionOption>)options.DataSource;
-            Assert.Same(OptionLists.eml, first[first.Count - 1]);
-            Assert.Same(OptionLists.emo[OptionLists.emo.Length - 1], options.SelectedItem);
+            Assert.Same(OptionLists.CustomOption, first[first.Count - 1]);
+            Assert.Same(OptionLists.TerminalOptions[OptionLists.TerminalOptions.Length - 1], options.SelectedItem);
             Field<RadioButton>(control, "recorderRadioButton").Checked = true;
             List<FunctionOption> recorder = (List<FunctionOption>)options.DataSource;
-            Assert.Equal(OptionLists.emp.Length + 1, recorder.Count);
-            Assert.Same(OptionLists.eml, recorder[recorder.Count - 1]);
+            Assert.Equal(OptionLists.RecorderOptions.Length + 1, recorder.Count);
+            Assert.Same(OptionLists.CustomOption, recorder[recorder.Count - 1]);
             Assert.Equal(recorder.Count - 2, options.SelectedIndex);
             Field<RadioButton>(control, "terminalRadioButton").Checked = true;
             List<FunctionOption> terminal = (List<FunctionOption>)options.DataSource;
-            Assert.Same(OptionLists.emo[0], terminal[0]);
+            Assert.Same(OptionLists.TerminalOptions[0], terminal[0]);
 
             // A custom option is chosen as the custom entry, not as Option09, which shares its text.
             Field<ComboBox>(control, "productComboBox").SelectedItem = ProfileRegistry.GetHubProfile();
             Field<RadioButton>(control, "recorderRadioButton").Checked = true;
             control.SelectOption(ProfileRegistry.ResolveVariant("12345631"));
-            Assert.Same(OptionLists.eml, options.SelectedItem);
+            Assert.Same(OptionLists.CustomOption, options.SelectedItem);
         }
     }
 }

@@ -52,7 +52,7 @@ public class ProfileRegistryTests
         Assert.Equal("15", custom.Code);
         Assert.True(custom.RoamFunction && custom.GPSFunction && custom.UpendFunction);
         Assert.False(custom.RecordFunction || custom.BTFunction || custom.WorkAloneFunction);
-        Assert.Equal(OptionLists.eml.Name, custom.Name);
+        Assert.Equal(OptionLists.CustomOption.Name, custom.Name);
         Assert.Equal(ResourceText.GetText(4614), ProfileRegistry.DescribeVariant("12345601"));
         Assert.Equal(ResourceStrings.Get(2841667), ProfileRegistry.DescribeVariant("12345615"));
     }
