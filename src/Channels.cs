@@ -6,8 +6,8 @@ using System;
 /// </summary>
 internal sealed class StandardChannel : DeviceConfigurator
 {
-    public StandardChannel(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions, BaseLimits baseLimits)
-        : base(product, description, option, loadDefaults, callOptions, baseLimits)
+    public StandardChannel(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions, BaseLimits transferSettings)
+        : base(product, description, option, loadDefaults, callOptions, transferSettings)
     {
     }
 
@@ -30,8 +30,8 @@ internal sealed class StandardChannel : DeviceConfigurator
 /// </summary>
 internal sealed class LegacyChannel : DeviceConfigurator
 {
-    public LegacyChannel(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions, BaseLimits baseLimits)
-        : base(product, description, option, loadDefaults, callOptions, baseLimits)
+    public LegacyChannel(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions, BaseLimits transferSettings)
+        : base(product, description, option, loadDefaults, callOptions, transferSettings)
     {
     }
 
@@ -48,17 +48,17 @@ internal sealed class LegacyChannel : DeviceConfigurator
 /// </summary>
 internal static class VersionChecks
 {
-    public static bool azr(Version version)
+    public static bool IsVersion2OrLater(Version version)
     {
         return version != null && version >= new Version(2, 0);
     }
 
-    public static bool azs(Version version)
+    public static bool IsVersion3OrLater(Version version)
     {
         return version != null && version >= new Version(3, 0);
     }
 
-    public static bool azt(Version version)
+    public static bool IsVersion4OrLater(Version version)
     {
         return version != null && version >= new Version(4, 0);
     }

@@ -13,7 +13,7 @@ internal partial class DeviceConfigurator : HandlerFactory
     /// validator is built, because the validator's constructor reads them through the factory to
     /// size its tables.
     /// </summary>
-    public DeviceConfigurator(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions = null, BaseLimits baseLimits = null, DeviceLimits deviceLimits = null)
+    public DeviceConfigurator(Product product, ProductDescription description, FunctionOption option, bool loadDefaults, CallOptions callOptions = null, BaseLimits transferSettings = null, DeviceLimits deviceLimits = null)
     {
         if (callOptions == null)
         {
@@ -34,13 +34,13 @@ internal partial class DeviceConfigurator : HandlerFactory
         // The validator is built after the options and limits and before the transfer settings, so
         // its constructor can only rely on GetCallOptions and GetDeviceLimits.
         this.validator = new SettingsValidator(this, product, description, option);
-        if (baseLimits == null)
+        if (transferSettings == null)
         {
             this.transferSettings = new BaseLimits();
         }
         else
         {
-            this.transferSettings = baseLimits;
+            this.transferSettings = transferSettings;
         }
         // When this is false the tables stay empty. This suits a caller that will fill them by
         // Apply or by reading a radio.
@@ -201,18 +201,18 @@ internal partial class DeviceConfigurator : HandlerFactory
         private static TableAccessorE accessorE = new TableAccessorE();
         private static TableAccessorF accessorF = new TableAccessorF();
         private static TableAccessorG accessorG = new TableAccessorG();
-        private static TableAccessorB accessorB = new TableAccessorB();
-        private static TableAccessorA accessorA = new TableAccessorA();
+        private static ExtendedKeyRules keyRules = new ExtendedKeyRules();
+        private static ReadWriteAccess access = new ReadWriteAccess();
         private static TableAccessorH accessorH = new TableAccessorH();
         private static TableAccessorI accessorI = new TableAccessorI();
 
-        protected sealed class TableAccessorA : AccessOptions
+        protected sealed class ReadWriteAccess : AccessOptions
         {
             public override bool CanRead() { return true; }
             public override bool CanWrite() { return true; }
         }
 
-        protected sealed class TableAccessorB : AccessRules
+        protected sealed class ExtendedKeyRules : AccessRules
         {
             public override bool AllowsExtendedKeys() { return true; }
             public override bool AllowsCustomKeys() { return true; }
@@ -696,7 +696,7 @@ internal partial class DeviceConfigurator : HandlerFactory
     {
         private PageSettings pageSettings;
         private StatusSettings statusSettings;
-        private LogEntry logEntry;
+        private LogEntry callDefinitions;
 
         public SettingsValidator(HandlerFactory factory, Product product, ProductDescription description, FunctionOption option)
         {
@@ -715,7 +715,7 @@ internal partial class DeviceConfigurator : HandlerFactory
             SetThirdList(new NamedList(ResourceText.GetText(4359), limits.GetListNameLength(), ListKind.Third, 64));
             SetAlarmEntries(new AlarmEntryList());
             SetProfileTable(new ProfileTable(ResourceText.GetText(1317), limits.GetDeviceEntryCount(), limits.GetProfileCount()));
-            this.logEntry = new LogEntry(ResourceText.GetText(1287), limits.GetCallDefinitionCount());
+            this.callDefinitions = new LogEntry(ResourceText.GetText(1287), limits.GetCallDefinitionCount());
             SetIoEntries(new IoEntryList(ResourceText.GetText(1289), limits.GetIoEntryCount(), limits.GetIoEntryMemberCount()));
             SetSignalSettings(new SignalSettingList(GetFactory(), ResourceText.GetText(1291), ResourceText.GetText(1292)));
             SetOptionSet(new OptionSet());
@@ -766,12 +766,12 @@ internal partial class DeviceConfigurator : HandlerFactory
 
         public override CallDefinitionList GetCallDefinitions()
         {
-            return this.logEntry;
+            return this.callDefinitions;
         }
 
         public override void SetCallDefinitions(CallDefinitionList definitions)
         {
-            this.logEntry = definitions as LogEntry;
+            this.callDefinitions = definitions as LogEntry;
         }
 
         public override Command Create(ProductDescription description, FunctionOption option)
@@ -796,11 +796,11 @@ internal partial class DeviceConfigurator : HandlerFactory
                 GetProfileTable().Add(new DeviceEntry());
                 GetProfileTable().Add(new Profile());
             }
-            if (this.logEntry != null)
+            if (this.callDefinitions != null)
             {
                 // One group call definition. The default signal setting below refers to id 0 for
                 // its call definition, group and IO entry.
-                this.logEntry.Add(this.logEntry.Create(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, false));
+                this.callDefinitions.Add(this.callDefinitions.Create(BFDX.DP015P2.BaseClass.Datas.CallTypes.Group, false));
             }
             if (GetIoEntries() != null)
             {

@@ -21,7 +21,6 @@ public abstract class HandlerFactory {
     /// </summary>
     internal static HandlerFactory Create(Product product, ProductDescription description, FunctionOption option, bool enabled, Version version) {
         if (product != null && description != null) {
-            bool useNewWriter = false;
             HandlerFactory handler = null;
             // Branches test reference equality in this order, so a product matching an earlier
             // test never reaches a later one; reordering changes which handler it gets.
@@ -32,19 +31,17 @@ public abstract class HandlerFactory {
             } else if (product == ProfileRegistry.GetRootProfile()) {
                 handler = (new StandardChannel(product, description, option, enabled, null, null));
             } else if (product == ProfileRegistry.GetSecondaryProfile()) {
-                // Firmware version decides the reader/writer pair: azs true gives the modern sink
+                // Firmware version decides the reader/writer pair: 3.0 or later gives the modern sink
                 // pair, otherwise the legacy reader with the basic writer.
-                bool isModern = VersionChecks.azs(version);
-                if (isModern) {
+                if (VersionChecks.IsVersion3OrLater(version)) {
                     handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.ModernSink(), new StandardChannel.DefaultSink()));
                 } else {
                     handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.LegacyReader(), new StandardChannel.BasicWriter()));
                 }
             } else if (product == ProfileRegistry.GetStorageProfile() || product == ProfileRegistry.GetScannerProfile()) {
-                // Storage and scanner share one azs test; on failure they fall back to
+                // Storage and scanner share one 3.0 version test; on failure they fall back to
                 // FallbackReader with BasicWriter.
-                bool isModernStorage = VersionChecks.azs(version);
-                if (isModernStorage) {
+                if (VersionChecks.IsVersion3OrLater(version)) {
                     handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.ModernReader(), new StandardChannel.DefaultSink()));
                 } else {
                     handler = (new StandardChannel(product, description, option, enabled, new StandardChannel.FallbackReader(), new StandardChannel.BasicWriter()));
@@ -64,10 +61,9 @@ public abstract class HandlerFactory {
             } else if (product == ProfileRegistry.GetBridgeProfile()) {
                 handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableSetHost(), new DeviceConfigurator.StreamWriter(), null));
             } else if (product == ProfileRegistry.GetCameraProfile()) {
-                // Camera uses azt, not azs, to choose between the C-series table and writer and
+                // Camera tests for 4.0, not 3.0, to choose between the C-series table and writer and
                 // the base table with StreamWriter.
-                useNewWriter = VersionChecks.azt(version);
-                if (useNewWriter) {
+                if (VersionChecks.IsVersion4OrLater(version)) {
                     handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableHostC(), new DeviceConfigurator.WriterC(), null));
                 } else {
                     handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableHostBase(), new DeviceConfigurator.StreamWriter(), null));
@@ -90,24 +86,21 @@ public abstract class HandlerFactory {
             } else if (product == ProfileRegistry.GetControllerProfile()) {
                 // Controller and serial share SinkB or SinkD as the second part; only the first
                 // part differs between them.
-                bool isModernController = VersionChecks.azs(version);
-                if (isModernController) {
+                if (VersionChecks.IsVersion3OrLater(version)) {
                     handler = (new LegacyChannel(product, description, option, enabled, new LegacyChannel.SinkA(), new LegacyChannel.SinkB()));
                 } else {
                     handler = (new LegacyChannel(product, description, option, enabled, new LegacyChannel.SinkC(), new LegacyChannel.SinkD()));
                 }
             } else if (product == ProfileRegistry.GetSerialProfile()) {
-                bool isModernSerial = VersionChecks.azs(version);
-                if (isModernSerial) {
+                if (VersionChecks.IsVersion3OrLater(version)) {
                     handler = (new LegacyChannel(product, description, option, enabled, new LegacyChannel.SinkE(), new LegacyChannel.SinkB()));
                 } else {
                     handler = (new LegacyChannel(product, description, option, enabled, new LegacyChannel.SinkF(), new LegacyChannel.SinkD()));
                 }
             } else if (product == ProfileRegistry.GetHubProfile()) {
-                // Hub uses azr to choose between TableSet with StreamWriter and CallOptions with
+                // Hub tests for 2.0 to choose between TableSet with StreamWriter and CallOptions with
                 // BaseLimits.
-                bool useTableSet = VersionChecks.azr(version);
-                if (useTableSet) {
+                if (VersionChecks.IsVersion2OrLater(version)) {
                     handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.TableSet(), new DeviceConfigurator.StreamWriter(), null));
                 } else {
                     handler = (new DeviceConfigurator(product, description, option, enabled, new DeviceConfigurator.CallOptions(), new DeviceConfigurator.BaseLimits(), null));

@@ -31,7 +31,7 @@ public class HandlerTests
         Assert.Null(HandlerFactory.Create(ProfileRegistry.GetCameraProfile(), null, null, true, null));
         Assert.IsType<StandardChannel>(Create(ProfileRegistry.GetPrimaryProfile()));
         Assert.IsType<LegacyChannel>(Create(ProfileRegistry.GetPrinterProfile()));
-        // The camera chooses by azt, the hub by azr.
+        // The camera chooses by firmware 4.0, the hub by 2.0.
         HandlerFactory camera = Create(ProfileRegistry.GetCameraProfile(), true, new Version(4, 0));
         Assert.IsType<DeviceConfigurator.TableHostC>(camera.GetCallOptions());
         Assert.IsType<DeviceConfigurator.WriterC>(camera.GetTransferSettings());

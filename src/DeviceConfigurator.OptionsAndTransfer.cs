@@ -47,7 +47,7 @@ internal partial class DeviceConfigurator
 
     internal partial class TableSet
     {
-        public override AccessRules GetAccessRules() { return accessorB; }
+        public override AccessRules GetAccessRules() { return keyRules; }
     }
 
     /// <summary>
