@@ -817,7 +817,7 @@ internal partial class DeviceConfigurator : HandlerFactory
             {
                 SignalDescriptor descriptor = GetSignalSettings().CreateDescriptor();
                 GetSignalSettings().Add(descriptor);
-                SignalSetting setting = descriptor.GetHolder().GetSetting();
+                SignalSetting setting = descriptor.GetHolder().CreateSetting();
                 setting.SetIoEntryId(0);
                 setting.SetCallDefinitionId(0);
                 setting.SetGroupId(0);
@@ -838,7 +838,7 @@ internal partial class DeviceConfigurator : HandlerFactory
                 {
                     setting.SetPowerLevel(2);
                 }
-                descriptor.GetHolder().SetSetting(setting);
+                descriptor.GetHolder().AddSetting(setting);
             }
             if (GetAlarmEntries() != null)
             {

@@ -92,13 +92,13 @@ public partial class SignalHolder
     /// <summary>
     /// A new setting, not yet held.
     /// </summary>
-    public SignalSetting GetSetting() => new SignalSetting();
+    public SignalSetting CreateSetting() => new SignalSetting();
 
     /// <summary>
     /// Adds the setting with a free id and a name; answers false, adding nothing, when the list
     /// of the descriptor is full.
     /// </summary>
-    public bool SetSetting(SignalSetting setting)
+    public bool AddSetting(SignalSetting setting)
     {
         if (!this.list.HasRoom(1))
         {

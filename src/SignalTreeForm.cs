@@ -83,7 +83,7 @@ public sealed partial class SignalTreeForm : Form
 						TreeNode signalNode = new TreeNode(signal.Name);
 						signalNode.ImageIndex = 9;
 						signalNode.SelectedImageIndex = 9;
-						SignalSetting setting = signal.GetHolder().GetSetting();
+						SignalSetting setting = signal.GetHolder().CreateSetting();
 						// The setting is used here before the null check below, so that check
 						// cannot prevent a failure if the factory returns null.
 						setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
@@ -92,7 +92,7 @@ public sealed partial class SignalTreeForm : Form
 							// The signal itself is already stored at this point; if its first
 							// setting is refused, the signal node is still added, just without a
 							// child.
-							if (signal.GetHolder().SetSetting(setting))
+							if (signal.GetHolder().AddSetting(setting))
 							{
 								TreeNode settingNode = this.CreateNode(setting);
 								signalNode.Nodes.Add(settingNode);
@@ -134,7 +134,7 @@ public sealed partial class SignalTreeForm : Form
 				SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings()[signalNode.Text];
 				if (signal != null)
 				{
-					SignalSetting setting = signal.GetHolder().GetSetting();
+					SignalSetting setting = signal.GetHolder().CreateSetting();
 					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Digital);
 					// The new setting points at the first IO entry and the first call definition;
 					// First throws if either list is empty, so both lists must hold an entry
@@ -168,7 +168,7 @@ public sealed partial class SignalTreeForm : Form
 						setting.SetFirstText(ResourceStrings.Get(2836194));
 						setting.SetSecondText(ResourceStrings.Get(2836194));
 					}
-					if (setting != null && signal.GetHolder().SetSetting(setting))
+					if (setting != null && signal.GetHolder().AddSetting(setting))
 					{
 						TreeNode settingNode = this.CreateNode(setting);
 						signalNode.Nodes.Add(settingNode);
@@ -626,7 +626,7 @@ public sealed partial class SignalTreeForm : Form
 			SignalDescriptor signal = this.handler.GetCommand().GetSignalSettings()[signalNode.Text];
 			if (signal != null)
 			{
-				SignalSetting setting = signal.GetHolder().GetSetting();
+				SignalSetting setting = signal.GetHolder().CreateSetting();
 				if (item.Equals(this.analogItem))
 				{
 					setting.SetSignalType(BFDX.DP015P2.BaseClass.Datas.SignalTypes.Analog);
@@ -673,7 +673,7 @@ public sealed partial class SignalTreeForm : Form
 						}
 					}
 				}
-				if (setting != null && signal.GetHolder().SetSetting(setting))
+				if (setting != null && signal.GetHolder().AddSetting(setting))
 				{
 					TreeNode settingNode = this.CreateNode(setting);
 					signalNode.Nodes.Add(settingNode);
@@ -730,7 +730,7 @@ public sealed partial class SignalTreeForm : Form
 						// passed on without a further check.
 						setting = (setting.Clone() as SignalSetting);
 					}
-					if (AppConstants.GetClipboard().GetOperation() == ClipboardOperation.Copy && signal.GetHolder().SetSetting(setting))
+					if (AppConstants.GetClipboard().GetOperation() == ClipboardOperation.Copy && signal.GetHolder().AddSetting(setting))
 					{
 						TreeNode settingNode = this.CreateNode(setting);
 						signalNode.Nodes.Add(settingNode);
